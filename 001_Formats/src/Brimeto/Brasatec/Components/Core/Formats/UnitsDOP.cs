@@ -1,0 +1,40 @@
+using System.Globalization;
+
+namespace Brimeto.Brasatec.Components.Core.Formats
+{
+    /// <summary>
+    /// Format class for DOP values
+    /// </summary>
+    public class UnitsDOP : Units
+    {
+        /// <summary>
+        /// Creates a UnitsDOP.  Uses the current OS Culture and 2 decimals of precision
+        /// </summary>
+        public UnitsDOP()
+            : base(CultureInfo.CurrentCulture, 2)
+        {
+        }
+
+        public override string Format(double value)
+        {
+            return string.Format(CI, FormatString, value);
+        }
+
+        public override double Parse(string text)
+        {
+            // This uses the same culture as Format so that shown values read back. Text that is
+            // not a number throws.
+            return double.Parse(text, CI);
+        }
+
+        private string FormatString
+        {
+            get 
+            {
+                // With a Precision of 2 this is "{0:F2}", so 1.5 shows as "1.50", using the
+                // culture's decimal separator.
+                return "{0:F" + Precision + "}";
+            }
+        }
+    }
+}

@@ -1,0 +1,19 @@
+namespace Brimeto.Brasatec.Interfaces.Tilt
+{
+    /// <summary></summary>
+    public enum TiltState
+    {
+        /// <summary></summary>
+        Ok,
+        /// <summary></summary>
+        OutOfRange,
+        /// <summary></summary>
+        Unknown,
+        /// <summary></summary>
+        NeedsCheck,
+        /// <summary></summary>
+        NeedsCalibration,
+        /// <summary></summary>
+        VibrationDetected
+    }
+}

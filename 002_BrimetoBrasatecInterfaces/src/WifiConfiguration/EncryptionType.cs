@@ -1,0 +1,23 @@
+namespace Brimeto.Brasatec.Interfaces.WifiConfiguration
+{
+    /// <summary>
+    /// 
+    /// </summary>
+    public enum EncryptionType
+    {
+        /// <summary>
+        /// 
+        /// </summary>
+        None = 0,
+
+        /// <summary>
+        /// 
+        /// </summary>
+        Wep,
+
+        /// <summary>
+        /// 
+        /// </summary>
+        Wpa,
+    }
+}

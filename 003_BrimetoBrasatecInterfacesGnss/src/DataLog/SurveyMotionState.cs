@@ -1,0 +1,15 @@
+namespace Brimeto.Brasatec.Interfaces.Gnss.DataLog
+{
+  /// <summary>
+  /// Undefined is declared first, so an unset value reads as Undefined.
+  /// </summary>
+  public enum SurveyMotionState
+  {
+    Undefined,
+    Roving,
+    Static,
+    ForceRoving,
+    FastStatic,
+    StaticKBI,
+  }
+}

@@ -1,0 +1,21 @@
+using System;
+
+namespace Brimeto.Brasatec.Interfaces.Gnss.ElectronicBubble
+{
+	/// <summary>
+	/// Uses the same MotionSensorState type as the IMU state event, here for the electronic bubble.
+	/// </summary>
+	public class ElectronicBubbleStateChangedEventArgs : EventArgs
+	{
+		public MotionSensorState ElectronicBubbleState
+		{
+			get;
+			private set;
+		}
+
+		public ElectronicBubbleStateChangedEventArgs(MotionSensorState electronicBubbleState)
+		{
+			ElectronicBubbleState = electronicBubbleState;
+		}
+	}
+}

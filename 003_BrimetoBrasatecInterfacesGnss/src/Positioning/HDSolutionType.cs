@@ -1,0 +1,15 @@
+namespace Brimeto.Brasatec.Interfaces.Gnss.Positioning
+{
+	/// <summary>
+	/// Solution types a receiver can report in an HD solution.
+	/// </summary>
+	public enum HDSolutionType
+	{
+		Autonomous,
+		Differential,
+		HDRTK,
+		RTX,
+		XFill,
+		SBAS
+	}
+}

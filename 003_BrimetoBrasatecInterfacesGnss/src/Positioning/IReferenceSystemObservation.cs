@@ -1,0 +1,10 @@
+namespace Brimeto.Brasatec.Interfaces.Gnss.Positioning
+{
+  /// <summary>
+  /// An observation that carries the reference system in use.
+  /// </summary>
+  public interface IReferenceSystemObservation : IObservation
+  {
+    IReferenceSystem ReferenceSystem { get; }
+  }
+}

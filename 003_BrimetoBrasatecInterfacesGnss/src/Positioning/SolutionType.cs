@@ -1,0 +1,19 @@
+namespace Brimeto.Brasatec.Interfaces.Gnss.Positioning
+{
+    /// <summary>
+    /// Values are implicit, so inserting a member changes the numbers of the members after it.
+    /// </summary>
+    public enum SolutionType
+    {
+        Autonomous,
+        RTKFloat,
+        RTKFixed,
+        HDRTK,
+        Differential,
+        RTX,
+        XFill,
+        SBAS,
+        XFillRTX,
+        RTXCode,
+    }
+}

@@ -1,0 +1,24 @@
+namespace Brimeto.Brasatec.Interfaces.Gnss.Rtk
+{
+  /// <summary>
+  /// Values are implicit, so inserting a member renumbers every member after it.
+  /// </summary>
+  public enum CorrectionDataFormat
+  {
+    RTCM21,
+    RTCM22,
+    RTCM23,
+    RTCM30,
+    RTCM32,
+    RTCMVRS,
+    RTCMFKP,
+    CMR,
+    CMRPLUS,
+    CMRX,
+    CMRVRS,
+    CMRXVRS,
+    ATOM_STANDARD,
+    ATOM_COMPACT,
+    ATOM_SCOMPACT,
+  }
+}

@@ -1,0 +1,40 @@
+namespace Brimeto.Brasatec.Interfaces.Gnss.Rtk
+{
+  /// <summary>
+  /// Members follow the start-up order: the PPP link first, then the NTRIP or RTX steps.
+  /// </summary>
+  public enum GPRSNtripStartStatus
+  {
+    Prepare,
+
+    CheckPPP,
+
+    InitPPP,
+
+    CheckPin,
+
+    StartPPP,
+
+    PPPRunning,
+
+    InitNTRIP,
+
+    StartNTRIP,
+
+    WaitCorrectiondata,
+
+    NTRIPRunning,
+
+    GetSourceTable,
+
+    GetSourceTableCount,
+
+    StartRTXViaIP,
+
+    RTXViaIPRunning,
+
+    StartRTXViaSatellite,
+
+    RTXViaSatelliteRunning,
+  }
+}

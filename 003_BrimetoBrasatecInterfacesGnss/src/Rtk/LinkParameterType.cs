@@ -1,0 +1,30 @@
+namespace Brimeto.Brasatec.Interfaces.Gnss.Rtk
+{
+    /// <summary>
+    /// Physical or logical path the correction data takes.
+    /// </summary>
+    public enum LinkParameterType
+    {
+        InternalInternet,
+
+        ControllerInternet,
+
+        InternalModem,
+
+        BluetoothModem,
+
+        InternalRadio,
+
+        InternalBluetooth,
+
+        ExternalRadio,
+
+        RTXSatellite,
+
+        Satellite,
+
+        ExternalCorrectionData,
+
+        ControllerRadio
+    }
+}

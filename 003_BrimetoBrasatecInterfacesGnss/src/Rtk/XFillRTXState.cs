@@ -1,0 +1,14 @@
+namespace Brimeto.Brasatec.Interfaces.Gnss.Rtk
+{
+    /// <summary>
+    /// Readiness of RTX-based XFill.
+    /// </summary>
+    public enum XFillRTXState
+    {
+        NotReady,
+
+        Ready,
+
+        Running
+    }
+}

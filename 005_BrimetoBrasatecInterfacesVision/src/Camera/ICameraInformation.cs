@@ -1,0 +1,15 @@
+using Brimeto.Brasatec.Interfaces.Vision.Crosshair;
+using Brimeto.Brasatec.Interfaces.Vision.Image;
+using Brimeto.Brasatec.Interfaces.Vision.Measure;
+using Brimeto.Brasatec.Interfaces.Vision.Video;
+
+namespace Brimeto.Brasatec.Interfaces.Vision.Camera
+{
+    public interface ICameraInformation
+    {
+        /// <summary>
+        /// Label for presenting the camera in a list.
+        /// </summary>
+        string DisplayName { get; }
+    }
+}

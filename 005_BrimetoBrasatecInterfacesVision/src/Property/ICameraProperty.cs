@@ -1,0 +1,10 @@
+namespace Brimeto.Brasatec.Interfaces.Vision.Property
+{
+    /// <summary>
+    /// The key is a CameraPropertyType static instance naming this property's interface.
+    /// </summary>
+    public interface ICameraProperty
+    {
+        CameraPropertyType CameraPropertyType { get; }
+    }
+}

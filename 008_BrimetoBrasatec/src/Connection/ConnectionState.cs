@@ -1,0 +1,13 @@
+namespace Brimeto.Brasatec.Connection;
+
+/// <summary>
+/// LinkDown is separate from Disconnected, the state reached by Disconnect.
+/// </summary>
+public enum ConnectionState
+{
+    Connected,
+    Connecting,
+    Disconnected,
+    Disconnecting,
+    LinkDown
+}

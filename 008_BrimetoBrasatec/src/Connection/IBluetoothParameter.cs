@@ -1,0 +1,6 @@
+namespace Brimeto.Brasatec.Connection;
+
+public interface IBluetoothParameter
+{
+    BluetoothParameterType Type { get; }
+}

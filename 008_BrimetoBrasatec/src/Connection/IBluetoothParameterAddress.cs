@@ -1,0 +1,6 @@
+namespace Brimeto.Brasatec.Connection;
+
+public interface IBluetoothParameterAddress : IBluetoothParameter
+{
+    string Address { get; set; }
+}

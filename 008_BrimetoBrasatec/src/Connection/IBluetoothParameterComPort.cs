@@ -1,0 +1,6 @@
+namespace Brimeto.Brasatec.Connection;
+
+public interface IBluetoothParameterComPort : IBluetoothParameter
+{
+    int Port { get; set; }
+}

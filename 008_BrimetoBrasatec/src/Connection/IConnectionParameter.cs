@@ -1,0 +1,6 @@
+namespace Brimeto.Brasatec.Connection;
+
+public interface IConnectionParameter
+{
+    ConnectionParameterType Type { get; }
+}

@@ -1,0 +1,6 @@
+namespace Brimeto.Brasatec.Connection;
+
+public interface IConnectionParameterDiagnosticSettings : IConnectionParameter
+{
+    void Set(string parameter, object value);
+}

@@ -1,0 +1,8 @@
+namespace Brimeto.Brasatec.Connection;
+
+public interface IConnectionParameterIPSettings : IConnectionParameterExternalSettings, IConnectionParameter
+{
+    string Host { get; set; }
+
+    int Port { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Brimeto.Brasatec.Connection;
+
+public interface IConnectionParameterPin : IConnectionParameter
+{
+    string Pin { get; set; }
+}

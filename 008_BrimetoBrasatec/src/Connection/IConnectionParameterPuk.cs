@@ -1,0 +1,6 @@
+namespace Brimeto.Brasatec.Connection;
+
+public interface IConnectionParameterPuk : IConnectionParameter
+{
+    string Puk { get; set; }
+}

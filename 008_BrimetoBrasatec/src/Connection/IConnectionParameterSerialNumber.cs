@@ -1,0 +1,6 @@
+namespace Brimeto.Brasatec.Connection;
+
+public interface IConnectionParameterSerialNumber : IConnectionParameter
+{
+    string SerialNumber { get; set; }
+}

@@ -1,0 +1,8 @@
+namespace Brimeto.Brasatec.Connection;
+
+public interface IConnectionParameterSerialSettings : IConnectionParameterExternalSettings, IConnectionParameter
+{
+    int Port { get; set; }
+
+    string DeviceName { get; set; }
+}

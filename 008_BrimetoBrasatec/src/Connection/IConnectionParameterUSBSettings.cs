@@ -1,0 +1,8 @@
+namespace Brimeto.Brasatec.Connection;
+
+public interface IConnectionParameterUSBSettings : IConnectionParameterExternalSettings, IConnectionParameter
+{
+    int VendorId { get; set; }
+
+    int ProductId { get; set; }
+}

@@ -1,0 +1,107 @@
+#pragma warning disable 1591
+
+namespace Brimeto.Core.FileTransfer {
+	
+	using System;
+	using System.ComponentModel;
+	using System.IO;
+	using Brimeto.Types;
+	using Brimeto.Types.Devices;
+	
+	
+	/// <summary>
+	/// Type definition for Response - 'CopyFile'.
+	/// </summary>
+	[ResponseAttribute()]
+	public class CopyFile_Response : DeviceResponse<CopyFile_Response> {
+		
+		/// <summary>
+		/// Same id as CopyFile_Request.
+		/// </summary>
+		new public const byte Id = 1;
+		
+		/// <summary>
+		/// Default constructor.
+		/// </summary>
+		public CopyFile_Response() {
+		}
+		
+		/// <summary>
+		/// If true, the DeviceMessage becomes internal, meaning that the user cannot access it by normal means.
+		/// </summary>
+		[DefaultValueAttribute(false)]
+		public override bool IsInternal {
+			get {
+				return false;
+			}
+		}
+		
+		/// <summary>
+		/// Unique device function identifier.
+		/// </summary>
+		public override byte Func_Id {
+			get {
+				// Must stay equal to the Id constant.
+				return 1;
+			}
+		}
+		
+		/// <summary>
+		/// Device function name.
+		/// </summary>
+		public override string Func_Name {
+			get {
+				return "CopyFile";
+			}
+		}
+		
+		/// <summary>
+		/// Interface on which the function is defined.
+		/// </summary>
+		public override byte Func_InterfaceId {
+			get {
+				return 16;
+			}
+		}
+		
+		/// <summary>
+		/// Default time (in seconds) a <see cref="ICommunication"> will wait for response.  This value 
+		/// can be overriden using the <see cref="IDevice.TimeOut"> parameter.
+		/// </summary>
+		public override TU16 DefaultTimeOut {
+			get {
+				return ((TU16)(((ushort)(30))));
+			}
+		}
+		
+		/// <summary>
+		/// Serialize the message to the given binary stream.
+		/// </summary>
+		/// <param name="writer">Binary writer to write serialized data.</param>
+		public override void ToBinaryStream(BinaryWriter writer) {
+			// This reply has no payload.
+			try {
+			}
+			catch (Exception) {
+				throw;
+			}
+		}
+		
+		/// <summary>
+		/// Parses the binary stream and assigns property values.
+		/// </summary>
+		/// <param name="reader">Binary reader containing the serialized data.</param>
+		/// <param name="count">Number of bytes to read from the stream.</param>
+		public override void ParseBinaryStream(BinaryReader reader, int count) {
+			try {
+				// Nothing to read, so the status is always set to parsed.
+				Parsed = ParsedStatus.True;
+			}
+			catch (Exception) {
+				Parsed = ParsedStatus.False;
+				throw;
+			}
+		}
+	}
+}
+#pragma warning restore 1591

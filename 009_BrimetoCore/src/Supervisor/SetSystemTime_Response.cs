@@ -1,0 +1,105 @@
+using System;
+using System.ComponentModel;
+using System.Xml.Schema;
+using System.Xml.Serialization;
+using System.IO;
+
+using Brimeto.Types;
+using Brimeto.Types.Devices;
+using Brimeto.Core.DataReference;
+using Brimeto.Core.CommonTypes;
+
+namespace Brimeto.Core.Supervisor
+{
+  /// <summary>
+  /// Reply to SetSystemTime. It has no payload.
+  /// </summary>
+  [global::Brimeto.Types.Response]
+  public class SetSystemTime_Response : DeviceResponse<SetSystemTime_Response>
+  {
+    /// <summary>
+    /// Must match SetSystemTime_Request.Id.
+    /// </summary>
+    public const byte Id = 33;
+    
+    
+    public SetSystemTime_Response()
+    {
+    }
+
+    
+    
+    
+    [DefaultValue(false)]
+    public override bool IsInternal
+    {
+            get
+      {
+        return false;
+      }
+    }
+
+    public override byte Func_Id
+    {
+      get
+      {
+        return Id;
+      }
+    }
+    
+    public override string Func_Name
+    {
+      get
+      {
+        return "SetSystemTime";
+      }
+    }
+    
+    public override byte Func_InterfaceId {
+      get {
+        return 255;
+      }
+    }
+    
+        public override TU16 DefaultTimeOut {
+      get {
+        return 3;
+      }
+    }
+
+    #region ToBinaryStream function (Serialization)
+    /// <summary>
+    /// Writes nothing, because the reply has no fields.
+    /// </summary>
+    public override void ToBinaryStream(System.IO.BinaryWriter writer)
+    {
+      try
+      {
+      }
+      catch(Exception)
+      {
+      throw;
+      }
+    }
+    #endregion
+
+    #region ParseBinaryStream function (Deserialization)
+    public override void ParseBinaryStream(System.IO.BinaryReader reader, int count )
+    {
+      try
+      {
+        // Consumes no bytes. An empty reply counts as parsed.
+        Parsed = ParsedStatus.Parsed;
+      }
+      catch(Exception)
+      {
+                // Kept for uniformity with the other messages. Nothing in the try block reads from
+                // the stream.
+                Parsed = ParsedStatus.Error;
+        throw;
+      }
+    }
+    #endregion
+
+  } // SetSystemTime_Response
+} // Namespace

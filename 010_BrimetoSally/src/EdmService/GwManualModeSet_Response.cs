@@ -1,0 +1,85 @@
+using Brimeto.Types;
+using Brimeto.Types.Devices;
+using System;
+using System.ComponentModel;
+using System.IO;
+
+namespace Brimeto.Sally.EdmService
+{
+    /// <summary>
+    /// GwManualModeSet function implementation
+    /// </summary>
+    [Response]
+    public class GwManualModeSet_Response : DeviceResponse<GwManualModeSet_Response>
+    {
+        /// <summary>The function's id.</summary>
+        public const Byte Id = 0x0f;
+        /// <summary>Initializes a new instance of the GwManualModeSet_Response struct.</summary>
+        public GwManualModeSet_Response() 
+        {
+        }
+
+        /// <summary>
+        /// Gets the Internal Command flag
+        /// </summary>
+        [DefaultValue(false)]
+        public override Boolean IsInternal { get { return false; } }
+
+        /// <summary>
+        /// Gets the functions id
+        /// </summary>
+        public override Byte Func_Id { get { return 0x0f; } }
+
+        /// <summary>
+        /// Gets the function's name
+        /// </summary>
+        /// <value>GwManualModeSet</value>
+        public override String Func_Name { get { return "GwManualModeSet"; } }
+
+        /// <summary>
+        /// Gets the interface's id
+        /// </summary>
+        public override Byte Func_InterfaceId { get { return 0x2c; } }
+        /// <summary>
+        /// Gets the default timeout
+        /// </summary>
+        public override TU16 DefaultTimeOut { get { return (TU16)0; } }
+
+        /// <summary>
+        /// Serializes the message to the binary stream
+        /// </summary>
+        /// <param name="writer">The stream</param>
+        public override void ToBinaryStream(BinaryWriter writer)
+        {
+            // Setting manual mode is acknowledged with an empty response.
+            try
+            {
+            }
+            catch (Exception ex)
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Constructs the struct from a binary stream
+        /// </summary>
+        /// <param name="reader">The stream containing the binary data</param>
+        /// <param name="count"></param>
+        /// <returns>The build struct</returns>
+        public override void ParseBinaryStream(BinaryReader reader, Int32 count)
+        {
+            // There are no fields, so this reports success without reading any bytes.
+            try
+            {
+                Parsed = ParsedStatus.ParsedSuccessful;
+            }
+            catch (Exception ex)
+            {
+                // Callers that catch the exception can still see that the parse failed.
+                Parsed = ParsedStatus.ParsedError;
+                throw;
+            }
+        }
+    }
+}

@@ -1,0 +1,124 @@
+namespace Brimeto.Sally.EdmTest
+{
+    using System;
+    using System.IO;
+    using System.ComponentModel;
+    using Brimeto.Types;
+    using Brimeto.Types.Devices;
+    
+    
+    /// <summary>
+    /// Clears the first EEPROM on RFE board.
+    /// </summary>
+    [Response]
+    public class RfeEepromClr_Response : DeviceResponse<RfeEepromClr_Response>
+    {
+        
+        /// <summary>
+        /// This is the  Identification number for this command.
+        /// </summary>
+        public const byte Id = 7;
+        
+        #region Constructors
+        /// <summary>
+        /// The reply has no payload and only confirms the clear.
+        /// </summary>
+        public RfeEepromClr_Response()
+        {
+        }
+        #endregion
+        #region Properties
+        #endregion
+        #region Parameter Properties
+        /// <summary>
+        /// Return TRUE when the message is an Internal Message
+        /// </summary>
+        [DefaultValue(false)]
+        public override bool IsInternal
+        {
+            get
+            {
+                return false;
+            }
+        }
+        
+        /// <summary>
+        /// This is the  Identification number for this response.
+        /// </summary>
+        public override byte Func_Id
+        {
+            get
+            {
+                // This must match RfeEepromClr_Request.Func_Id.
+                return 7;
+            }
+        }
+        
+        public override string Func_Name
+        {
+            get
+            {
+                return "RfeEepromClr";
+            }
+        }
+        
+        /// <summary>
+        /// This is the  Interface number for this response.
+        /// </summary>
+        public override byte Func_InterfaceId
+        {
+            get
+            {
+                // This interface number is shared by all messages in this set.
+                return 21;
+            }
+        }
+        
+        /// <summary>
+        /// The default timeout for waiting for this Edm Response.
+        /// </summary>
+        public override TU16 DefaultTimeOut
+        {
+            get
+            {
+                return ((TU16)(0));
+            }
+        }
+        #endregion
+        
+        #region Methods
+        /// <summary>
+        /// Serializes the data in this object to the stream serializer.
+        /// </summary>
+        public override void ToBinaryStream(BinaryWriter writer)
+        {
+            // Nothing is written, because the acknowledgement has no fields.
+            try
+            {
+            }
+            catch (System.Exception)
+            {
+                throw ;
+            }
+        }
+        
+        /// <summary>
+        /// Creates an instance of this class by parsing a binary stream.
+        /// </summary>
+        public override void ParseBinaryStream(BinaryReader reader, int count)
+        {
+            try
+            {
+                // No bytes are consumed, and the count argument is ignored.
+                this.Parsed = ParsedStatus.Parsed;
+            }
+            catch (System.Exception)
+            {
+                // The state is marked as failed before the error is rethrown.
+                this.Parsed = ParsedStatus.FailedToParse;
+                throw ;
+            }
+        }
+        #endregion
+    }
+}

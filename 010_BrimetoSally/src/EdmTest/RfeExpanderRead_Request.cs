@@ -1,0 +1,124 @@
+namespace Brimeto.Sally.EdmTest
+{
+    using System;
+    using System.IO;
+    using System.ComponentModel;
+    using Brimeto.Types;
+    using Brimeto.Types.Devices;
+    
+    
+    /// <summary>
+    /// Read the quartz port-expander inputs and outputs statuses on RFE.
+    /// </summary>
+    [Request]
+    public class RfeExpanderRead_Request : DeviceRequest<RfeExpanderRead_Request>
+    {
+        
+        /// <summary>
+        /// This is the  Identification number for this command.
+        /// </summary>
+        public const byte Id = 8;
+        
+        #region Constructors
+        /// <summary>
+        /// The request has no parameters; the reply returns the input and output states.
+        /// </summary>
+        public RfeExpanderRead_Request()
+        {
+        }
+        #endregion
+        #region Properties
+        #endregion
+        #region Parameter Properties
+        /// <summary>
+        /// Return TRUE when the message is an Internal Message
+        /// </summary>
+        [DefaultValue(false)]
+        public override bool IsInternal
+        {
+            get
+            {
+                return false;
+            }
+        }
+        
+        /// <summary>
+        /// This is the  Identification number for this request.
+        /// </summary>
+        public override byte Func_Id
+        {
+            get
+            {
+                // Id 8 must stay equal to RfeExpanderRead_Response.Func_Id.
+                return 8;
+            }
+        }
+        
+        public override string Func_Name
+        {
+            get
+            {
+                return "RfeExpanderRead";
+            }
+        }
+        
+        /// <summary>
+        /// This is the  Interface number for this request.
+        /// </summary>
+        public override byte Func_InterfaceId
+        {
+            get
+            {
+                // This interface number is shared by all messages in this set.
+                return 21;
+            }
+        }
+        
+        /// <summary>
+        /// The default timeout for waiting for a response from an Edm Response.
+        /// </summary>
+        public override TU16 DefaultTimeOut
+        {
+            get
+            {
+                return ((TU16)(0));
+            }
+        }
+        #endregion
+        
+        #region Methods
+        /// <summary>
+        /// Serializes the data in this object to the stream serializer.
+        /// </summary>
+        public override void ToBinaryStream(BinaryWriter writer)
+        {
+            // The payload is empty because the request has no fields.
+            try
+            {
+            }
+            catch (System.Exception)
+            {
+                throw ;
+            }
+        }
+        
+        /// <summary>
+        /// Creates an instance of this class by parsing a binary stream.
+        /// </summary>
+        public override void ParseBinaryStream(BinaryReader reader, int count)
+        {
+            try
+            {
+                // Parsing always succeeds and reads nothing from the stream.
+                this.Parsed = ParsedStatus.Parsed;
+            }
+            catch (System.Exception)
+            {
+                // The state is marked as failed before the error is rethrown.
+                this.Parsed = ParsedStatus.FailedToParse;
+                throw ;
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,406 @@
+//---------------------------------------------------------------------
+// RfePotWrite.cs
+//
+// Function for serializing commands between client and server
+//
+// DO NOT EDIT: This is an automatically generated file.
+//
+// Function ID: (150)
+//---------------------------------------------------------------------
+using System;
+using System.IO;
+using Brimeto.Types;
+using Brimeto.Types.Devices;
+
+namespace Brimeto.Sally.EdmTest
+{
+/// <summary>
+/// Request class
+///
+///    Remark: Set potentiometer settings
+/// </summary>
+    [Request]
+    public class RfePotWrite_Request : DeviceRequest <RfePotWrite_Request>
+    {
+        public const byte Id = 150;
+
+        private RfePotentiometerId pot;
+        private RfeInternalPotentiometerId internalPotIndex;
+        private TBool eeProm;
+        private TU16 value;
+
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        /// <remarks>
+        /// Initialises the request with default values
+        /// </remarks>
+        public RfePotWrite_Request()
+        {
+            pot = RfePotentiometerId.TempComp;
+            internalPotIndex = RfeInternalPotentiometerId.P0;
+            eeProm = new TBool(false);
+            value = new TU16();
+        }
+
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        /// <remarks>
+        /// Initialises a request class with given parameters.
+        /// <p>
+        /// <b><paramref name="value"/> pot : </b> 
+        /// on-board potentiometers
+        /// 
+        /// </p>
+        /// <p>
+        /// <b><paramref name="value"/> internalPotIndex : </b> 
+        /// internal potentiometer id
+        /// 
+        /// </p>
+        /// <p>
+        /// <b><paramref name="value"/> eeProm : </b> 
+        /// true: EEProm access false: Current value
+        /// 
+        /// </p>
+        /// <p>
+        /// <b><paramref name="value"/> value : </b> 
+        /// value 
+        /// 
+        /// </p>
+        /// </remarks>
+        public RfePotWrite_Request(RfePotentiometerId pot, RfeInternalPotentiometerId internalPotIndex, TBool eeProm, TU16 value)
+        {
+            this.pot = pot;
+            this.internalPotIndex = internalPotIndex;
+            this.eeProm = eeProm;
+            this.value = value;
+        }
+
+        /// <summary>
+        /// Property
+        /// </summary>
+        /// <remarks>
+        /// Get/set the request's property: pot.
+        /// If get operation is used and data type is not one of the scalar types, no copy is
+        /// created but the reference is returned. Make sure not to use "friend" classes
+        /// to circumvent the basic idea which is to again strip the architecture of any dependencies.
+        /// Think of this data as data that arrived by a network via System.Bits only.
+        /// <p>
+        /// <b><paramref name="value"/> pot : </b> 
+        /// on-board potentiometers
+        /// 
+        /// </p>
+        /// </remarks>
+        public RfePotentiometerId Pot
+        {
+            get {return pot;}
+            set {
+        		pot = value;
+            }
+        }
+
+        /// <summary>
+        /// Property
+        /// </summary>
+        /// <remarks>
+        /// Get/set the request's property: internalPotIndex.
+        /// If get operation is used and data type is not one of the scalar types, no copy is
+        /// created but the reference is returned. Make sure not to use "friend" classes
+        /// to circumvent the basic idea which is to again strip the architecture of any dependencies.
+        /// Think of this data as data that arrived by a network via System.Bits only.
+        /// <p>
+        /// <b><paramref name="value"/> internalPotIndex : </b> 
+        /// internal potentiometer id
+        /// 
+        /// </p>
+        /// </remarks>
+        public RfeInternalPotentiometerId InternalPotIndex
+        {
+            get {return internalPotIndex;}
+            set {
+        		internalPotIndex = value;
+            }
+        }
+
+        /// <summary>
+        /// Property
+        /// </summary>
+        /// <remarks>
+        /// Get/set the request's property: eeProm.
+        /// If get operation is used and data type is not one of the scalar types, no copy is
+        /// created but the reference is returned. Make sure not to use "friend" classes
+        /// to circumvent the basic idea which is to again strip the architecture of any dependencies.
+        /// Think of this data as data that arrived by a network via System.Bits only.
+        /// <p>
+        /// <b><paramref name="value"/> eeProm : </b> 
+        /// true: EEProm access false: Current value
+        /// 
+        /// </p>
+        /// </remarks>
+        public TBool EeProm
+        {
+            get {return eeProm;}
+            set {
+        		eeProm = value;
+            }
+        }
+
+        /// <summary>
+        /// Property
+        /// </summary>
+        /// <remarks>
+        /// Get/set the request's property: value.
+        /// If get operation is used and data type is not one of the scalar types, no copy is
+        /// created but the reference is returned. Make sure not to use "friend" classes
+        /// to circumvent the basic idea which is to again strip the architecture of any dependencies.
+        /// Think of this data as data that arrived by a network via System.Bits only.
+        /// <p>
+        /// <b><paramref name="value"/> value : </b> 
+        /// value 
+        /// 
+        /// </p>
+        /// </remarks>
+        public TU16 Value
+        {
+            get {return value;}
+            set {
+        		this.value = value;
+            }
+        }
+
+        /// <summary>
+        /// Property
+        /// </summary>
+        /// <remarks>
+        /// Returns the Default IsInternal value.
+        /// </remarks>
+        [System.ComponentModel.DefaultValue(false)]
+        public override bool IsInternal
+        {
+            get {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Property
+        /// </summary>
+        /// <remarks>
+        /// Returns the function ID of this execute function.
+        /// </remarks>
+        public override byte Func_Id
+        {
+            get {
+                return 150;
+            }
+        }
+
+        /// <summary>
+        /// Property
+        /// </summary>
+        /// <remarks>
+        /// Returns the function name of this execute function.
+        /// </remarks>
+        public override string Func_Name
+        {
+            get {
+                return "RfePotWrite";
+            }
+        }
+
+        /// <summary>
+        /// Property
+        /// </summary>
+        /// <remarks>
+        /// Returns the Interface ID that this function belongs to.
+        /// </remarks>
+        public override byte Func_InterfaceId
+        {
+            get {
+                return 21;
+            }
+        }
+
+        /// <summary>
+        /// Property
+        /// </summary>
+        /// <remarks>
+        /// Returns the default time-out for execution of this function.
+        /// </remarks>
+        public override TU16 DefaultTimeOut
+        {
+           get {return 1;}
+        }
+
+        /// <summary>
+        /// Method
+        /// </summary>
+        /// <remarks>
+        /// Serializes (packs) request into given BinaryWriter.
+        /// </remarks>
+        public override void ToBinaryStream(BinaryWriter writer)
+        {
+            try
+            {
+                CalrivoSerializeRoot.WriteEnum<RfePotentiometerId>(pot, writer);
+                CalrivoSerializeRoot.WriteEnum<RfeInternalPotentiometerId>(internalPotIndex, writer);
+                eeProm.ToBinaryStream(writer);
+                value.ToBinaryStream(writer);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+
+
+        /// <summary>
+        /// Method
+        /// </summary>
+        /// <remarks>
+        /// Serializes (un-packs) request from BinaryReader.
+        /// </remarks>
+        public override void ParseBinaryStream(BinaryReader reader, int count)
+        {
+            try
+            {
+
+                pot = (RfePotentiometerId)CalrivoSerializeRoot.ReadEnum<RfePotentiometerId>(reader);
+                internalPotIndex = (RfeInternalPotentiometerId)CalrivoSerializeRoot.ReadEnum<RfeInternalPotentiometerId>(reader);
+                Globals.UnPack(reader,out eeProm);
+                Globals.UnPack(reader,out value);
+
+                this.Parsed = ParsedStatus.Parsed;
+            }
+            catch (Exception)
+            {
+                this.Parsed = ParsedStatus.Error;
+                throw;
+            }
+        }
+    }
+
+/// <summary>
+/// Response class
+///
+///    Remark: Set potentiometer settings
+/// </summary>
+    [Response]
+    public class RfePotWrite_Response : DeviceResponse <RfePotWrite_Response>
+    {
+        public const byte Id = 150;
+
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        /// <remarks>
+        /// Initialises the response with default values
+        /// </remarks>
+        public RfePotWrite_Response()
+        {
+        }
+
+        /// <summary>
+        /// Property
+        /// </summary>
+        /// <remarks>
+        /// Returns the Default IsInternal value.
+        /// </remarks>
+        [System.ComponentModel.DefaultValue(false)]
+        public override bool IsInternal
+        {
+            get {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Property
+        /// </summary>
+        /// <remarks>
+        /// Returns the function ID of this execute function.
+        /// </remarks>
+        public override byte Func_Id
+        {
+            get {
+                return 150;
+            }
+        }
+
+        /// <summary>
+        /// Property
+        /// </summary>
+        /// <remarks>
+        /// Returns the function name of this execute function.
+        /// </remarks>
+        public override string Func_Name
+        {
+            get {
+                return "RfePotWrite";
+            }
+        }
+
+        /// <summary>
+        /// Property
+        /// </summary>
+        /// <remarks>
+        /// Returns the Interface ID that this function belongs to.
+        /// </remarks>
+        public override byte Func_InterfaceId
+        {
+            get {
+                return 21;
+            }
+        }
+
+        /// <summary>
+        /// Property
+        /// </summary>
+        /// <remarks>
+        /// Returns the default time-out for execution of this function.
+        /// </remarks>
+        public override TU16 DefaultTimeOut
+        {
+           get {return 1;}
+        }
+
+        /// <summary>
+        /// Method
+        /// </summary>
+        /// <remarks>
+        /// Serializes (packs) response into given BinaryWriter.
+        /// </remarks>
+        public override void ToBinaryStream(BinaryWriter writer)
+        {
+            try
+            {
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+
+
+        /// <summary>
+        /// Method
+        /// </summary>
+        /// <remarks>
+        /// Serializes (un-packs) response from BinaryReader.
+        /// </remarks>
+        public override void ParseBinaryStream(BinaryReader reader, int count)
+        {
+            try
+            {
+
+                this.Parsed = ParsedStatus.Parsed;
+            }
+            catch (Exception)
+            {
+                this.Parsed = ParsedStatus.Error;
+                throw;
+            }
+        }
+    }
+}

@@ -1,0 +1,96 @@
+using System.ComponentModel;
+using System.Xml.Schema;
+using System.IO;
+using System;
+using Brimeto.Types;
+using Brimeto.Types.Devices;
+
+namespace Brimeto.Sally.EdmTest
+{
+#if _DeviceResponses
+	#region SetBoostAmpTemperatureCoeff_Response
+
+	[Response]
+	public class SetBoostAmpTemperatureCoeff_Response : DeviceResponse<SetBoostAmpTemperatureCoeff_Response>
+	{
+		#region Constants
+
+		public const byte Id    = 125;
+
+		#endregion
+
+		#region Constructors
+
+        public SetBoostAmpTemperatureCoeff_Response()
+		{
+		}
+
+		#endregion
+
+		#region DeviceRequest
+
+		[DefaultValue(false)]
+		public override bool IsInternal
+		{
+			get { return false; }
+		}
+		
+		public override byte Func_Id
+		{
+			get { return SetBoostAmpTemperatureCoeff_Response.Id; }
+		}
+	
+		public override string Func_Name
+		{
+			get { return "SetBoostAmpTemperatureCoeff"; }
+		}
+	
+
+		public override byte Func_InterfaceId
+		{
+			get { return 21; }
+		}
+		
+		public override TU16 DefaultTimeOut
+		{
+			get { return 0; }
+		}
+
+		public override void ToBinaryStream(BinaryWriter writer)
+		{
+			try
+			{
+
+
+
+			}
+			catch (Exception)
+			{
+
+				throw;
+			}
+		}
+
+		public override void ParseBinaryStream(BinaryReader reader, int count)
+		{
+			try
+			{
+
+
+                this.Parsed = ParsedStatus.Ok;
+
+			}
+			catch (Exception)
+			{
+				this.Parsed = ParsedStatus.Error;
+				throw;
+			}
+		}
+
+	
+
+        #endregion
+	}
+	#endregion
+#endif
+}

@@ -1,0 +1,115 @@
+namespace Brimeto.Sally.EdmTest
+{
+    using System;
+    using System.ComponentModel;
+    using System.IO;
+    using Brimeto.Types;
+    using Brimeto.Types.Devices;
+    
+    
+    // SetSaraNumberOfTablesVer2_Response
+    // Answer.
+    [ResponseAttribute()]
+    public class SetSaraNumberOfTablesVer2_Response : DeviceResponse<SetSaraNumberOfTablesVer2_Response>
+    {
+        // Function Identifier.
+        public const byte Id = 77;
+        
+        /// <summary>
+        /// The sole field, so the answer's wire layout is exactly that of SaraFpgaStatusVer2.
+        /// </summary>
+        private SaraFpgaStatusVer2 status;
+        
+        public SetSaraNumberOfTablesVer2_Response()
+        {
+            // A fresh status gives ToBinaryStream something to write before any parse has run.
+            this.status = new SaraFpgaStatusVer2();
+        }
+        
+        public SetSaraNumberOfTablesVer2_Response(SaraFpgaStatusVer2 status)
+        {
+            this.status = status;
+        }
+        
+        public SaraFpgaStatusVer2 Status
+        {
+            get
+            {
+                return this.status;
+            }
+            set
+            {
+                this.status = value;
+            }
+        }
+        
+        [DefaultValueAttribute(false)]
+        public override bool IsInternal
+        {
+            get
+            {
+                return false;
+            }
+        }
+        
+        public override byte Func_Id
+        {
+            get
+            {
+                // Must equal the Id constant and the request's 77. The literal is repeated, so
+                // keep all three together.
+                return 77;
+            }
+        }
+        
+        public override string Func_Name
+        {
+            get
+            {
+                return "SetSaraNumberOfTablesVer2";
+            }
+        }
+        
+        public override byte Func_InterfaceId
+        {
+            get
+            {
+                return 21;
+            }
+        }
+        
+        public override TU16 DefaultTimeOut
+        {
+            get
+            {
+                return 0;
+            }
+        }
+        
+        public override void ToBinaryStream(BinaryWriter writer)
+        {
+
+            try {
+                this.status.ToBinaryStream(writer);
+            }
+            catch (Exception) {
+                throw;
+            }
+        }
+        
+        public override void ParseBinaryStream(BinaryReader reader, int count)
+        {
+
+            try {
+                Globals.UnPack(reader, out this.status);
+                this.Parsed = ParsedStatus.Success;
+            }
+            catch (Exception) {
+                // Marked failed before rethrowing, so a caller that catches can still see the read
+                // did not complete.
+                this.Parsed = ParsedStatus.Failed;
+                throw;
+            }
+        }
+    }
+}

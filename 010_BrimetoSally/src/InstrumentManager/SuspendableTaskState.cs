@@ -1,0 +1,11 @@
+namespace Brimeto.Sally.InstrumentManager
+{
+    /// <summary>
+    /// Idle is 0, the default for a new field.
+    /// </summary>
+    public enum SuspendableTaskState : uint
+    {
+        Idle,
+        Suspended
+    }
+}

@@ -1,0 +1,61 @@
+using System;
+using System.ComponentModel;
+
+using Brimeto.Types;
+using Brimeto.Types.Devices;
+
+namespace Brimeto.Sally.Mx35Test
+{
+	/// <summary>
+	/// Request for message id 31 with no payload. The reply carries the power-fail flags.
+	/// </summary>
+	[Request]
+	public class GetPowerFailStatus_Request : DeviceRequest<GetPowerFailStatus_Request>
+	{
+		public const byte Id = 31;
+
+
+		#region class constructors
+		public GetPowerFailStatus_Request()
+		{
+		}
+
+		#endregion
+
+		#region class properties
+		#endregion
+
+		#region superclass overrides
+		[DefaultValue(false)]
+		public override bool IsInternal { get { return false; } }
+		public override byte Func_Id { get { return GetPowerFailStatus_Request.Id; } }
+		public override string Func_Name { get { return "GetPowerFailStatus"; } }
+		public override byte Func_InterfaceId { get { return 47; } }
+		public override TU16 DefaultTimeOut { get { return (TU16)0; } }
+
+		/// <summary>
+		/// Writes nothing, because the request has no body.
+		/// </summary>
+		public override void ToBinaryStream(System.IO.BinaryWriter writer)
+		{
+			try {
+
+			} catch (Exception) {
+				throw;
+			}
+		}
+
+		public override void ParseBinaryStream(System.IO.BinaryReader reader, int count)
+		{
+			// With no fields to read, every parse is marked FullParse.
+			try {
+
+				Parsed = ParsedStatus.FullParse;
+			} catch (Exception) {
+				Parsed = ParsedStatus.ParseError;
+				throw;
+			}
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,144 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+
+using Brimeto.Types;
+using Brimeto.Types.Devices;
+
+
+namespace Brimeto.Sally.Mx35Test
+{
+    // **********************************************************
+    //  Request : PoolStats
+    //
+    //  The Class that represents request of the PoolStats
+    //
+    //  Description : This request command returns statistics about the pool block usage.
+    // **********************************************************
+
+    [RequestAttribute()]
+    public class PoolStats_Request : DeviceRequest<PoolStats_Request>
+    {
+
+        #region Ctor
+
+        /// <summary>
+        /// Constructs new instanse of PoolStats_Request
+        /// </summary>
+        public PoolStats_Request()
+            : base()
+        {
+        }
+
+        #endregion
+        #region Defaults
+
+        /// <summary>
+        /// Get/Sets the value indicating whether this message is internal
+        /// Some messages are internal to communication protocol between host and mc
+        /// These messages are not visible to application users and should be ignored by UI
+        /// </summary>
+        [DefaultValue(false)]
+        public override bool IsInternal
+        {
+            // Returns false, so the message is user-visible.
+            get
+            {
+                return false;
+            }
+        }
+
+        #endregion
+        #region Const
+
+        /// <summary>
+        /// Constant value specifying the ID of PoolStats_Request message
+        /// </summary>
+        public const byte Id = 42;
+
+        #endregion
+        #region Function Attributes
+
+        /// <summary>
+        /// Returns Id
+        /// </summary>
+        public override byte Func_Id
+        {
+            // Shares id 42 with PoolStats_Response.
+            get { return 42; }
+        }
+
+        /// <summary>
+        /// Returns Name
+        /// </summary>
+        public override string Func_Name
+        {
+            // Paired with the reply.
+            get { return "PoolStats"; }
+        }
+
+        /// <summary>
+        /// Returns Interface Id
+        /// </summary>
+        public override byte Func_InterfaceId
+        {
+            // Same interface id.
+            get { return 47; }
+        }
+
+        /// <summary>
+        /// Returns Default Timeout
+        /// </summary>
+        public override TU16 DefaultTimeOut
+        {
+            // Zero timeout.
+            get { return (TU16)0; }
+        }
+
+        #endregion
+        #region Stream IO
+
+        /// <summary>
+        /// Serializes this message to the writer stream
+        /// </summary>
+        public override void ToBinaryStream(BinaryWriter writer)
+        {
+            // No arguments are sent.
+            try
+            {
+            }
+
+            catch (Exception)
+            {
+                // Rethrows unchanged.
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// De-serializes the give stream to this messages parameters
+        /// </summary>
+        public override void ParseBinaryStream(BinaryReader reader, int count)
+        {
+            try
+            {
+                // Nothing is read.
+                base.Parsed = ParsedStatus.Success;
+            }
+
+            catch (Exception)
+            {
+                // Parsed is set before the rethrow.
+                base.Parsed = ParsedStatus.Exception;
+
+                // The method that handles the messages may
+                // want to be informed of this parsing error
+                // and do a // proper response on the error
+                throw;
+            }
+        }
+
+        #endregion
+    }
+
+}

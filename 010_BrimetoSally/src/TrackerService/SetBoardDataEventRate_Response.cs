@@ -1,0 +1,88 @@
+using System;
+using System.IO;
+using Brimeto.Types;
+using Brimeto.Types.Devices;
+using Brimeto.Core;
+
+namespace Brimeto.Sally.TrackerService
+{
+    /// <summary>
+    /// Response half of SetBoardDataEventRate; it carries no data, so it confirms the command
+    /// rather than echoing the period back.
+    /// </summary>
+    [Response]
+    public class SetBoardDataEventRate_Response : DeviceResponse<SetBoardDataEventRate_Response>
+    {
+        //==============================================================
+        // Constructors
+        //--------------------------------------------------------------
+        public SetBoardDataEventRate_Response()
+            : base()
+        {
+        }
+
+        #region ***** Properties *****
+
+        /// <summary>
+        /// Kept false to match the public request.
+        /// </summary>
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public override bool IsInternal { get { return false; } }
+
+        /// <summary>
+        /// Must equal SetBoardDataEventRate_Request.Id.
+        /// </summary>
+        public const byte Id = 17;
+        public override byte Func_Id { get { return Id; } }
+        public override string Func_Name { get { return "SetBoardDataEventRate"; } }
+        /// <summary>
+        /// Must equal the request's interface id of 45.
+        /// </summary>
+        public override byte Func_InterfaceId { get { return 45; } }
+        public override TU16 DefaultTimeOut { get { return 0; } }
+
+        #endregion // Properties
+
+        #region ***** Methods *****
+
+        //==============================================================
+        // Public Methods
+        //--------------------------------------------------------------
+
+        /// <summary>
+        /// Message Packing.
+        /// </summary>
+        public override void ToBinaryStream(BinaryWriter writer)
+        {
+            // Nothing is written, because the response has no payload.
+            try
+            {
+            }
+            catch (Exception)
+            {
+                // Bare throw keeps the original stack trace.
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Message UnPacking.
+        /// </summary>
+        public override void ParseBinaryStream(BinaryReader reader, int count)
+        {
+            try
+            {
+                // No fields to read, so any frame is marked valid whatever count says.
+                Parsed = ParsedStatus.VALID;
+            }
+            catch (Exception)
+            {
+                // The parse error state is set before rethrowing.
+                this.Parsed = ParsedStatus.PARSE_ERROR;
+                throw;
+            }
+        }
+
+        #endregion //Methods
+    } // SetBoardDataEventRate_Response 
+}

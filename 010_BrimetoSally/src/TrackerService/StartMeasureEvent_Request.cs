@@ -1,0 +1,89 @@
+using System;
+using System.IO;
+using Brimeto.Types;
+using Brimeto.Types.Devices;
+using Brimeto.Core;
+
+namespace Brimeto.Sally.TrackerService
+{
+    /// <summary>
+    /// Activate the continuous measurement mode.
+    /// </summary>
+    [Request]
+    public class StartMeasureEvent_Request : DeviceRequest<StartMeasureEvent_Request>
+    {
+        //==============================================================
+        // Constructors
+        //--------------------------------------------------------------
+        public StartMeasureEvent_Request()
+            : base()
+        {
+        }
+
+        #region ***** Properties *****
+
+        /// <summary>
+        /// Kept false so this command stays visible to callers.
+        /// </summary>
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public override bool IsInternal { get { return false; } }
+
+        /// <summary>
+        /// Id 15 is shared with StartMeasureEvent_Response and must match it.
+        /// </summary>
+        public const byte Id = 15;
+        public override byte Func_Id { get { return Id; } }
+        public override string Func_Name { get { return "StartMeasureEvent"; } }
+        /// <summary>
+        /// Interface 45, the same as the rest of this service.
+        /// </summary>
+        public override byte Func_InterfaceId { get { return 45; } }
+        /// <summary>
+        /// Zero is passed as the default timeout; its meaning is decided by the sending code.
+        /// </summary>
+        public override TU16 DefaultTimeOut { get { return 0; } }
+
+        #endregion // Properties
+
+        #region ***** Methods *****
+
+        //==============================================================
+        // Public Methods
+
+        /// <summary>
+        /// Message Packing.
+        /// </summary>
+        public override void ToBinaryStream(BinaryWriter writer)
+        {
+            // The request has no parameters, so the frame body is empty.
+            try
+            {
+            }
+            catch (Exception)
+            {
+                // Bare throw keeps the original stack trace.
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Message UnPacking.
+        /// </summary>
+        public override void ParseBinaryStream(BinaryReader reader, int count)
+        {
+            try
+            {
+                // No fields to read, so any frame is accepted as valid whatever count says.
+                Parsed = ParsedStatus.VALID;
+            }
+            catch (Exception)
+            {
+                // Marked as a parse error before rethrowing so the failure is recorded.
+                this.Parsed = ParsedStatus.PARSE_ERROR;
+                throw;
+            }
+        }
+        #endregion // Methods
+
+    } // StartMeasureEvent_Request
+}

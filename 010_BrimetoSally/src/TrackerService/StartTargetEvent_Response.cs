@@ -1,0 +1,87 @@
+using System;
+using System.IO;
+using Brimeto.Types;
+using Brimeto.Types.Devices;
+using Brimeto.Core;
+
+namespace Brimeto.Sally.TrackerService
+{
+    /// <summary>
+    /// Response half of StartTargetEvent; the frame carries no data.
+    /// </summary>
+    [Response]
+    public class StartTargetEvent_Response : DeviceResponse<StartTargetEvent_Response>
+    {
+        //==============================================================
+        // Constructors
+        //--------------------------------------------------------------
+        public StartTargetEvent_Response()
+            : base()
+        {
+        }
+
+        #region ***** Properties *****
+
+        /// <summary>
+        /// Kept false to match the public request.
+        /// </summary>
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public override bool IsInternal { get { return false; } }
+
+        /// <summary>
+        /// Must equal StartTargetEvent_Request.Id, since the pair is matched by this id.
+        /// </summary>
+        public const byte Id = 11;
+        public override byte Func_Id { get { return Id; } }
+        public override string Func_Name { get { return "StartTargetEvent"; } }
+        /// <summary>
+        /// Must equal the request's interface id of 45.
+        /// </summary>
+        public override byte Func_InterfaceId { get { return 45; } }
+        public override TU16 DefaultTimeOut { get { return 0; } }
+
+        #endregion // Properties
+
+        #region ***** Methods *****
+
+        //==============================================================
+        // Public Methods
+        //--------------------------------------------------------------
+
+        /// <summary>
+        /// Message Packing.
+        /// </summary>
+        public override void ToBinaryStream(BinaryWriter writer)
+        {
+            // Nothing is written, because the response has no payload.
+            try
+            {
+            }
+            catch (Exception)
+            {
+                // Bare throw keeps the original stack trace.
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Message UnPacking.
+        /// </summary>
+        public override void ParseBinaryStream(BinaryReader reader, int count)
+        {
+            try
+            {
+                // No fields to read, so any frame is marked valid whatever count says.
+                Parsed = ParsedStatus.VALID;
+            }
+            catch (Exception)
+            {
+                // The parse error state is set before rethrowing.
+                this.Parsed = ParsedStatus.PARSE_ERROR;
+                throw;
+            }
+        }
+
+        #endregion //Methods
+    } // StartTargetEvent_Response 
+}

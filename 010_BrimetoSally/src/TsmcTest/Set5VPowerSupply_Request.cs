@@ -1,0 +1,176 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+
+using Brimeto.Core.DeviceCommon;
+using Brimeto.Core.Lib;
+using Brimeto.Core.Object;
+using Brimeto.Types;
+using Brimeto.Types.Devices;
+
+namespace Brimeto.Sally.TsmcTest
+{
+	/// <summary>
+    /// The request for command <see cref="Brimeto.Sally.TsmcTest.Set5VPowerSupply_Response">Set5VPowerSupply_Response</see>.
+	/// <para>
+    /// Switch the Configurable Power Supply (CPS) 5V output ON/OFF.
+	/// </para>
+	/// <para>Auto-generated class by Framework Version: 1.0.742.24454T</para>
+	/// </summary>
+	/// <preliminary/>
+	[Request]
+	public class Set5VPowerSupply_Request:
+		DeviceRequest<Set5VPowerSupply_Request> 
+	{
+
+		/// <remarks/>
+		public new const byte Id = 1;
+
+		/// <summary>
+		/// This single flag is the whole request body.
+		/// </summary>
+		private Brimeto.Types.TBool onOff;
+
+
+
+		/// <summary>
+		/// Constructor for Set5VPowerSupply_Request
+		/// <para/>
+		/// auto-generated
+		/// </summary>
+		public Set5VPowerSupply_Request ()
+			: base()
+		{
+			// The flag gets an instance so ToBinaryStream has something to write even if OnOff is
+			// never set.
+			this.onOff =  new TBool();
+
+		}
+
+		/// <summary>
+		/// Constructor for Set5VPowerSupply_Request
+		/// <para/>
+		/// auto-generated
+		/// </summary>
+		/// <param name=" onOff"> </param>
+		public Set5VPowerSupply_Request (
+			Brimeto.Types.TBool onOff)
+			: base()
+		{
+			this.onOff = onOff;
+
+		}
+
+		/// <summary>
+		/// Gets/Sets OnOff
+		/// <para/>
+		/// auto-generated
+		/// </summary>
+		public Brimeto.Types.TBool OnOff
+		{
+			get {return this.onOff;}
+			set {this.onOff = value;}
+		}
+
+
+		/// <summary>
+		/// Set5VPowerSupply_Request Marked as internal.
+		/// <para>
+		/// It will not be shown for clients.
+		/// </para>
+		/// <para/>
+		/// auto-generated
+		/// </summary>
+		[DefaultValue(false)]
+		public override bool IsInternal {
+			get
+			{
+				return false;
+			}
+		}
+
+		///<summary />
+		/// <remarks/>
+		public override byte Func_Id 
+		{
+			// Id 1 and interface id 43 match Set5VPowerSupply_Response. Keep both classes equal
+			// when changing either.
+			get { return Id; }
+		}
+	
+		///<summary />
+		/// <remarks/>
+		public override string Func_Name 
+		{
+			get { return "Set5VPowerSupply"; }
+		}
+
+		///<summary />
+		/// <remarks/>
+		public override byte Func_InterfaceId
+		{
+			get { return 43; }
+		}
+
+
+		/// <summary>
+		/// Timeout value used by client.
+		/// </summary>
+		/// <remarks/>
+		public override Brimeto.Types.TU16 DefaultTimeOut
+		{
+			get
+			{
+				return (Brimeto.Types.TU16)(ushort)0;
+			}
+		}
+
+		/// <summary>
+		/// The method is used to convert Set5VPowerSupply_Request from a managed structure into a byte 
+		/// stream. Serialization of Set5VPowerSupply_Request
+		/// </summary>
+		/// <returns>Byte stream for Set5VPowerSupply_Request</returns>
+		/// <remarks/>
+		public override void ToBinaryStream(System.IO.BinaryWriter writer)
+		{
+			try
+			{
+				// Only the flag is written. ParseBinaryStream reads exactly this one value back.
+				this.onOff.ToBinaryStream(writer);
+	
+			}
+			catch (Exception)
+			{
+				throw;
+			}
+	
+		}
+		
+		/// <summary>
+		/// Parses the Set5VPowerSupply_Request binary stream into Set5VPowerSupply_Request.
+		/// </summary>
+		/// <remarks/>
+		/// <param name="count">Length of the streams</param>
+		/// <param name="reader">Start postion of stream</param>
+		public override void ParseBinaryStream(System.IO.BinaryReader reader, int count)
+		{
+			try
+			{
+				Globals.UnPack<Brimeto.Types.TBool>(reader, out this.onOff );
+
+
+				// Parsed becomes Ok only after the flag is read. A failure sets Error and
+				// rethrows.
+				this.Parsed = ParsedStatus.Ok;
+			}
+			catch (Exception)
+			{
+				this.Parsed = ParsedStatus.Error;
+	
+				throw;
+			}
+		}
+				
+    }
+}

@@ -1,0 +1,140 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+
+using Brimeto.Core.DeviceCommon;
+using Brimeto.Core.Lib;
+using Brimeto.Core.Object;
+using Brimeto.Types;
+using Brimeto.Types.Devices;
+
+namespace Brimeto.Sally.TsmcTest
+{
+	/// <summary>
+    /// The response for command <see cref="Brimeto.Sally.TsmcTest.StartAngleMeasurement_Request">StartAngleMeasurement_Request</see>.
+	/// <para>
+    /// Start angle measurement, a series of <see cref="Brimeto.Sally.TsmcTest.AngleMeasurement_Event">AngleMeasurement_Event</see> with event data are sent from the device when measurements are present Command response data for failure only.
+	/// </para>
+	/// <para>Auto-generated class by Framework Version: 1.0.742.24454T</para>
+	/// </summary>
+	/// <preliminary/>
+	[Response]
+	public class StartAngleMeasurement_Response:
+		DeviceResponse<StartAngleMeasurement_Response> 
+	{
+
+		/// <remarks/>
+		public new const byte Id = 4;
+
+
+
+		/// <summary>
+		/// Constructor for StartAngleMeasurement_Response
+		/// <para/>
+		/// auto-generated
+		/// </summary>
+		public StartAngleMeasurement_Response ()
+			: base()
+		{
+		}
+
+		/// <summary>
+		/// StartAngleMeasurement_Response Marked as internal.
+		/// <para>
+		/// It will not be shown for clients.
+		/// </para>
+		/// <para/>
+		/// auto-generated
+		/// </summary>
+		[DefaultValue(false)]
+		public override bool IsInternal {
+			get
+			{
+				return false;
+			}
+		}
+
+		///<summary />
+		/// <remarks/>
+		public override byte Func_Id 
+		{
+			// Id 4 and interface id 43 match StartAngleMeasurement_Request. Measurement data comes
+			// later as AngleMeasurement_Event, not in this response.
+			get { return Id; }
+		}
+	
+		///<summary />
+		/// <remarks/>
+		public override string Func_Name 
+		{
+			get { return "StartAngleMeasurement"; }
+		}
+
+		///<summary />
+		/// <remarks/>
+		public override byte Func_InterfaceId
+		{
+			get { return 43; }
+		}
+
+
+		/// <summary>
+		/// Timeout value used by client.
+		/// </summary>
+		/// <remarks/>
+		public override Brimeto.Types.TU16 DefaultTimeOut
+		{
+			get
+			{
+				return (Brimeto.Types.TU16)(ushort)0;
+			}
+		}
+
+		/// <summary>
+		/// The method is used to convert StartAngleMeasurement_Response from a managed structure into a byte 
+		/// stream. Serialization of StartAngleMeasurement_Response
+		/// </summary>
+		/// <returns>Byte stream for StartAngleMeasurement_Response</returns>
+		/// <remarks/>
+		public override void ToBinaryStream(System.IO.BinaryWriter writer)
+		{
+			// This response has no body, so nothing is written to the stream.
+			try
+			{
+	
+			}
+			catch (Exception)
+			{
+				throw;
+			}
+	
+		}
+		
+		/// <summary>
+		/// Parses the StartAngleMeasurement_Response binary stream into StartAngleMeasurement_Response.
+		/// </summary>
+		/// <remarks/>
+		/// <param name="count">Length of the streams</param>
+		/// <param name="reader">Start postion of stream</param>
+		public override void ParseBinaryStream(System.IO.BinaryReader reader, int count)
+		{
+			try
+			{
+
+
+
+				// Nothing is read, whatever count says. The reader position is left unchanged, and
+				// Parsed is always Ok.
+				this.Parsed = ParsedStatus.Ok;
+			}
+			catch (Exception)
+			{
+				this.Parsed = ParsedStatus.Error;
+	
+				throw;
+			}
+		}
+				
+    }
+}

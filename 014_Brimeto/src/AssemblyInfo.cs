@@ -1,0 +1,4 @@
+using System;
+using System.Runtime.CompilerServices;
+
+[assembly: CLSCompliant( true )]

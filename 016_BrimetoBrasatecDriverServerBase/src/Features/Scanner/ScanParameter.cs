@@ -1,0 +1,173 @@
+using System;
+using System.Collections.Generic;
+using Brimeto.Brasatec.DriverCommon;
+using Brimeto.Brasatec.DriverCommon.Interfaces.Scanner;
+using Brimeto.Brasatec.Interfaces.Scanner;
+using Brimeto.Brasatec.Interfaces.Scanner.Points;
+using Brimeto.Brasatec.Interfaces.Utilities.Frame;
+
+namespace Brimeto.Brasatec.Driver.ServerBase.Features.Scanner
+{
+    /// <summary>
+    /// Scan settings object handed to StartScan and EstimateScan; the setters accept only types
+    /// listed by the ListAll methods, so a stored value always has a supported type.
+    /// </summary>
+    internal class ScanParameter : IScanParameter
+    {
+        readonly BrasatecScanner _brasatecScanner;
+
+        private IScanResolution _scanResolution;
+        private IFrame _frame;
+        private PointFormatType _pointFormatType = PointFormatType.XYZ;
+
+        /// <summary>
+        /// Starts with an angular resolution and a rectangular frame, so Resolution and Frame are
+        /// never null before a caller sets them.
+        /// </summary>
+        public ScanParameter(BrasatecScanner brasatecScanner)
+        {
+            _brasatecScanner = brasatecScanner;
+            _scanResolution = CreateScanResolution(ResolutionTypes.Angular);
+            _frame = CreateScanFrame(Interfaces.Utilities.Types.FrameType.Rectangular);
+        }
+        
+        #region Resolution
+        /// <summary>
+        /// Angular is the only resolution type; adding one here also needs a branch in
+        /// CreateScanResolution.
+        /// </summary>
+        public ICollection<IScanResolutionType> ListAllScanResolutionTypes()
+        {
+            return new[]{ResolutionTypes.Angular};
+        }
+
+        public IScanResolution CreateScanResolution(IScanResolutionType scanResolutionType)
+        {
+            if (scanResolutionType == null)
+                throw new ArgumentNullException("scanResolutionType");
+
+            // This check already rejects every type but Angular, so the later list check and final
+            // throw are reached only if this one is relaxed.
+            if (scanResolutionType != ResolutionTypes.Angular)
+                throw new ArgumentException("Invalid Resolution Type.", "scanResolutionType");
+
+            if (!ListAllScanResolutionTypes().Contains(scanResolutionType))
+                throw new ArgumentException("Unknown resolution type found.");
+
+            if ((scanResolutionType).Equals(ResolutionTypes.Angular))
+                return new ResolutionAngular(new SphericalAngles(0.001, 0.001), new SphericalAngles(0.01, 0.01));
+
+            throw new ArgumentException("Unhandled scan resolution type found.");
+        }
+
+        public IScanResolution Resolution
+        {
+            get { return _scanResolution; }
+            set
+            {
+                if (value == null)
+                    throw new ArgumentNullException("value");
+
+                // Checks only the type tag, not the concrete class, so an object from elsewhere
+                // passes if it reports Angular.
+                if (!ListAllScanResolutionTypes().Contains(value.ScanResolutionType))
+                    throw new ArgumentException(
+                        "Given scan resolution is not recognized. Use CreateScanResolution to build an instance of this object properly.");
+
+                _scanResolution = value;
+            }
+        }
+        #endregion Resolution
+
+        #region Frame
+        public ICollection<Interfaces.Utilities.Types.FrameType> ListAllFrameTypes()
+        {
+            return new[]{Interfaces.Utilities.Types.FrameType.Rectangular, Interfaces.Utilities.Types.FrameType.RectangularComplementary, Interfaces.Utilities.Types.FrameType.Polygonal};
+        }
+
+        /// <summary>
+        /// Every supported frame starts with the arguments 0 and PI; callers reshape it afterwards.
+        /// </summary>
+        public IFrame CreateScanFrame(Interfaces.Utilities.Types.FrameType scanFrameType)
+        {
+            if (!ListAllFrameTypes().Contains(scanFrameType))
+                throw new ArgumentException("Frame type not supported.");
+
+            switch (scanFrameType)
+            {
+                case Interfaces.Utilities.Types.FrameType.Rectangular:
+                    return new DriverCommon.Interfaces.Utilities.Frame.FrameRectangular(0, Math.PI);
+                case Interfaces.Utilities.Types.FrameType.RectangularComplementary:
+                    return new DriverCommon.Interfaces.Utilities.Frame.FrameRectangularComplementary(0, Math.PI);
+                case Interfaces.Utilities.Types.FrameType.Polygonal:
+                    return new DriverCommon.Interfaces.Utilities.Frame.FramePolygonal(0, Math.PI);
+                default:
+                    // Reached only if ListAllFrameTypes gains a type that has no case here.
+                    throw new ArgumentOutOfRangeException("scanFrameType");
+            }
+        }
+
+        public IFrame Frame
+        {
+            get { return _frame; }
+            set
+            {
+                if (value == null)
+                    throw new ArgumentNullException("value", "Frame value");
+
+                // GetPolygons casts on FrameType, so a frame whose type tag does not match its
+                // class fails there, not here.
+                if (!ListAllFrameTypes().Contains(value.FrameType))
+                    throw new ArgumentException(
+                        "Given scan frame is not recognized. Use CreateScanFrame to build an instance of this object properly.");
+
+                _frame = value;
+            }
+        }
+        #endregion Frame
+
+        #region PointFormatType
+        public ICollection<PointFormatType> ListAllPointFormatTypes()
+        {
+            return new[] { PointFormatType.XYZ };
+        }
+
+        public PointFormatType PointFormatType
+        {
+            get { return _pointFormatType; }
+            set
+            {
+                // XYZ is the only accepted format; any other value throws and leaves the old
+                // format in place.
+                if (!ListAllPointFormatTypes().Contains(value))
+                    throw new ArgumentException("Unknown point format type found.");
+                _pointFormatType = value;
+            }
+        }
+        #endregion PointFormatType
+
+        #region Estimate
+        /// <summary>
+        /// Runs EstimateScan asynchronously; errors thrown by it come back out of EndEstimateScan.
+        /// </summary>
+        public IAsyncResult BeginEstimateScan(AsyncCallback callback, object state)
+        {
+            return AsyncHelper.BeginMethod(EstimateScan, callback, state);
+        }
+
+        public IScanEstimate EndEstimateScan(IAsyncResult asyncResult)
+        {
+            return AsyncHelper.EndMethod<IScanEstimate>(asyncResult);
+        }
+
+        /// <summary>
+        /// Reads Frame and Resolution when called, so later changes to this object affect later
+        /// estimates.
+        /// </summary>
+        public IScanEstimate EstimateScan()
+        {
+            return _brasatecScanner.EstimateScan(Frame, Resolution);
+        }
+        #endregion Estimate
+    }
+}

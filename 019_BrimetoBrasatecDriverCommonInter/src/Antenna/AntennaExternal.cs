@@ -1,0 +1,30 @@
+using Brimeto.Brasatec.Interfaces.Gnss.Antenna;
+
+namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Antenna
+{
+	/// <summary>
+	/// Antenna description with a fixed External type; ID and serial number stay settable after
+	/// construction.
+	/// </summary>
+	public class AntennaExternal : IAntennaExternal
+	{
+		public AntennaExternal(int id)
+		{
+			ID = id;
+		}
+		public AntennaExternal(int id, string serial)
+		{
+			ID = id;
+			SerialNumber = serial;
+		}
+
+		public AntennaType Type
+		{
+			get { return AntennaType.External; }
+		}
+
+		public int ID { get; set; }
+
+		public string SerialNumber { get; set; }
+	}
+}

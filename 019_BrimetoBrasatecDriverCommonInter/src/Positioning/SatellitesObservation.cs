@@ -1,0 +1,22 @@
+namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Positioning
+{
+    using Brimeto.Brasatec.Interfaces.Gnss.Positioning;
+
+    /// <summary>
+    /// Immutable record of the satellite count; no range check, so negative values pass through.
+    /// </summary>
+    public class SatellitesObservation : ISatellitesObservation
+    {
+        public SatellitesObservation(int numberOfSatellites)
+        {
+            NumberOfSatellites = numberOfSatellites;
+        }
+        
+        public ObservationType ObservationType
+        {
+            get { return ObservationType.Satellites; }
+        }
+        
+        public int NumberOfSatellites { get; private set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk
+{
+    /// <summary>
+    /// Delegate taking five arguments and returning a result.
+    /// </summary>
+    public delegate TResult Func<T1, T2, T3, T4, T5, TResult>(T1 arg1, T2 arg2, T3 arg3, T4 arg4, T5 arg5);
+}

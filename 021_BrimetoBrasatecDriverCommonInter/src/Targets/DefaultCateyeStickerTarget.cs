@@ -1,0 +1,19 @@
+namespace Brimeto.Brasatec.DriverCommon.Interfaces.TotalStation.Targets {
+    using System.Collections.Generic;
+    using Brimeto.Brasatec.Interfaces.TotalStation.Targets;
+
+    /// <summary>Cateye sticker target.</summary>
+    public class DefaultCateyeStickerTarget : DefaultPrismWithSizeTarget, ICateyeStickerTarget {
+        #region Constants and Fields
+
+        /// <summary>Constructor.</summary>
+        /// <param name="supportedWorkingModes">Supported working modes.</param>
+        /// <param name="initialWorkingMode">Initial working mode (must be part of supportedWorkingModes).</param>
+        /// <param name="targetSize">Size in meters.</param>
+        public DefaultCateyeStickerTarget(IEnumerable<WorkingMode> supportedWorkingModes, 
+                                          WorkingMode initialWorkingMode, double targetSize)
+            : base(supportedWorkingModes, initialWorkingMode, targetSize, TargetType.CateyeSticker) {}
+
+        #endregion
+    }
+}

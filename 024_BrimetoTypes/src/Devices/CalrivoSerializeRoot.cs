@@ -1,0 +1,101 @@
+using System;
+using System.IO;
+
+namespace Brimeto.Types.Devices
+{
+  public abstract class CalrivoSerializeRoot : MarshalByRefObject
+  {
+    #region CalrivoSerializeRoot Members
+
+    private ParsedStatus _parsed = ParsedStatus.None;
+    [System.Xml.Serialization.XmlIgnoreAttribute]
+    [Browsable(false)]
+    public ParsedStatus Parsed
+    {
+      get { return _parsed; }
+      protected set { _parsed = value; }
+    }
+
+    [System.Xml.Serialization.XmlIgnoreAttribute]
+    [Browsable(false)]
+    public bool ParsedOk { get { return Parsed == ParsedStatus.Complete; } }
+    #endregion
+
+    public static T UnPack<T>(BinaryReader reader)
+    {
+      T retval;
+      Globals.UnPack<T>(reader, out retval);
+      return retval;
+    }
+
+    protected static object ReadEnum<T>(System.IO.BinaryReader reader)
+    {
+      Type valueType = typeof(T);
+
+      if (!valueType.IsEnum)
+        return default(T);
+
+      Type underType = Enum.GetUnderlyingType(valueType);
+
+      if (underType == typeof(byte))
+        return Enum.ToObject(valueType, reader.ReadByte());
+
+      if (underType == typeof(sbyte))
+        return Enum.ToObject(valueType, reader.ReadSByte());
+
+      if (underType == typeof(Int16))
+        return Enum.ToObject(valueType, reader.ReadInt16());
+
+      if (underType == typeof(UInt16))
+        return Enum.ToObject(valueType, reader.ReadUInt16());
+
+      if (underType == typeof(Int32))
+        return Enum.ToObject(valueType, reader.ReadInt32());
+
+      if (underType == typeof(UInt32))
+        return Enum.ToObject(valueType, reader.ReadUInt32());
+
+      if (underType == typeof(Int64))
+        return Enum.ToObject(valueType, reader.ReadInt64());
+
+      if (underType == typeof(UInt64))
+        return Enum.ToObject(valueType, reader.ReadUInt64());
+
+      return default(T);
+    }
+    
+    protected static void WriteEnum<T>(object value, System.IO.BinaryWriter writer)
+    {
+      Type valueType = typeof(T);
+
+      if (!valueType.IsEnum)
+        return;
+
+      Type underType = Enum.GetUnderlyingType(valueType);
+
+      if (underType == typeof(byte))
+        writer.Write((byte)value);
+
+      else if (underType == typeof(sbyte))
+        writer.Write((sbyte)value);
+
+      else if (underType == typeof(Int16))
+        writer.Write((Int16)value);
+
+      else if (underType == typeof(UInt16))
+        writer.Write((UInt16)value);
+
+      else if (underType == typeof(Int32))
+        writer.Write((Int32)value);
+
+      else if (underType == typeof(UInt32))
+        writer.Write((UInt32)value);
+
+      else if (underType == typeof(Int64))
+        writer.Write((Int64)value);
+
+      else if (underType == typeof(UInt64))
+        writer.Write((UInt64)value);
+    }
+  }
+}

@@ -1,0 +1,7 @@
+namespace Brimeto.Types.Devices
+{
+    public interface IProtocolDefinition
+    {
+        DeviceDefinition[] ProtocolDevices { get; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Brimeto.Types
+{
+  public class TBoolConverter : BooleanConverter
+  {
+    public TBoolConverter()
+    { }
+  }
+}

@@ -1,0 +1,30 @@
+namespace Brimeto.Xnp.Common.HelpClasses
+{
+    /// <summary>
+    /// Category of a log line; Failed is 0, and the others follow in order from 1.
+    /// </summary>
+    public enum LogFormat
+    {
+        Failed = 0,
+        OK,
+        None,
+        Connected,
+        Disconnected,
+        CurrentXnpType
+    }
+
+    /// <summary>
+    /// One log entry with its text and category, handed to ILogModel.
+    /// </summary>
+    public class LogMessage
+    {
+        public string Message { get; set; }
+        public LogFormat LogFormat{ get; set; }
+
+        public LogMessage(string message, LogFormat logFormat)
+        {
+            Message = message;
+            LogFormat = logFormat;
+        }
+    }
+}
