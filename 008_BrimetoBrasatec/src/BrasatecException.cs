@@ -7,6 +7,10 @@ namespace Brimeto.Brasatec
     /// </summary>
     public class BrasatecException : Exception
     {
+        public BrasatecException(string message) : this(message, 0)
+        {
+        }
+
         public BrasatecException(string message, int errorCode) : base(message)
         {
             ErrorCode = errorCode;

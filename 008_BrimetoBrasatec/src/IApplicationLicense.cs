@@ -16,4 +16,8 @@ public interface IApplicationLicense
     string HostSerialNumber { get; }
 
     bool IsSensorDriverAllowed(string sensorModel);
+
+    bool IsGNSSAdvancedAllowed();
+
+    bool IsTotalStationAdvancedAllowed();
 }

@@ -45,6 +45,14 @@ namespace Brimeto.Licensing.Internal
             }
         }
 
+        public LicenseType Type
+		{
+			get
+			{
+				return LicenseType.V1;
+			}
+		}
+
         public string ApplicationId
 		{
 			get

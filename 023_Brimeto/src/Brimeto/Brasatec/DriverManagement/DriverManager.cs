@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using System.Text;
 using Microsoft.Win32;
 using Brimeto.Licensing.Internal;
-using Brimeto.Brasatec.Core;
 
 namespace Brimeto.Brasatec.DriverManagement
 {

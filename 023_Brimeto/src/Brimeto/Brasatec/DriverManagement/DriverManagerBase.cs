@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using System.Xml.Linq;
 using Brimeto.Licensing.Internal;
-using Brimeto.Brasatec.Core;
 
 namespace Brimeto.Brasatec.DriverManagement
 {
@@ -158,6 +157,8 @@ namespace Brimeto.Brasatec.DriverManagement
         HostSerialNumber = hostSerialNumber;
         ApplicationId = applicationId;
       }
+
+      public LicenseType Type { get { return LicenseType.V1; } }
 
       public string ApplicationId { get; private set; }
 

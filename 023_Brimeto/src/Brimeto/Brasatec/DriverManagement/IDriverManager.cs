@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Reflection;
-using Brimeto.Brasatec.Core;
 
 namespace Brimeto.Brasatec.DriverManagement
 {

@@ -100,7 +100,7 @@ CI = ci;
 Precision = precision;
 }
 
-public string Format(double value)
+public virtual string Format(double value)
 {
 return Format(value, false, Rounding.Round);
 }
@@ -144,6 +144,11 @@ break;
 // Precision 2 prints "12.35°" in an invariant culture and "12,35°" in a German one.
 return string.Format(CI,
 SpecificUnitConverter.GetFormatString(Precision, withoutUnitExtension), rounded);
+}
+
+public virtual double Parse(string text)
+{
+return Parse(text, Rounding.Round);
 }
 
 public double Parse(string text, Rounding rounding = Rounding.Round)
@@ -319,12 +324,12 @@ value.Replace(UnitExtension(), "");
     /// <summary>
     /// Gets or sets the ci. The Culture Info.
     /// </summary>
-    private CultureInfo CI { get; set; }
+    protected CultureInfo CI { get; set; }
 
     /// <summary>
     /// Gets or sets the precision. THe Precision of the result
     /// </summary>
-    private int Precision { get; set; }
+    protected int Precision { get; set; }
     #endregion
     #region internal Properties
 

@@ -13,6 +13,7 @@ namespace Brimeto.Brasatec.Components.Core.Formats
         public UnitsDOP()
             : base(CultureInfo.CurrentCulture, 2)
         {
+            SpecificUnitConverter = DOP.SpecificUnitConverter;
         }
 
         public override string Format(double value)
@@ -26,6 +27,13 @@ namespace Brimeto.Brasatec.Components.Core.Formats
             // not a number throws.
             return double.Parse(text, CI);
         }
+
+        internal override UnitConverter DetectSpecificUnitConverter(string text)
+        {
+            return SpecificUnitConverter;
+        }
+
+        internal override UnitConverter SpecificUnitConverter { get; set; }
 
         private string FormatString
         {

@@ -14,6 +14,7 @@ namespace Brimeto.Brasatec.Components.Core.Formats
         public UnitsVelocity()
             : base(CultureInfo.CurrentCulture, 4)
         {
+            SpecificUnitConverter = Speed.SpecificUnitConverter;
         }
 
         public override string Format(double value)
@@ -29,6 +30,13 @@ namespace Brimeto.Brasatec.Components.Core.Formats
             text = text.Replace("m/s", "");
             return double.Parse(text, CI);
         }
+
+        internal override UnitConverter DetectSpecificUnitConverter(string text)
+        {
+            return SpecificUnitConverter;
+        }
+
+        internal override UnitConverter SpecificUnitConverter { get; set; }
 
         private string FormatString
         {

@@ -1,0 +1,33 @@
+using System.Globalization;
+using System.Threading;
+using Brimeto.Brasatec.Components.Core.Formats;
+using Xunit;
+
+namespace Brimeto.Tests.Formats
+{
+    public class UnitsTests
+    {
+        public UnitsTests()
+        {
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+        }
+
+        [Fact]
+        public void DopFormatsWithTwoDecimalsAndParsesBack()
+        {
+            var dop = new UnitsDOP();
+
+            Assert.Equal("1.50", dop.Format(1.5));
+            Assert.Equal(1.5, dop.Parse(dop.Format(1.5)));
+        }
+
+        [Fact]
+        public void VelocityFormatsInMetersPerSecondAndParsesBack()
+        {
+            var velocity = new UnitsVelocity();
+
+            Assert.Equal("2.5000 m/s", velocity.Format(2.5));
+            Assert.Equal(2.5, velocity.Parse("2.5000 m/s"));
+        }
+    }
+}
