@@ -22,6 +22,9 @@ using Brimeto.Brasatec.Interfaces.StartupConfiguration;
 using Brimeto.Brasatec.Interfaces.ObservationSettings;
 using Brimeto.Brasatec.Interfaces.OptionCode;
 using Brimeto.Brasatec.Interfaces.Diagnostics;
+using Brimeto.Brasatec.Interfaces.RadioConfiguration;
+using Brimeto.Brasatec.Interfaces.Debug;
+using Brimeto.Brasatec.Interfaces.Magnetometer;
 
 namespace Brimeto.Brasatec.Interfaces
 {
@@ -114,6 +117,14 @@ namespace Brimeto.Brasatec.Interfaces
         /// </summary>
         public static readonly InterfaceType<IBrasatecOptionCode>                            OptionCode;
 
+        public static readonly InterfaceType<IBrasatecRadioConfiguration>                    RadioConfiguration;
+
+        public static readonly InterfaceType<IBrasatecCommunicationQualityBeta>              CommunicationQuality;
+
+        public static readonly InterfaceType<IBrasatecDebugProcedures>                       DebugProcedure;
+
+        public static readonly InterfaceType<IBrasatecMagnetometerBeta>                      Magnetometer;
+
 
         /// <summary>
         /// Initializes a new instance of the <see cref="InterfaceType"/> class with one particular value.
@@ -188,6 +199,14 @@ namespace Brimeto.Brasatec.Interfaces
             ObservationSettings = new InterfaceType<IBrasatecObservationSettings>("ObservationSettings");
 
             OptionCode = new InterfaceType<IBrasatecOptionCode>("OptionCode");
+
+            RadioConfiguration = new InterfaceType<IBrasatecRadioConfiguration>("RadioConfiguration");
+
+            CommunicationQuality = new InterfaceType<IBrasatecCommunicationQualityBeta>("CommunicationQuality");
+
+            DebugProcedure = new InterfaceType<IBrasatecDebugProcedures>("DebugProcedure");
+
+            Magnetometer = new InterfaceType<IBrasatecMagnetometerBeta>("Magnetometer");
         }
     }
 }

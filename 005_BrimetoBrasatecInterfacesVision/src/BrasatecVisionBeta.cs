@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Brimeto.Brasatec.Interfaces.Vision.Camera;
-using Brimeto.Brasatec.Interfaces.Vision.Crosshair;
 using Brimeto.Brasatec.Interfaces.Vision.Download;
 using Brimeto.Brasatec.Interfaces.Vision.Image;
 using Brimeto.Brasatec.Interfaces.Vision.Panorama;

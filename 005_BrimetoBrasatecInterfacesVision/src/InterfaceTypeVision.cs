@@ -12,7 +12,7 @@ namespace Brimeto.Brasatec.Interfaces.Vision
             : base(name)
         { }
 
-        public static readonly InterfaceType<IBrasatecVision> Vision = new InterfaceType<IBrasatecVision>("Vision");
+        public static readonly InterfaceType<IBrasatecVisionBeta> Vision = new InterfaceType<IBrasatecVisionBeta>("Vision");
 
     }
 }

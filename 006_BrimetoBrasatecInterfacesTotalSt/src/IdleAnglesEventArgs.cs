@@ -49,7 +49,7 @@ namespace Brimeto.Brasatec.Interfaces.TotalStation
     public static readonly InterfaceType<IBrasatecReticle> Reticle;
     public static readonly InterfaceType<IBrasatecHorizontalAngleAdjustment> HorizontalAngleAdjustment;
     public static readonly InterfaceType<IBrasatecLaserPlummet> LaserPlummet;
-    public static readonly InterfaceType<TargetAiming.IBrasatecTargetAiming> TargetAiming;
+    public static readonly InterfaceType<TargetAiming.IBrasatecTargetAimingBeta> TargetAiming;
     public static readonly InterfaceType<IBrasatecFace> Face;
     public static readonly InterfaceType<IBrasatecIdleAngles> IdleAngles;
     public static readonly InterfaceType<IBrasatecServoFocus> ServoFocus;
@@ -57,6 +57,11 @@ namespace Brimeto.Brasatec.Interfaces.TotalStation
     public static readonly InterfaceType<RadioConfigurationTS.IBrasatecRadioConfigurationTS> RadioConfigurationTS;
     public static readonly InterfaceType<IBrasatecTargetIdScanning> TargetIdScanning;
     public static readonly InterfaceType<Observations.IBrasatecIdleData> IdleData;
+    public static readonly InterfaceType<IBrasatecReferenceCircle> ReferenceCircle;
+    /// <summary>
+    /// Hides the common CorrectionValues entry with the total station's own correction values.
+    /// </summary>
+    public static new readonly InterfaceType<Corrections.IBrasatecCorrectionValues> CorrectionValues;
     /// <summary>
     /// Protected so that only derived catalogues can add further interface types; the shown members
     /// are all static.
@@ -82,7 +87,7 @@ namespace Brimeto.Brasatec.Interfaces.TotalStation
       Reticle = new InterfaceType<IBrasatecReticle>("Reticle");
       HorizontalAngleAdjustment = new InterfaceType<IBrasatecHorizontalAngleAdjustment>("HorizontalAngleAdjustment");
       LaserPlummet = new InterfaceType<IBrasatecLaserPlummet>("LaserPlummet");
-      TargetAiming = new InterfaceType<TargetAiming.IBrasatecTargetAiming>("TargetAiming");
+      TargetAiming = new InterfaceType<TargetAiming.IBrasatecTargetAimingBeta>("TargetAiming");
       Face = new InterfaceType<IBrasatecFace>("Face");
       IdleAngles = new InterfaceType<IBrasatecIdleAngles>("IdleAngles");
       ServoFocus = new InterfaceType<IBrasatecServoFocus>("ServoFocus");
@@ -90,6 +95,8 @@ namespace Brimeto.Brasatec.Interfaces.TotalStation
       RadioConfigurationTS = new InterfaceType<RadioConfigurationTS.IBrasatecRadioConfigurationTS>("RadioConfigurationTS");
       TargetIdScanning = new InterfaceType<IBrasatecTargetIdScanning>("TargetIdScanning");
       IdleData = new InterfaceType<Observations.IBrasatecIdleData>("IdleData");
+      ReferenceCircle = new InterfaceType<IBrasatecReferenceCircle>("ReferenceCircle");
+      CorrectionValues = new InterfaceType<Corrections.IBrasatecCorrectionValues>("CorrectionValues");
     }
   }
 }

@@ -5,6 +5,8 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.TotalStation
     using Brimeto.Brasatec.Interfaces.TotalStation;
     using Brimeto.Brasatec.Interfaces.TotalStation.Corrections;
 
+    using IInstrumentError = Brimeto.Brasatec.Interfaces.Corrections.IInstrumentError;
+
     /// <summary>
     /// Base for instrument correction values: subclasses read one error type, and this class adds
     /// the asynchronous wrappers.

@@ -172,7 +172,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.TotalStation {
         #region IBrasatecInterface Members
 
         /// <summary>Get the interface type. Valid interface types are specified in driver constants file(s).</summary>
-        public InterfaceType InterfaceType {
+        public Brimeto.Brasatec.InterfaceType InterfaceType {
             get { return InterfaceTypeTotalStation.IdleAngles; }
         }
 

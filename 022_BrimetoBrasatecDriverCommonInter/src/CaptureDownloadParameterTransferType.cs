@@ -10,7 +10,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Vision
     /// Implementation of <see cref="IDownloadParameterTransferType"/> to transfer an image from the Camera, no additional files like
     /// e.g. EDM observations are included. 
     /// </summary>
-    public class CaptureDownloadParameterTransferType : ICaptureParameterTransferType
+    public class CaptureDownloadParameterTransferType : ICaptureParameterTransferType, IDownloadParameterTransferType
     {
 
         /// <summary>

@@ -36,7 +36,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Vision
         /// </summary>
         public DownloadParameterType DownloadParameterType
         {
-            get { return DownloadParameterType.DownloadParameterGuids; }
+            get { return DownloadParameterType.Guids; }
         }
 
         /// <summary>

@@ -20,13 +20,13 @@ namespace Brimeto.Types
         /// <summary>
         /// Framework is targeting Smart devices
         /// </summary>
-        CompactFramwork = 2,
+        CompactFramework = 2,
 
         /// <summary>
         /// Both is the bitwise union of the two platforms, so value 3 tests positive for either
         /// flag.
         /// </summary>
-        Both = DesktopFramework | CompactFramwork
+        Both = DesktopFramework | CompactFramework
     }
 
     /// <summary>

@@ -64,7 +64,7 @@ namespace Brimeto.Types
     {
     }
 
-    [AttributeUsage(AttributeTargets.Field)]
+    [AttributeUsage(AttributeTargets.Field | AttributeTargets.Property)]
     public class MappingAttribute : Attribute
     {
         /// <summary>

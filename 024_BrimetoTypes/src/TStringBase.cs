@@ -369,7 +369,7 @@ namespace Brimeto.Types
 
   public class StringHelper
   {
-    static public string[] Split(string sOrginal, string[] collection)
+    static public string[] Split(string sOrginal, params string[] collection)
     {
       List<string> retval = new List<string>();
 
@@ -409,7 +409,10 @@ namespace Brimeto.Types
         nIndex = nMinPos + nFoundPos;
         nPos++;
       }
-      
+      // The text after the last separator is a token too.
+      if (nIndex < sOrginal.Length)
+        retval.Add(sOrginal.Substring(nIndex));
+
       return retval.ToArray();
     }
   }

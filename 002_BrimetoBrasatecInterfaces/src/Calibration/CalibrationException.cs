@@ -8,6 +8,13 @@ namespace Brimeto.Brasatec.Interfaces.Calibration
     public class CalibrationException : BrasatecException
     {
         /// <summary>
+        /// Uses error code zero.
+        /// </summary>
+        public CalibrationException(string message) : base(message, 0)
+        {
+        }
+
+        /// <summary>
         /// Passes the caller's error code unchanged to the base exception; no message or code
         /// validation happens here.
         /// </summary>

@@ -1,5 +1,4 @@
 using System;
-using Brimeto.Brasatec.Core.Exceptions;
 
 namespace Brimeto.Brasatec.Interfaces.SensorName
 {

@@ -14,6 +14,14 @@ namespace Brimeto.Brasatec.Interfaces.Tilt
         /// <summary></summary>
         NeedsCalibration,
         /// <summary></summary>
-        VibrationDetected
+        VibrationDetected,
+        /// <summary></summary>
+        Ready,
+        /// <summary></summary>
+        NotReady,
+        /// <summary></summary>
+        RestoreIncline,
+        /// <summary></summary>
+        NotSupported
     }
 }

@@ -1,6 +1,4 @@
-using Brimeto.Brasatec.Interfaces.Vision.Crosshair;
 using Brimeto.Brasatec.Interfaces.Vision.Image;
-using Brimeto.Brasatec.Interfaces.Vision.Measure;
 using Brimeto.Brasatec.Interfaces.Vision.Video;
 
 namespace Brimeto.Brasatec.Interfaces.Vision.Camera

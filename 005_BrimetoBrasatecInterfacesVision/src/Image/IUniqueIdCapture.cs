@@ -1,7 +1,6 @@
 using System;
 
 using Brimeto.Brasatec.Interfaces.Vision.Property;
-using Brimeto.Brasatec.Interfaces.Vision.Measure;
 
 
 namespace Brimeto.Brasatec.Interfaces.Vision.Image

@@ -1,6 +1,3 @@
-using Brimeto.Brasatec.Interfaces.Vision.Crosshair;
-using Brimeto.Brasatec.Interfaces.Vision.Measure;
-
 namespace Brimeto.Brasatec.Interfaces.Vision.Image
 {
     /// <summary>

@@ -59,8 +59,8 @@ namespace Brimeto.Brasatec.Interfaces.TotalStation.Calibration
     public static readonly CalibrationType<FieldCalibrationAutomatic> FieldCalibrationAutomatic =
       new CalibrationType<FieldCalibrationAutomatic>("FieldCalibrationAutomatic");
 
-    public static readonly CalibrationType<SystemDiagnosticReport> SystemDiagnosticReport =
-      new CalibrationType<SystemDiagnosticReport>("SystemDiagnosticReport");
+    public static readonly CalibrationType<SystemCalibrationReport> SystemDiagnosticReport =
+      new CalibrationType<SystemCalibrationReport>("SystemDiagnosticReport");
 
     /// <summary>
     /// CalibrationReport identifies a procedure that declares no steps.

@@ -15,7 +15,7 @@ namespace Brimeto.Brasatec.Interfaces.TotalStation.Calibration
             // Every derived report returns this same type, so code that dispatches on Type treats
             // all subclasses alike; a subclass needing a different type must override this getter
             // again.
-            get { return CalibrationTypeTotalStation.SystemCalibrationReport; }
+            get { return CalibrationTypeTotalStation.SystemDiagnosticReport; }
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using Brimeto.Brasatec.Interfaces.Corrections;
 
 namespace Brimeto.Brasatec.Interfaces.TotalStation.Corrections
 {

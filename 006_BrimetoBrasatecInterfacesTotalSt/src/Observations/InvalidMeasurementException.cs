@@ -27,6 +27,13 @@ namespace Brimeto.Brasatec.Interfaces.TotalStation.Observations
       MultipleReflectiveObjectsDetected = multipleReflectiveObjectsDetected;
     }
     /// <summary>
+    /// Without the multiple reflective objects flag, which is then false.
+    /// </summary>
+    public InvalidMeasurementException(IObservationContainer measurement, bool isTiltOutOfRange, bool isStdDevNotReached, bool isWrongTargetDistance) :
+      this(measurement, isTiltOutOfRange, isStdDevNotReached, isWrongTargetDistance, false)
+    {
+    }
+    /// <summary>
     /// Reasons are joined with ";" in a fixed order: tilt, standard deviation, distance,
     /// reflections. For example, tilt plus distance gives "Tilt is out of range;Wrong target
     /// distance". With no flags set, the message ends in "()".

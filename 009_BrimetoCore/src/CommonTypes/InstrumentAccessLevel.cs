@@ -13,5 +13,7 @@ namespace Brimeto.Core.CommonTypes
 		Service = 0x32,
 		Device = 0x50,
 		Admin = 0x64,
+		// Only for activating the PUK key: no session is created at this level.
+		PukKeyActivation = 0x0A,
 	}
 }

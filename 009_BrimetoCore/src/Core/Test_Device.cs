@@ -1,3 +1,4 @@
+using Brimeto.Types;
 using Brimeto.Types.Devices;
 using Brimeto.Types.Device_Interfaces;
 

@@ -6,7 +6,6 @@ using System.IO;
 
 using Brimeto.Types;
 using Brimeto.Types.Devices;
-using Brimeto.Core.DataReference;
 using Brimeto.Core.CommonTypes;
 
 namespace Brimeto.Core.Supervisor

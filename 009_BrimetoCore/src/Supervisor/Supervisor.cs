@@ -83,6 +83,8 @@ namespace Brimeto.Core.Supervisor
 		,Service = 7
 		,Update = 9
 		,Idle = 254
+		// The state a user client asks Prepare for: the instrument running.
+		,UserActive = Run
 	}
 
 	/// <summary>
@@ -99,6 +101,12 @@ namespace Brimeto.Core.Supervisor
 		PinPukEnabled = 0x10,
 		PinLocked = 0x20,
 		PukLocked = 0x40,
+		ValidRegistration = 0x80,
+
+		// Names the client code uses for the same bits.
+		SettingsMismatch = SameName,
+		NoClientUnlock = Unlocked,
+		PinPukProtected = PinPukEnabled,
 	}
 
 	/// <summary>
@@ -242,6 +250,7 @@ namespace Brimeto.Core.Supervisor
 		Unsubscribe = 2,
 		SubscribeFlags = 3,
 		UnsubscribeFlags = 4,
+		UnSubscribe = Unsubscribe,
 	}
 
 	/// <summary>
@@ -260,6 +269,12 @@ namespace Brimeto.Core.Supervisor
 		StateChange = 0x20,
 		Session = 0x40,
 		PowerChange = 0x80,
+
+		// The default set a user client subscribes to (XnpClientHandlerUser).
+		MasterSwitch = Network,
+		Receiver = Server,
+		Recorder = StateChange,
+		TpsExtension = Session,
 	}
 
 	/// <summary>

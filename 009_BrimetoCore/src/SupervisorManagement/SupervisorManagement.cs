@@ -26,6 +26,8 @@ namespace Brimeto.Core.SupervisorManagement
 		Unlocked          = 0x03,
 		PinLocked         = 0x04,
 		PukLocked         = 0x05,
+		PinDevicePinLo    = PinLocked,
+		PinDevicePukLo    = PukLocked,
 	}
 
 	#endregion

@@ -5,7 +5,6 @@ namespace Brimeto.Core.XnpInternal
     using System.IO;
     using Brimeto.Types;
     using Brimeto.Types.Devices;
-    using Brimeto.Types.Gps;
 
     /// <summary>
     /// Request for command 116, the replacement for the obsolete command 111. It carries no

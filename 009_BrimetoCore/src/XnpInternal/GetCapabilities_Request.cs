@@ -5,7 +5,6 @@ namespace Brimeto.Core.XnpInternal
     using System.IO;
     using Brimeto.Types;
     using Brimeto.Types.Devices;
-    using Brimeto.Types.Gps;
 
     /// <summary>
     /// Obsolete request for command 111, which GetCapabilitiesV2 (116) supersedes. It carries no

@@ -5,8 +5,6 @@ namespace Brimeto.Core.XnpInternal
     using System.IO;
     using Brimeto.Types;
     using Brimeto.Types.Devices;
-    using Brimeto.Types.Gps;
-    using Brimeto.Types.Rtk;
 
     /// <summary>
     /// Request for command 114 that reads the firmware version. It carries no payload.

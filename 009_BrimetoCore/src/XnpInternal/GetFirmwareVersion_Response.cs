@@ -6,8 +6,6 @@ namespace Brimeto.Core.XnpInternal
     using Brimeto.Core.CommonTypes;
     using Brimeto.Types;
     using Brimeto.Types.Devices;
-    using Brimeto.Types.Gps;
-    using Brimeto.Types.Rtk;
 
     /// <summary>
     /// Reply to command 114, made of five fields in a fixed order: device type, display text,

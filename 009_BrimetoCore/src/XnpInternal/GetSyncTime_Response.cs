@@ -6,8 +6,6 @@ namespace Brimeto.Core.XnpInternal
     using Brimeto.Core.CommonTypes;
     using Brimeto.Types;
     using Brimeto.Types.Devices;
-    using Brimeto.Types.Gps;
-    using Brimeto.Types.Rtk;
 
     /// <summary>
     /// Reply to command 113, carrying one UnitSyncTime entry per unit in a TArray.

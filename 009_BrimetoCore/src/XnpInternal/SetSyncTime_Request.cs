@@ -6,8 +6,6 @@ namespace Brimeto.Core.XnpInternal
     using Brimeto.Core.CommonTypes;
     using Brimeto.Types;
     using Brimeto.Types.Devices;
-    using Brimeto.Types.Gps;
-    using Brimeto.Types.Rtk;
 
     /// <summary>
     /// Request for command 109 that sets the sync time. Its payload is the sync mode, then the

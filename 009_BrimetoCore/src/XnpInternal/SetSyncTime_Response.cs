@@ -5,8 +5,6 @@ namespace Brimeto.Core.XnpInternal
     using System.IO;
     using Brimeto.Types;
     using Brimeto.Types.Devices;
-    using Brimeto.Types.Gps;
-    using Brimeto.Types.Rtk;
 
     /// <summary>
     /// Reply to command 109. It has no payload, so the reply arriving is the only acknowledgement.

@@ -5,8 +5,6 @@ namespace Brimeto.Core.XnpInternal
     using System.IO;
     using Brimeto.Types;
     using Brimeto.Types.Devices;
-    using Brimeto.Types.Gps;
-    using Brimeto.Types.Rtk;
 
     /// <summary>
     /// Request for command 110 that tells the receiver whether a sync clock is available. The

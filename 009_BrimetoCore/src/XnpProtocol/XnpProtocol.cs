@@ -64,6 +64,17 @@ namespace Brimeto.Core.XnpProtocol
 		FunctionError = 12,
 		LinkDown = 13,
 		XnpClientError = 14,
+
+		// Other names the client code uses for the same statuses.
+		OK = Ok, RS_Ok = Ok, Request_SUCCESS = Ok,
+		Error = Failed, RS_Failed = Failed,
+		Canceled = Aborted,
+		ErrorProtocol = ProtocolError,
+		RS_HwUnableToPerform = HardwareError,
+		ErrorRuntime = RuntimeError,
+		ErrorCritical = CriticialExepctionError,
+		ErrorSwClient = ClientSoftwareError, ClientError = ClientSoftwareError, InternalClientError = ClientSoftwareError,
+		ErrorClient = XnpClientError,
 	}
 
 	public enum RouterPackageId : byte
@@ -98,7 +109,12 @@ namespace Brimeto.Core.XnpProtocol
 		Request = 1,
 		Response = 2,
 		DeviceEvent = 3,
-		ClientEvent = 4
+		ClientEvent = 4,
+
+		// A request goes from the client to the device and the response comes back.
+		ClientRequest = Request,
+		DeviceRequest = Request,
+		DeviceResponse = Response,
 	}
 
 	/// <summary>

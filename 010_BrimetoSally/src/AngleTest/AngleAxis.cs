@@ -8,6 +8,8 @@ namespace Brimeto.Sally.AngleTest
 		HorAxis = 1, 
 		
 		VertAxis = 2, 
+
+		none = 0, 
 	}
 	
 	public enum AngleState : uint

@@ -17,11 +17,9 @@ using Types = Brimeto.Types;
 
 using Globals = Brimeto.Types.Globals;
 
-using Interfaces = Brimeto.Types.Interfaces;
 
 using Devices = Brimeto.Types.Devices;
 
-using Exceptions = Brimeto.Types.Exceptions;
 
 using System.IO;
 

@@ -6,12 +6,4 @@ namespace Brimeto.Sally.CtcPcaTest {
     I2cRead = 4,
     I2cWrite = 5,
   }
-  /// <summary>
-  /// Zero means no test is selected.
-  /// </summary>
-  public enum SdramTest : byte {
-    NoTest = 0,
-    Simple = 1,
-    Complex = 2,
-  }
 }

@@ -29,5 +29,7 @@ namespace Brimeto.Sally.DataTransfer {
   public enum StorageType : byte {
     Ram = 1,
     Usb = 2,
+    // Older name for the instrument's own storage, as opposed to Usb.
+    Internal = Ram,
   }
 }

@@ -4,8 +4,6 @@ using System.ComponentModel;
 
 using Brimeto.Types;
 using Brimeto.Types.Devices;
-using Brimeto.Types.Authentication;
-using Brimeto.Types.Exceptions;
 
 namespace Brimeto.Sally.Deflection
 {

@@ -4,7 +4,6 @@ namespace Brimeto.Sally.DeflectionService
     using System.IO;
     using Brimeto.Types.Devices;
     using Brimeto.Types;
-    using Brimeto.Types.IO;
 
     /// <summary>
     ///This event is available in test mode. It contains raw data of the hardware

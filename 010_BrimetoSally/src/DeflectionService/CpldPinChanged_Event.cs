@@ -4,7 +4,6 @@ namespace Brimeto.Sally.DeflectionService
     using System.IO;
     using Brimeto.Types.Devices;
     using Brimeto.Types;
-    using Brimeto.Types.IO;
 
     /// <summary>
     ///This event returns if one of the pins, connected to the cpld, changes it's value

@@ -4,7 +4,6 @@ using Brimeto.Core;
 using System.IO;
 using System;
 using System.ComponentModel;
-using Brimeto.Core.DeviceParameters;
 
 
 namespace Brimeto.Sally.DeflectionService
@@ -625,7 +624,7 @@ namespace Brimeto.Sally.DeflectionService
             {
 				// The enum is read before the reference, matching the write order in
 				// ToBinaryStream; swapping either side shifts every byte after the first field.
-				controlType = CalrivoSerializeRoot.ReadEnum<DynamicControlType>(reader);				Globals.UnPack(reader, out this.reference);
+				controlType = (DynamicControlType)CalrivoSerializeRoot.ReadEnum<DynamicControlType>(reader);				Globals.UnPack(reader, out this.reference);
 				this.Parsed = ParsedStatus.Successful;
             }
             catch(Exception ex)
@@ -966,7 +965,7 @@ namespace Brimeto.Sally.DeflectionService
             {
 				// The command is the whole payload, so a change to how WriteEnum sizes the value
 				// must be matched here.
-				cpldCommand = CalrivoSerializeRoot.ReadEnum<CpldCommandType>(reader);				this.Parsed = ParsedStatus.Successful;
+				cpldCommand = (CpldCommandType)CalrivoSerializeRoot.ReadEnum<CpldCommandType>(reader);				this.Parsed = ParsedStatus.Successful;
             }
             catch(Exception ex)
             {
@@ -1298,7 +1297,7 @@ namespace Brimeto.Sally.DeflectionService
 				// Reads pin then state, mirroring ToBinaryStream. The count argument is not
 				// checked, so a short payload fails in the reader and is reported as
 				// UnsuccessfulWithException.
-				pin = CalrivoSerializeRoot.ReadEnum<CpldPin>(reader);				Globals.UnPack(reader, out this.state);
+				pin = (CpldPin)CalrivoSerializeRoot.ReadEnum<CpldPin>(reader);				Globals.UnPack(reader, out this.state);
 				this.Parsed = ParsedStatus.Successful;
             }
             catch(Exception ex)
@@ -1478,7 +1477,7 @@ namespace Brimeto.Sally.DeflectionService
             try
             {
 				// Reads pin then polarity, the same order ToBinaryStream writes them.
-				pin = CalrivoSerializeRoot.ReadEnum<CpldPin>(reader);				Globals.UnPack(reader, out this.polarity);
+				pin = (CpldPin)CalrivoSerializeRoot.ReadEnum<CpldPin>(reader);				Globals.UnPack(reader, out this.polarity);
 				this.Parsed = ParsedStatus.Successful;
             }
             catch(Exception ex)

@@ -4,7 +4,6 @@ namespace Brimeto.Sally.DeflectionService
     using System.IO;
     using Brimeto.Types.Devices;
     using Brimeto.Types;
-    using Brimeto.Types.IO;
     using Brimeto.Core.CommonTypes;
 
     /// <summary>

@@ -35,6 +35,7 @@ namespace Brimeto.Sally.Edm {
     Level6 = 6u,
     Level7 = 7u,
     Level8 = 8u,
+    Undefined = 0u,
   }
   public enum MeasureMode : uint {
     Prism = 0u,

@@ -3,6 +3,7 @@ using System.IO;
 using System.ComponentModel;
 using Brimeto.Types;
 using Brimeto.Types.Devices;
+using AddressData = Brimeto.Sally.EdmTest.AdrData;
 
 namespace Brimeto.Sally.Edm
 {

@@ -100,6 +100,8 @@ namespace Brimeto.Sally.EdmService {
   }
   public enum SaraDacId : uint {
     Dac1 = 1u,
+    // The first converter under its older name.
+    Dac0 = Dac1,
     Dac2 = 2u,
   }
   public enum SaraFpgaDacMode : uint {

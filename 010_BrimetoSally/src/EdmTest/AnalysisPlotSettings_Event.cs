@@ -7,7 +7,6 @@ namespace Brimeto.Sally.EdmTest
 
 	using Brimeto.Types.Devices;
 	using Brimeto.Types;
-	using Brimeto.Types.Devices.Attributes;
 
 
 	/// <summary>

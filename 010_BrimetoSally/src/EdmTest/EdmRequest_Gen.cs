@@ -6,7 +6,6 @@ using Brimeto.Types;
 using Brimeto.Types.Devices;
 
 using Brimeto.Sally.Edm;
-using Brimeto.Sally.RfHw;
 using Brimeto.Sally.EdmTest;
 using XmlSerial = System.Xml.Serialization;
 using System.CodeDom.Compiler;
@@ -1235,7 +1234,7 @@ namespace Brimeto.Sally.EdmTest
         /// Both addresses start at 0, so an unset request spans address 0 to address 0.
         /// </summary>
         public RfeEepromRead_Request() : base()
-            { startAddress = new TU8(0); endAddress = new TU8(0); }
+            { startAddress = new TU8((byte)0); endAddress = new TU8((byte)0); }
 
         /// <summary>
         /// No ordering check is made between startAddress and endAddress.

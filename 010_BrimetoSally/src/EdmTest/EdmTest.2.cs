@@ -108,6 +108,7 @@ namespace Brimeto.Sally.EdmTest {
     Button3 = 4u,
   }
   public enum FpgaResetType : uint {
+    None = 0u,
     Prim = 1u,
     Setup = 2u,
   }
@@ -296,6 +297,7 @@ namespace Brimeto.Sally.EdmTest {
     Square = 2u,
   }
   public enum GwMode : uint {
+    NONE = 0u,
     AmplitudeControlled = 1u,
     ManualControlled = 2u,
   }
@@ -397,6 +399,7 @@ namespace Brimeto.Sally.EdmTest {
   }
   public enum RfeFpgaDac : uint {
     Dac1 = 1u,
+    DAC_1 = Dac1,
     Dac2 = 2u,
   }
   public enum RfeFpgaDacMode : uint {

@@ -460,7 +460,7 @@ namespace Brimeto.Sally.EdmTest {
         public SetFpgaActionBit_Request() {
             this.bitNumber = new TU8();
             // Cleared is the status sent when a caller sets only the bit number.
-            this.wantedStatus = Sally.Mx35Test.RegisterBitStatus.Cleared;
+            this.wantedStatus = Brimeto.Sally.Mx35Test.RegisterBitStatus.Cleared;
         }
 
         public SetFpgaActionBit_Request(TU8 bitNumber, Mx35Test.RegisterBitStatus wantedStatus) {

@@ -1,7 +1,6 @@
 using Brimeto.Types.Devices;
 using Brimeto.Types;
 using System;
-using Brimeto.Types.Utility;
 using System.Xml.Serialization;
 using System.IO;
 

@@ -1,6 +1,5 @@
 using System;
 using Brimeto.Types;
-using Brimeto.Types.Configuration;
 using Brimeto.Types.Devices;
 
 namespace Brimeto.Sally.EdmTest

@@ -2,22 +2,10 @@ namespace Brimeto.Sally.EdmTest
 {
   using System;
   using System.IO;
-  using Brimeto.Core.Data.Utils;
-  using Brimeto.Core.IO.API;
-  using Brimeto.Core.Data;
-  using Brimeto.Core.Data.API;
-  using Brimeto.Core.Commands;
-  using Brimeto.Core.Constants;
-  using Brimeto.Core.Constants.API;
-  using Brimeto.Core.Numerics;
   using Brimeto.Types;
   using Brimeto.Types.Devices;
-  using Brimeto.Types.Devices.TPS;
   using Brimeto.Core.CommonTypes;
-  using Brimeto.Core.Edm;
-  using Brimeto.Core.Edm.Commands.Framework;
   using Brimeto.Core;
-  using Brimeto.Core.Reflection;
   using Brimeto.Sally.Mx35Test;
 
   /// <summary>

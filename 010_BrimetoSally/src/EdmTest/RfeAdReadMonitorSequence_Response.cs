@@ -23,7 +23,7 @@ namespace Brimeto.Sally.EdmTest
 
         #region Fields
 
-        private TArray<Sally.Mx35Test.Ad7997ChannelData> adData;
+        private TArray<Brimeto.Sally.Mx35Test.Ad7997ChannelData> adData;
 
         #endregion
 
@@ -36,13 +36,13 @@ namespace Brimeto.Sally.EdmTest
         public RfeAdReadMonitorSequence_Response()
             : base()
         {
-            this.adData = new TArray<Sally.Mx35Test.Ad7997ChannelData>();
+            this.adData = new TArray<Brimeto.Sally.Mx35Test.Ad7997ChannelData>();
         }
 
         /// <summary>
         /// Constructor with in parameters.
         /// </summary>
-        public RfeAdReadMonitorSequence_Response(TArray<Sally.Mx35Test.Ad7997ChannelData> adData)
+        public RfeAdReadMonitorSequence_Response(TArray<Brimeto.Sally.Mx35Test.Ad7997ChannelData> adData)
             : base()
         {
             this.adData = adData;
@@ -55,10 +55,10 @@ namespace Brimeto.Sally.EdmTest
         /// <summary>
         /// adData - 
         /// </summary>
-        public Sally.Mx35Test.Ad7997ChannelData[] AdData
+        public Brimeto.Sally.Mx35Test.Ad7997ChannelData[] AdData
         {
-            get { return (Sally.Mx35Test.Ad7997ChannelData[])this.adData; }
-            set { this.adData = (TArray<Sally.Mx35Test.Ad7997ChannelData>)value; }
+            get { return (Brimeto.Sally.Mx35Test.Ad7997ChannelData[])this.adData; }
+            set { this.adData = (TArray<Brimeto.Sally.Mx35Test.Ad7997ChannelData>)value; }
         }
         
         /// <summary>
@@ -129,7 +129,7 @@ namespace Brimeto.Sally.EdmTest
         {
             try
             {
-                Globals.UnPack<TArray<Sally.Mx35Test.Ad7997ChannelData>>(reader, out this.adData);
+                Globals.UnPack<TArray<Brimeto.Sally.Mx35Test.Ad7997ChannelData>>(reader, out this.adData);
 
                 this.Parsed = ParsedStatus.OK;
             }

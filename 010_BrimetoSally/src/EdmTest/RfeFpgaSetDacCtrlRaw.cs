@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.ComponentModel;
 using Brimeto.Types;
-using Brimeto.Types.BrimetoMath;
 using Brimeto.Types.Devices;
 
 namespace Brimeto.Sally.EdmTest

@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.IO;
 
 using Brimeto.Types;
-using Brimeto.Types.Navigation;
 using Brimeto.Types.Devices;
-using Brimeto.MetaTypes;
 
 namespace Brimeto.Sally.EdmTest
 {

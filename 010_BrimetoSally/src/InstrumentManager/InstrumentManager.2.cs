@@ -25,6 +25,8 @@ namespace Brimeto.Sally.InstrumentManager {
     Res05Millirad = 2,
     Res025Millirad = 3,
     Res0125Millirad = 4,
+    // Older name kept by the callers; no value of this version matches it.
+    Far = 0,
   }
   /// <summary>
   /// Each member's value is its point count.

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.IO;
-using Brimeto.Core.Diagnostics;
 using Brimeto.Core.FileTransfer;
 using Brimeto.Types;
 using Brimeto.Types.Devices;
@@ -103,7 +102,7 @@ namespace Brimeto.Sally.InstrumentManager
         Globals.UnPack<TU32>(reader, out this.imageNumber);
         Globals.UnPack<TU32>(reader, out this.imageCount);
         Globals.UnPack<TStringA>(reader, out this.imageFileName);
-        this.fileArea = CalrivoSerializeRoot.ReadEnum<FileArea>(reader);
+        this.fileArea = (FileArea)CalrivoSerializeRoot.ReadEnum<FileArea>(reader);
         // Parsed is set to Ok only after every field has been read, so a short or malformed stream
         // leaves NotParsed and rethrows.
         this.Parsed = ParsedStatus.Ok;

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.IO;
-using Brimeto.Core.Diagnostics;
 using Brimeto.Types;
 using Brimeto.Types.Devices;
 
@@ -89,7 +88,7 @@ namespace Brimeto.Sally.InstrumentManager
         Globals.UnPack<TU32>(reader, out this.fileCount);
         Globals.UnPack<TiltAngles>(reader, out this.tiltAnglesDifference);
         // Reading a tilt status here would misalign the stream, because this layout has none.
-        this.scanCompletionStatus = CalrivoSerializeRoot.ReadEnum<CompletionStatus>(reader);
+        this.scanCompletionStatus = (CompletionStatus)CalrivoSerializeRoot.ReadEnum<CompletionStatus>(reader);
         // Ok is set only after all three fields parse; a failure marks NotParsed and rethrows.
         this.Parsed = ParsedStatus.Ok;
       }

@@ -6,6 +6,7 @@ namespace Brimeto.Sally.InstrumentManager
     public enum ScanPointFormat : uint
     {
         Cartesian = 1,
-        Ply
+        Ply,
+        X_Y_Z = Cartesian,
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.IO;
-using Brimeto.Core.Diagnostics;
 using Brimeto.Types;
 using Brimeto.Types.Devices;
 
@@ -60,7 +59,7 @@ namespace Brimeto.Sally.InstrumentManager
       try
       {
         // If this read fails, Parsed stays NotParsed and the exception propagates to the caller.
-        this.result = CalrivoSerializeRoot.ReadEnum<SearchResult>(reader);
+        this.result = (SearchResult)CalrivoSerializeRoot.ReadEnum<SearchResult>(reader);
         this.Parsed = ParsedStatus.Ok;
       }
       catch (Exception)

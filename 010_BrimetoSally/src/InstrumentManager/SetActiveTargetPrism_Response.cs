@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using Brimeto.Core;
-using Brimeto.Core.Diagnostics;
 using Brimeto.Types;
 using Brimeto.Types.Devices;
 

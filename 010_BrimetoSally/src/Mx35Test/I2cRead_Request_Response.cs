@@ -4,8 +4,6 @@ using System.IO;
 
 using Brimeto.Types;
 using Brimeto.Types.Devices;
-using Brimeto.Types.Functions;
-using Brimeto.Types.Interfaces;
 
 namespace Brimeto.Sally.Mx35Test
 {
@@ -41,8 +39,8 @@ namespace Brimeto.Sally.Mx35Test
 		public I2cRead_Request()
 		{
             bus = I2cBus.I2cOnBoard;
-            addr = new TU8(00);
-            length = new TU8(00);
+            addr = new TU8((byte)00);
+            length = new TU8((byte)00);
             withRestart = new TBool(false);
  
 		}
@@ -216,8 +214,8 @@ namespace Brimeto.Sally.Mx35Test
 		public I2cRead_Response()
 		{
             bus = I2cBus.I2cOnBoard;
-            addr = new TU8(00);
-            length = new TU8(00);
+            addr = new TU8((byte)00);
+            length = new TU8((byte)00);
             status = new TS32(0);
             data = new TArray<TU8>();
  

@@ -4,8 +4,6 @@ using System.IO;
 
 using Brimeto.Types;
 using Brimeto.Types.Devices;
-using Brimeto.Types.Functions;
-using Brimeto.Types.Interfaces;
 
 namespace Brimeto.Sally.Mx35Test
 {

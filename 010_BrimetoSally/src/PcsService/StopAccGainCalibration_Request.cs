@@ -1,8 +1,6 @@
 using System;
 using Brimeto.Types;
-using Brimeto.Types.Usm;
 using Brimeto.Types.Devices;
-using Brimeto.Types.Devices.Rulebook;
 using System.IO;
 using System.ComponentModel;
 

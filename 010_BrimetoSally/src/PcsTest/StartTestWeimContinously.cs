@@ -4,10 +4,6 @@ using System.IO;
 using Brimeto.Types;
 using Brimeto.Types.Devices;
 using Brimeto.Core;
-using Brimeto.Core.OS;
-using Brimeto.Core.Memory;
-using Brimeto.Core.PcsTest;
-using Brimeto.Core.Extensions.Utils;
 using Brimeto.Sally.Mx35Test;
 
 namespace Brimeto.Sally.PcsTest

@@ -3,13 +3,9 @@ using System.CodeDom.Compiler;
 
 
 using Brimeto.Core;
-using Brimeto.Core.Friends;
-using Brimeto.Core.Serializers;
 
 using Brimeto.Types;
-using Brimeto.Types.Reflection;
 using Brimeto.Types.Devices;
-using Brimeto.Types.Exceptions;
 
 using Brimeto.Sally.Sally;
 using Brimeto.Sally.AngleTest;

@@ -3,6 +3,7 @@ using System.IO;
 using Brimeto.Core;
 using Brimeto.Types;
 using Brimeto.Types.Devices;
+using Brimeto.Core.Variables;
 
 namespace Brimeto.Sally.ServoFocus
 {
@@ -88,7 +89,7 @@ namespace Brimeto.Sally.ServoFocus
 
         public override ushort Category
         {
-            get { return (ushort)VariableCategory.CalculatedData; }
+            get { return (ushort)VariableCategory.OperationalStatus; }
         }
 
         public override byte Func_InterfaceId

@@ -3,6 +3,7 @@ using System.IO;
 using Brimeto.Core;
 using Brimeto.Types;
 using Brimeto.Types.Devices;
+using Brimeto.Core.Variables;
 
 namespace Brimeto.Sally.ServoFocus
 {
@@ -64,7 +65,7 @@ namespace Brimeto.Sally.ServoFocus
 
         public override ushort Category
         {
-            get { return (ushort)VariableCategory.Calibration; }
+            get { return (ushort)VariableCategory.UserCalibration; }
         }
 
         public override byte Func_InterfaceId

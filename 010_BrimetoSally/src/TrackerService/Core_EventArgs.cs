@@ -3,7 +3,6 @@ namespace Brimeto.Sally.TrackerService
 	using Brimeto.Core.CommonTypes;
 	using Brimeto.Types;
 	using Brimeto.Types.Devices;
-	using Brimeto.Types.Devices.CF;
 	using System;
 	using System.ComponentModel;
 	using System.IO;

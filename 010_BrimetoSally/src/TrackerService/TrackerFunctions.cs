@@ -2,9 +2,7 @@ using System;
 using System.IO;
 using System.ComponentModel;
 using Brimeto.Types;
-using Brimeto.Types.Events;
 using Brimeto.Types.Devices;
-using Brimeto.Types.Software;
 
 namespace Brimeto.Sally.TrackerService
 {

@@ -70,7 +70,9 @@ namespace Brimeto.Sally.TrackerService
     public enum TrackerMode : uint
     {
         Tracker                 = 1,
-        OneShot                 = 2
+        OneShot                 = 2,
+        // Older name kept by the callers; no value of this version matches it.
+        LONGRANGE = 0,
     }
 
     /// <summary>
@@ -89,6 +91,9 @@ namespace Brimeto.Sally.TrackerService
         /// </summary>
         Binning2X2_188X120      = 6,     //mode 8 ok,needs extra bit in tsmcService
         Reduced                 = 7,      //mode 7
+        // Older names kept by the callers: Small is the smallest frame; Tail1 matches no value of this version.
+        Small = Fs_188X120,
+        Tail1 = 0,
     }
 
     /// <summary>
@@ -122,7 +127,8 @@ namespace Brimeto.Sally.TrackerService
         /// <summary>
         /// manual exposure control
         /// </summary>
-        Mec                     = 4
+        Mec                     = 4,
+        Active = Dynamic,
     }
 
     /// <summary>
@@ -221,7 +227,8 @@ namespace Brimeto.Sally.TrackerService
         /// <summary>
         /// flipping around both horizontal & vertical axis, same as rotating by 180 degree
         /// </summary>
-        HorizontalVertical      = 4
+        HorizontalVertical      = 4,
+        Normal = None,
     }
 
     /// <summary>
@@ -242,7 +249,9 @@ namespace Brimeto.Sally.TrackerService
     {
         FalseTargetSupression    = 1,
         VirtualTargetOnFrame     = 2,
-        VirtualTargetOffFrame    = 3
+        VirtualTargetOffFrame    = 3,
+        // Older name kept by the callers; no value of this version matches it.
+        Image16bitsGray = 0,
     }
 
     /// <summary>
@@ -253,7 +262,9 @@ namespace Brimeto.Sally.TrackerService
         Fixed       = 1,
         AboveMax    = 2,
         MaxGv       = 3,
-        FixedThresholdStandardMode  = 4
+        FixedThresholdStandardMode  = 4,
+        // Older name kept by the callers; no value of this version matches it.
+        Low = 0,
     }
 
     /// <summary>
@@ -267,7 +278,9 @@ namespace Brimeto.Sally.TrackerService
         CalcSad4     = 3,
         CalcSad8     = 4,
         CalcSad6     = 5,
-        CalcTrck     = 6
+        CalcTrck     = 6,
+        // Older name kept by the callers; no value of this version matches it.
+        Center = 0,
     }
 
     /// <summary>
@@ -277,7 +290,10 @@ namespace Brimeto.Sally.TrackerService
     {
         CloseToTheCenter    = 1,
         OrderedByQuantity   = 2,
-        OrderedByLuminance  = 3
+        OrderedByLuminance  = 3,
+        // Older names kept by the callers: ByMaxValue orders by luminance; Shutter1st matches no value of this version.
+        ByMaxValue = OrderedByLuminance,
+        Shutter1st = 0,
     }
 
     /// <summary>

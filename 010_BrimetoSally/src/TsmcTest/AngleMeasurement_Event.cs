@@ -4,8 +4,6 @@ using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 
 using Brimeto.Core.DeviceCommon;
-using Brimeto.Core.Lib;
-using Brimeto.Core.Object;
 using Brimeto.Types;
 using Brimeto.Types.Devices;
 

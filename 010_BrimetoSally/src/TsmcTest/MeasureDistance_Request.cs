@@ -7,10 +7,7 @@ using System.CodeDom.Compiler;
 
 using Brimeto.Types;
 using Brimeto.Core;
-using Brimeto.Core.Friends;
-using Brimeto.Core.Serializers;
 using Brimeto.Types.Devices;
-using Brimeto.Types.Exceptions;
 
 namespace Brimeto.Sally.TsmcTest
 {

@@ -2,8 +2,6 @@ using System;
 using System.IO;
 
 using Brimeto.Core.DeviceCommon;
-using Brimeto.Core.Lib;
-using Brimeto.Core.Object;
 using Brimeto.Types;
 using Brimeto.Types.Devices;
 

@@ -24,7 +24,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Display
 
     public InterfaceType InterfaceType
     {
-      get { return InterfaceType.Display; }
+      get { return Brimeto.Brasatec.Interfaces.InterfaceType.Display; }
     }
 
     public IButtonListener DefaultButtonListener { get; private set; }

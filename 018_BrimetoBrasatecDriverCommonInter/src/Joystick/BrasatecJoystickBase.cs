@@ -82,7 +82,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Joystick
 
     public InterfaceType InterfaceType
     {
-      get { return InterfaceType.Joystick; }
+      get { return Brimeto.Brasatec.Interfaces.InterfaceType.Joystick; }
     }
 
     #endregion

@@ -23,7 +23,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Magnetometer
 
     public InterfaceType InterfaceType
     {
-      get { return InterfaceType.Magnetometer; }
+      get { return Brimeto.Brasatec.Interfaces.InterfaceType.Magnetometer; }
     }
 
     #endregion

@@ -21,7 +21,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Power
 
     public InterfaceType InterfaceType
     {
-      get { return InterfaceType.Power; }
+      get { return Brimeto.Brasatec.Interfaces.InterfaceType.Power; }
     }
 
     #endregion

@@ -18,7 +18,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.RadioConfiguration
 
     public InterfaceType InterfaceType
     {
-      get { return InterfaceType.RadioConfiguration; }
+      get { return Brimeto.Brasatec.Interfaces.InterfaceType.RadioConfiguration; }
     }
 
     #endregion

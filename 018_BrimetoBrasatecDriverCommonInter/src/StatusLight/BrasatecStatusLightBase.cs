@@ -15,7 +15,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.StatusLight
 
         public InterfaceType InterfaceType
         {
-            get { return InterfaceType.StatusLight; }
+            get { return Brimeto.Brasatec.Interfaces.InterfaceType.StatusLight; }
         }
 
         #endregion

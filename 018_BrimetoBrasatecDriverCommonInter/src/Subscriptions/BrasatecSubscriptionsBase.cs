@@ -19,7 +19,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Subscriptions
         {
             // Constant tag that callers use to tell this interface apart from other IBrasatecInterface
             // kinds.
-            get { return InterfaceType.Subscriptions; }
+            get { return Brimeto.Brasatec.Interfaces.InterfaceType.Subscriptions; }
         }
 
         #endregion

@@ -42,6 +42,8 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Subscriptions
         /// </summary>
         public DateTime End { get; private set; }
 
+        public string Option { get; set; }
+
         #endregion
     }
 }

@@ -33,7 +33,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Tilt
         /// </summary>
         public InterfaceType InterfaceType
         {
-            get { return InterfaceType.Tilt; }
+            get { return Brimeto.Brasatec.Interfaces.InterfaceType.Tilt; }
         }
 
         #endregion

@@ -18,7 +18,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Tilt
         {
             // Constant tag for the compensator interface. It is separate from the Tilt interface
             // type.
-            get { return InterfaceType.TiltCompensator; }
+            get { return Brimeto.Brasatec.Interfaces.InterfaceType.TiltCompensator; }
         }
 
         #endregion

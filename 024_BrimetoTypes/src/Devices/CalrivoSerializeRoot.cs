@@ -28,7 +28,7 @@ namespace Brimeto.Types.Devices
       return retval;
     }
 
-    protected static object ReadEnum<T>(System.IO.BinaryReader reader)
+    public static object ReadEnum<T>(System.IO.BinaryReader reader)
     {
       Type valueType = typeof(T);
 
@@ -64,7 +64,7 @@ namespace Brimeto.Types.Devices
       return default(T);
     }
     
-    protected static void WriteEnum<T>(object value, System.IO.BinaryWriter writer)
+    public static void WriteEnum<T>(object value, System.IO.BinaryWriter writer)
     {
       Type valueType = typeof(T);
 
@@ -96,6 +96,14 @@ namespace Brimeto.Types.Devices
 
       else if (underType == typeof(UInt64))
         writer.Write((UInt64)value);
+    }
+
+    /// <summary>
+    /// For callers that give no type argument: the width comes from the value's own enum type.
+    /// </summary>
+    public static void WriteEnum(Enum value, System.IO.BinaryWriter writer)
+    {
+      value.WriteEnum(writer);
     }
   }
 }

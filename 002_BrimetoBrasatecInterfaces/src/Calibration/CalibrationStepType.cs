@@ -1,0 +1,9 @@
+namespace Brimeto.Brasatec.Interfaces.Calibration
+{
+    public enum CalibrationStepType
+    {
+        Manual,
+        Automatic,
+        Result
+    }
+}

@@ -1,0 +1,7 @@
+namespace Brimeto.Brasatec.Interfaces.Calibration
+{
+    public interface ICalibrationParameter
+    {
+        CalibrationParameterType Type { get; }
+    }
+}

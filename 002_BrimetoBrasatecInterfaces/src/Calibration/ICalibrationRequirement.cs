@@ -1,0 +1,7 @@
+namespace Brimeto.Brasatec.Interfaces.Calibration
+{
+    public interface ICalibrationRequirement
+    {
+        CalibrationRequirementType Type { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Brimeto.Brasatec.Interfaces.Calibration
+{
+    public interface ICalibrationStepManual : ICalibrationStep
+    {
+        ManualAction ManualAction { get; }
+    }
+}

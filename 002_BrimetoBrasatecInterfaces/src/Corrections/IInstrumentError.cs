@@ -1,0 +1,6 @@
+namespace Brimeto.Brasatec.Interfaces.Corrections
+{
+    public interface IInstrumentError
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace Brimeto.Brasatec.Interfaces.Debug
+{
+    public enum WellKnownDebugProcedure
+    {
+        OccupySensor,
+        ReleaseSensor
+    }
+}

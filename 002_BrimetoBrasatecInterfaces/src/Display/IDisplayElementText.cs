@@ -1,0 +1,7 @@
+namespace Brimeto.Brasatec.Interfaces.Display
+{
+    public interface IDisplayElementText : IDisplayElement
+    {
+        string Text { get; set; }
+    }
+}

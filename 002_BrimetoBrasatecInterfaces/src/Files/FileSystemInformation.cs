@@ -1,0 +1,6 @@
+namespace Brimeto.Brasatec.Interfaces.Files
+{
+    public class FileSystemInformation
+    {
+    }
+}

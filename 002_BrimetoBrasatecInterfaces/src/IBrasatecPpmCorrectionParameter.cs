@@ -1,0 +1,9 @@
+namespace Brimeto.Brasatec.Interfaces
+{
+    public interface IBrasatecPpmCorrectionParameter : IBrasatecInterface
+    {
+        double CarrierWaveLength { get; }
+
+        double RefractiveIndex { get; }
+    }
+}

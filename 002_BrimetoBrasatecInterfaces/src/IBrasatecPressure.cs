@@ -1,0 +1,7 @@
+namespace Brimeto.Brasatec.Interfaces
+{
+    public interface IBrasatecPressure : IBrasatecInterface
+    {
+        double GetPressure();
+    }
+}

@@ -1,0 +1,7 @@
+namespace Brimeto.Brasatec.Interfaces
+{
+    public interface IBrasatecTemperature : IBrasatecInterface
+    {
+        double GetTemperature();
+    }
+}

@@ -1,0 +1,6 @@
+namespace Brimeto.Brasatec.Interfaces.InstrumentAccuracies
+{
+    public interface IInstrumentAccuracy
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Brimeto.Brasatec.Interfaces.InstrumentEdmRange
+{
+    public interface IInstrumentEdmRange
+    {
+    }
+}

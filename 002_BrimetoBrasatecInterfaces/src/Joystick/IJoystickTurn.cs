@@ -1,0 +1,7 @@
+namespace Brimeto.Brasatec.Interfaces.Joystick
+{
+    public interface IJoystickTurn
+    {
+        JoystickTurnType Type { get; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Brimeto.Brasatec.Interfaces.Joystick
+{
+    public enum JoystickTurnType
+    {
+        PresetDirection,
+        VariableDirection
+    }
+}

@@ -1,0 +1,7 @@
+namespace Brimeto.Brasatec.Interfaces.Magnetometer
+{
+    public interface IMagnetometerStreamingParameter
+    {
+        MagnetometerStreamingParameterType Type { get; }
+    }
+}

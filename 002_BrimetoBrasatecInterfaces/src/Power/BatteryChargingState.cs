@@ -1,0 +1,8 @@
+namespace Brimeto.Brasatec.Interfaces.Power
+{
+    public enum BatteryChargingState
+    {
+        NotCharging,
+        Charging
+    }
+}

@@ -1,0 +1,10 @@
+namespace Brimeto.Brasatec.Interfaces.Power
+{
+    public enum ExternalPowerState
+    {
+        NotAvailable,
+        Available,
+        Disconnected,
+        Connected
+    }
+}

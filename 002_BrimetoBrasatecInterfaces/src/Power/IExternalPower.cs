@@ -1,0 +1,7 @@
+namespace Brimeto.Brasatec.Interfaces.Power
+{
+    public interface IExternalPower : IPowerSource
+    {
+        ExternalPowerState State { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Brimeto.Brasatec.Interfaces.Power
+{
+    public interface IPowerSource
+    {
+        string Name { get; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Brimeto.Brasatec.Interfaces.Power
+{
+    public interface IRadioBattery : IBattery
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace Brimeto.Brasatec.Interfaces.RadioConfiguration
+{
+    public enum RadioMode
+    {
+        Floating,
+        Startup
+    }
+}

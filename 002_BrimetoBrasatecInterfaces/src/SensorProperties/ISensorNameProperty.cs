@@ -1,0 +1,7 @@
+namespace Brimeto.Brasatec.Interfaces.SensorProperties
+{
+    public interface ISensorNameProperty : ISensorProperty
+    {
+        string Value { get; }
+    }
+}

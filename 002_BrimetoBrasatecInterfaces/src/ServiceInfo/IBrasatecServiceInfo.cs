@@ -1,0 +1,7 @@
+namespace Brimeto.Brasatec.Interfaces.ServiceInfo
+{
+    public interface IBrasatecServiceInfo : IBrasatecInterface
+    {
+        TServiceInfo GetServiceInfo<TServiceInfo>() where TServiceInfo : IServiceInfo;
+    }
+}

@@ -1,0 +1,7 @@
+namespace Brimeto.Brasatec.Interfaces.ServiceInfo
+{
+    public interface IServiceInfo
+    {
+        ServiceInfoType ServiceInfoType { get; }
+    }
+}

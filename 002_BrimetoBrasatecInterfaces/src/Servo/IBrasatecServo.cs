@@ -1,0 +1,6 @@
+namespace Brimeto.Brasatec.Interfaces.Servo
+{
+    public interface IBrasatecServo : IBrasatecInterface
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Brimeto.Brasatec.Interfaces.StartupConfiguration
+{
+    public interface IBrasatecStartupConfiguration : IBrasatecInterface
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Brasatec.Interfaces.StatusLight
+{
+    public enum StatusLightType
+    {
+        GuideLight,
+        BackLightUnit,
+        Both
+    }
+}

@@ -1,0 +1,6 @@
+namespace Brimeto.Brasatec.Interfaces.Utilities.Point
+{
+    public interface I3DPoint
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace Brimeto.Brasatec.Interfaces.Vision.Video
+{
+    /// <summary>
+    /// Encoding of a video stream.
+    /// </summary>
+    public enum Encoding
+    {
+        H264
+    }
+}

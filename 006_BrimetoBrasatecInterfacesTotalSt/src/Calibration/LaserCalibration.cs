@@ -1,0 +1,15 @@
+using Brimeto.Brasatec.Interfaces.Calibration;
+
+namespace Brimeto.Brasatec.Interfaces.TotalStation.Calibration
+{
+  /// <summary>
+  /// Abstract procedure that declares no steps and only fixes its type identifier.
+  /// </summary>
+  public abstract class LaserCalibration : CalibrationContainer
+  {
+    /// <summary>
+    /// Returns the LaserCalibration identifier.
+    /// </summary>
+    public override CalibrationType Type => CalibrationTypeTotalStation.LaserCalibration;
+  }
+}

@@ -1,0 +1,15 @@
+using Brimeto.Brasatec.Interfaces.Calibration;
+
+namespace Brimeto.Brasatec.Interfaces.TotalStation.Calibration
+{
+  /// <summary>
+  /// Abstract procedure that declares no steps and only fixes its type identifier.
+  /// </summary>
+  public abstract class LaserFocusCalibration : CalibrationContainer
+  {
+    /// <summary>
+    /// Returns the LaserFocus identifier.
+    /// </summary>
+    public override CalibrationType Type => CalibrationTypeTotalStation.LaserFocus;
+  }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Brasatec.Interfaces.TotalStation.Targets
+{
+  /// <summary>
+  ///   Cateye sticker target.
+  /// </summary>
+  public interface ICateyeStickerTarget : IPrismWithSizeTarget
+  {
+  }
+}

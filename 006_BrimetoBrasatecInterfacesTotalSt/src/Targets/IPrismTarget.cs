@@ -1,0 +1,9 @@
+namespace Brimeto.Brasatec.Interfaces.TotalStation.Targets
+{
+  /// <summary>
+  ///   Prism target.
+  /// </summary>
+  public interface IPrismTarget : ITarget
+  {
+  }
+}

@@ -1,0 +1,61 @@
+using System;
+using System.IO;
+using Brimeto.Types;
+using Brimeto.Types.Devices;
+
+namespace Brimeto.Core.DeviceCommon
+{
+	/// <summary>
+	/// Asks a device to delete the trace it has stored locally.
+	/// </summary>
+	[Request]
+	public class ClearLocallyStoredTrace_Request : DeviceRequest<ClearLocallyStoredTrace_Request>
+	{
+		public const byte Id = 219;
+
+
+
+		public ClearLocallyStoredTrace_Request()
+		{
+		}
+
+
+
+		public override bool IsInternal
+		{
+			get { return false; }
+		}
+
+		public override byte Func_Id
+		{
+			get { return Id; }
+		}
+
+		public override string Func_Name
+		{
+			get { return "ClearLocallyStoredTrace"; }
+		}
+
+		public override byte Func_InterfaceId
+		{
+			get { return 2; }
+		}
+
+		public override TU16 DefaultTimeOut
+		{
+			get { return 3; }
+		}
+
+		/// <summary>
+		/// Wire order: no payload.
+		/// </summary>
+		public override void ToBinaryStream(BinaryWriter writer)
+		{
+		}
+
+		public override void ParseBinaryStream(BinaryReader reader, int count)
+		{
+			Parsed = ParsedStatus.Complete;
+		}
+	}
+}

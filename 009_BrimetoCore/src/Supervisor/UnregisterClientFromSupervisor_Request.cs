@@ -1,0 +1,61 @@
+using System;
+using System.IO;
+using Brimeto.Types;
+using Brimeto.Types.Devices;
+
+namespace Brimeto.Core.Supervisor
+{
+	/// <summary>
+	/// Unregisters the sending client from the supervisor.
+	/// </summary>
+	[Request]
+	public class UnregisterClientFromSupervisor_Request : DeviceRequest<UnregisterClientFromSupervisor_Request>
+	{
+		public const byte Id = 10;
+
+
+
+		public UnregisterClientFromSupervisor_Request()
+		{
+		}
+
+
+
+		public override bool IsInternal
+		{
+			get { return false; }
+		}
+
+		public override byte Func_Id
+		{
+			get { return Id; }
+		}
+
+		public override string Func_Name
+		{
+			get { return "UnregisterClientFromSupervisor"; }
+		}
+
+		public override byte Func_InterfaceId
+		{
+			get { return 255; }
+		}
+
+		public override TU16 DefaultTimeOut
+		{
+			get { return 3; }
+		}
+
+		/// <summary>
+		/// Wire order: no payload.
+		/// </summary>
+		public override void ToBinaryStream(BinaryWriter writer)
+		{
+		}
+
+		public override void ParseBinaryStream(BinaryReader reader, int count)
+		{
+			Parsed = ParsedStatus.Complete;
+		}
+	}
+}

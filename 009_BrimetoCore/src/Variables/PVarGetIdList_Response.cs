@@ -1,0 +1,104 @@
+#pragma warning disable 1591
+namespace Brimeto.Core.Variables {
+	using System;
+	using System.IO;
+	using System.ComponentModel;
+	using Brimeto.Types;
+	using Brimeto.Types.Devices;
+
+	/// <summary>
+	///  GNSS function: PVarGetIdList_Response<br />
+	/// </summary>
+	[Response]
+	public class PVarGetIdList_Response : DeviceResponse<PVarGetIdList_Response> {
+
+		/// <summary>
+		/// This shares Id 233 and Func_Name with PVarGetIdList_Request.
+		/// </summary>
+		public const byte Id = 233;
+
+		TArray<TU16> variableIds;
+
+		public PVarGetIdList_Response () {
+			variableIds = new TArray<TU16> ();
+		}
+
+		public PVarGetIdList_Response (TArray<TU16> variableIds) {
+			this.variableIds = variableIds;
+		}
+
+		/// <summary>
+		/// The field is a TArray, but the property gets and sets a plain TU16 array through the
+		/// conversions TArray provides.
+		/// </summary>
+		public TU16[] VariableIds {
+			get {
+				return this.variableIds;
+			}
+			set {
+				this.variableIds = value;
+			}
+		}
+
+		[DefaultValue(false)]
+		public override bool IsInternal {
+			get {
+				return false;
+			}
+		}
+
+		public override byte Func_Id {
+			get {
+				return Id;
+			}
+		}
+
+		public override string Func_Name {
+			get {
+				return "PVarGetIdList";
+			}
+		}
+
+		public override byte Func_InterfaceId {
+			get {
+				return 25;
+			}
+		}
+
+		public override TU16 DefaultTimeOut {
+			get {
+				return 2;
+			}
+		}
+
+		/// <summary>
+		/// The id list is the whole payload, and ParseBinaryStream reads it back with one UnPack.
+		/// </summary>
+		public override void ToBinaryStream (BinaryWriter writer){
+			try {
+				variableIds.ToBinaryStream (writer);
+			} catch (System.Exception) {
+				throw;
+			}
+		}
+
+		/// <summary>
+		/// Parsed becomes Success only once the list unpacks. On an exception it becomes FailParse
+		/// and the exception is rethrown.
+		/// </summary>
+		public override void ParseBinaryStream (BinaryReader reader, int count){
+			try {
+				reader.UnPack (out variableIds);
+				this.Parsed = ParsedStatus.Success;
+			} catch (System.Exception) {
+				this.Parsed = ParsedStatus.FailParse;
+				throw;
+			}
+		}
+	}
+}
+#pragma warning restore 1591
+
+/*
+End of file
+*/

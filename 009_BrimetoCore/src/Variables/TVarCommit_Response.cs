@@ -1,0 +1,82 @@
+#pragma warning disable 1591
+namespace Brimeto.Core.Variables {
+	using System;
+	using System.IO;
+	using System.ComponentModel;
+	using Brimeto.Types;
+	using Brimeto.Types.Devices;
+
+	/// <summary>
+	///  GNSS function: TVarCommit_Response<br />
+	/// </summary>
+	[Response]
+	public class TVarCommit_Response : DeviceResponse<TVarCommit_Response> {
+
+		/// <summary>
+		/// This shares Id 231 and Func_Name with TVarCommit_Request.
+		/// </summary>
+		public const byte Id = 231;
+
+		public TVarCommit_Response () {
+		}
+
+		[DefaultValue(false)]
+		public override bool IsInternal {
+			get {
+				return false;
+			}
+		}
+
+		public override byte Func_Id {
+			get {
+				return Id;
+			}
+		}
+
+		public override string Func_Name {
+			get {
+				return "TVarCommit";
+			}
+		}
+
+		public override byte Func_InterfaceId {
+			get {
+				return 25;
+			}
+		}
+
+		public override TU16 DefaultTimeOut {
+			get {
+				return 2;
+			}
+		}
+
+		/// <summary>
+		/// The reply has no payload, so nothing is written.
+		/// </summary>
+		public override void ToBinaryStream (BinaryWriter writer){
+			try {
+			} catch (System.Exception) {
+				throw;
+			}
+		}
+
+		/// <summary>
+		/// Nothing is read here, so Parsed is set to Success whatever the stream holds or count
+		/// says.
+		/// </summary>
+		public override void ParseBinaryStream (BinaryReader reader, int count){
+			try {
+				this.Parsed = ParsedStatus.Success;
+			} catch (System.Exception) {
+				this.Parsed = ParsedStatus.FailParse;
+				throw;
+			}
+		}
+	}
+}
+#pragma warning restore 1591
+
+/*
+End of file
+*/

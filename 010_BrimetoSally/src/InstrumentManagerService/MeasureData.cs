@@ -1,0 +1,132 @@
+using System;
+using System.IO;
+using Brimeto.Types;
+using Brimeto.Types.Devices;
+using Brimeto.Sally.InstrumentManager;
+
+namespace Brimeto.Sally.InstrumentManagerService
+{
+    /// <summary>
+    /// One measurement: horizontal and vertical angle in radians with their status, slope distance in
+    /// meters with its status.
+    /// </summary>
+    [Data]
+    public class MeasureData : DeviceValueType
+    {
+        /// <summary>
+        /// Data element Id for type MeasureData (interface id in the high byte, as its sibling types).
+        /// </summary>
+        public const UInt16 TypeId = 0x3002;  // 12290
+
+        /// <summary>
+        /// Empty constructor for data type MeasureData.
+        /// </summary>
+        public MeasureData()
+        {
+            m_HAngle = new TD64();
+            m_VAngle = new TD64();
+            m_Distance = new TD64();
+        }
+
+        /// <summary>
+        /// Argument constructor for the data type MeasureData.
+        /// </summary>
+        public MeasureData(TD64 hAngle, TD64 vAngle, AngleStatus angleStatus, TD64 distance, DistStatus distStatus)
+        {
+            m_HAngle = hAngle;
+            m_VAngle = vAngle;
+            m_AngleStatus = angleStatus;
+            m_Distance = distance;
+            m_DistStatus = distStatus;
+        }
+
+        /// <summary>
+        /// Property HAngle. Horizontal angle in radians.
+        /// </summary>
+        public TD64 HAngle
+        {
+            get { return m_HAngle; }
+            set { m_HAngle = value; }
+        }
+
+        /// <summary>
+        /// Property VAngle. Vertical angle in radians.
+        /// </summary>
+        public TD64 VAngle
+        {
+            get { return m_VAngle; }
+            set { m_VAngle = value; }
+        }
+
+        /// <summary>
+        /// Property AngleStatus. Angle status.
+        /// </summary>
+        public AngleStatus AngleStatus
+        {
+            get { return m_AngleStatus; }
+            set { m_AngleStatus = value; }
+        }
+
+        /// <summary>
+        /// Property Distance. Slope distance in meters.
+        /// </summary>
+        public TD64 Distance
+        {
+            get { return m_Distance; }
+            set { m_Distance = value; }
+        }
+
+        /// <summary>
+        /// Property DistStatus. Distance status.
+        /// </summary>
+        public DistStatus DistStatus
+        {
+            get { return m_DistStatus; }
+            set { m_DistStatus = value; }
+        }
+
+        public override ushort Type_Id
+        {
+            get { return TypeId; }
+        }
+
+        private TD64 m_HAngle;
+        private TD64 m_VAngle;
+        private AngleStatus m_AngleStatus;
+        private TD64 m_Distance;
+        private DistStatus m_DistStatus;
+
+        /// <summary>
+        /// Serialize the elements of the MeasureData to a BinaryWriter, in declaration order.
+        /// </summary>
+        public override void ToBinaryStream(BinaryWriter writer)
+        {
+            m_HAngle.ToBinaryStream(writer);
+            m_VAngle.ToBinaryStream(writer);
+            CalrivoSerializeRoot.WriteEnum<AngleStatus>(m_AngleStatus, writer);
+            m_Distance.ToBinaryStream(writer);
+            CalrivoSerializeRoot.WriteEnum<DistStatus>(m_DistStatus, writer);
+        }
+
+        /// <summary>
+        /// Parse the elements of the MeasureData from a BinaryReader, in the order ToBinaryStream writes them.
+        /// </summary>
+        public override void ParseBinaryStream(BinaryReader reader, int count)
+        {
+            try
+            {
+                Globals.UnPack(reader, out m_HAngle);
+                Globals.UnPack(reader, out m_VAngle);
+                m_AngleStatus = (AngleStatus)CalrivoSerializeRoot.ReadEnum<AngleStatus>(reader);
+                Globals.UnPack(reader, out m_Distance);
+                m_DistStatus = (DistStatus)CalrivoSerializeRoot.ReadEnum<DistStatus>(reader);
+                Parsed = ParsedStatus.PARSED_COMPLETE;
+            }
+            catch (Exception)
+            {
+                Parsed = ParsedStatus.PARSED_ERROR;
+                throw;
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Types.Devices
+{
+  /// <summary>
+  /// Marker: Any protocol function (request, response or event).
+  /// </summary>
+  public interface IFunctionBase
+  {
+  }
+}

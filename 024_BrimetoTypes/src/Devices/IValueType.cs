@@ -1,0 +1,9 @@
+namespace Brimeto.Types.Devices
+{
+  /// <summary>
+  /// Marker: A protocol data structure; DeviceValueType implements it.
+  /// </summary>
+  public interface IValueType
+  {
+  }
+}
