@@ -16,8 +16,8 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss
         protected BrasatecRtxQuickStartBetaBase()
         {
             // Until the derived class calls OnRtxInitializationStateChanged, the state reports
-            // RtxNotReady.
-            CurrentState = RtxInitializationState.RtxNotReady;
+            // NotInitializable.
+            CurrentState = RtxInitializationState.NotInitializable;
         }
 
         /// <summary>
@@ -84,6 +84,30 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss
         /// </summary>
         /// <param name="asyncResult">The pending asynchronous request.</param>
         public virtual void EndCompleteInitialization(IAsyncResult asyncResult)
+        {
+            AsyncHelper.EndMethod(asyncResult);
+        }
+
+        /// <summary>
+        /// Aborts a reference position initialization in progress. A driver that can abort one
+        /// overrides this; the base supports no abort.
+        /// </summary>
+        public virtual void CancelInitRtxReferencePosition()
+        {
+            throw new OperationNotSupportedException("Cancelling the RTX reference position initialization is not supported.");
+        }
+
+        public virtual IAsyncResult BeginCancelInitRtxReferencePosition(AsyncCallback asyncCallback, object state)
+        {
+            return AsyncHelper.BeginMethod(CancelInitRtxReferencePosition, asyncCallback, state);
+        }
+
+        public virtual IAsyncResult BeginCancelInitRtxReferencePosition(AsyncCallback asyncCallback)
+        {
+            return BeginCancelInitRtxReferencePosition(asyncCallback, null);
+        }
+
+        public virtual void EndCancelInitRtxReferencePosition(IAsyncResult asyncResult)
         {
             AsyncHelper.EndMethod(asyncResult);
         }

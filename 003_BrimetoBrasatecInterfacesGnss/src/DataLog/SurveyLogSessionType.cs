@@ -12,5 +12,11 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.DataLog
     Continue,
     StaticSingleOnController,
     FastStaticOnController,
+    MeasureSingleStaticPoint,
+    LoadNextScheduledSurvey,
+    MeasureFastStaticPoint,
+    LoadNextSurvey,
+    LogDataInPausedState,
+    Monitoring,
   }
 }

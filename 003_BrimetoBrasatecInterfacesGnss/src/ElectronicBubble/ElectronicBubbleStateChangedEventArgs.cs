@@ -7,13 +7,13 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.ElectronicBubble
 	/// </summary>
 	public class ElectronicBubbleStateChangedEventArgs : EventArgs
 	{
-		public MotionSensorState ElectronicBubbleState
+		public ElectronicBubbleState ElectronicBubbleState
 		{
 			get;
 			private set;
 		}
 
-		public ElectronicBubbleStateChangedEventArgs(MotionSensorState electronicBubbleState)
+		public ElectronicBubbleStateChangedEventArgs(ElectronicBubbleState electronicBubbleState)
 		{
 			ElectronicBubbleState = electronicBubbleState;
 		}

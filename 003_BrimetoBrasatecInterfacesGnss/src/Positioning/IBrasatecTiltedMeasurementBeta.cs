@@ -16,11 +16,11 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.Positioning
 
         event EventHandler<PositioningObservationEventArgs> NewPositioningObservations;
 
-        void StartPositioning();
+        void StartPositioning(double reducedAntennaHeight);
 
-        IAsyncResult BeginStartPositioning(AsyncCallback callback, object state);
+        IAsyncResult BeginStartPositioning(double reducedAntennaHeight, AsyncCallback callback, object state);
 
-        IAsyncResult BeginStartPositioning(AsyncCallback callback);
+        IAsyncResult BeginStartPositioning(double reducedAntennaHeight, AsyncCallback callback);
 
         void EndStartPositioning(IAsyncResult asyncResult);
 

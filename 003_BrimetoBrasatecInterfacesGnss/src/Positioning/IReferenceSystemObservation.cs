@@ -5,6 +5,6 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.Positioning
   /// </summary>
   public interface IReferenceSystemObservation : IObservation
   {
-    IReferenceSystem ReferenceSystem { get; }
+    ReferenceSystem ReferenceSystem { get; }
   }
 }

@@ -71,6 +71,10 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.Positioning
 
 		public static readonly ObservationType<IMotionStateObservation> MotionState;
 
+		public static readonly ObservationType<IHDSolutionTypeObservation> HDSolutionType;
+
+		public static readonly ObservationType<IITRFObservation> ITRF;
+
 		/// <summary>
 		/// Each instance gets a display name that ToString returns. If a field is added, it must
 		/// also be assigned here, or it stays null.
@@ -133,6 +137,8 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.Positioning
 			ObservationType.GeoidUndulation = geoidUndulationObservations;
 			ObservationType<IMotionStateObservation> motionStateObservations = new ObservationType<IMotionStateObservation>("MotionState");
 			ObservationType.MotionState = motionStateObservations;
+			ObservationType.HDSolutionType = new ObservationType<IHDSolutionTypeObservation>("HDSolutionType");
+			ObservationType.ITRF = new ObservationType<IITRFObservation>("ITRF");
 		}
 	}
 }

@@ -20,5 +20,6 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.Rtk
     ATOM_STANDARD,
     ATOM_COMPACT,
     ATOM_SCOMPACT,
+    RTCM31,
   }
 }

@@ -23,5 +23,6 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.Rtk
         AugmentationService,
         PPPService,
         ExternalCorrectionData,
+        Sbas,
     }
 }

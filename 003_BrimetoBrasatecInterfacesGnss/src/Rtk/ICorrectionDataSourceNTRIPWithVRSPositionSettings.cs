@@ -9,6 +9,6 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.Rtk
         Brimeto.Brasatec.Interfaces.Gnss.Rtk.ICorrectionDataSource,
         Brimeto.Brasatec.Interfaces.Gnss.Rtk.ICorrectionDataSourceAdvanced
     {
-        Brimeto.Brasatec.Interfaces.Gnss.Rtk.Coordinates Coordinates { get; set; }
+        Brimeto.Brasatec.Interfaces.Gnss.Coordinates Coordinates { get; set; }
     }
 }

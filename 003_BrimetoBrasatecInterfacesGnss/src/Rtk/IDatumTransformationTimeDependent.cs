@@ -25,11 +25,11 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.Rtk
         /// May return several plates for the given coordinates, so the caller picks one for
         /// TectonicPlate.
         /// </summary>
-        IEnumerable<Brimeto.Brasatec.Interfaces.Gnss.Rtk.TectonicPlate> GetTectonicPlates(Brimeto.Brasatec.Interfaces.Gnss.Rtk.Coordinates coordinates);
+        IEnumerable<Brimeto.Brasatec.Interfaces.Gnss.Rtk.TectonicPlate> GetTectonicPlates(Brimeto.Brasatec.Interfaces.Gnss.Coordinates coordinates);
 
-        IAsyncResult BeginGetTectonicPlates(Brimeto.Brasatec.Interfaces.Gnss.Rtk.Coordinates coordinates, AsyncCallback callback, object state);
+        IAsyncResult BeginGetTectonicPlates(Brimeto.Brasatec.Interfaces.Gnss.Coordinates coordinates, AsyncCallback callback, object state);
 
-        IAsyncResult BeginGetTectonicPlates(Brimeto.Brasatec.Interfaces.Gnss.Rtk.Coordinates coordinates, AsyncCallback callback);
+        IAsyncResult BeginGetTectonicPlates(Brimeto.Brasatec.Interfaces.Gnss.Coordinates coordinates, AsyncCallback callback);
 
         IEnumerable<Brimeto.Brasatec.Interfaces.Gnss.Rtk.TectonicPlate> EndGetTectonicPlates(IAsyncResult asyncResult);
     }

@@ -13,6 +13,6 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.Rtk
 
         int StopBits { get; set; }
 
-        Brimeto.Brasatec.Interfaces.Gnss.Rtk.Parity Parity { get; set; }
+        Brimeto.Brasatec.Interfaces.Parity Parity { get; set; }
     }
 }

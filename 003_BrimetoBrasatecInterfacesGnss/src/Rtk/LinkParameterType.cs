@@ -25,6 +25,8 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.Rtk
 
         ExternalCorrectionData,
 
-        ControllerRadio
+        ControllerRadio,
+
+        ControllerModem
     }
 }

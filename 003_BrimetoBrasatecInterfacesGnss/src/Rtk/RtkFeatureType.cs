@@ -9,6 +9,8 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.Rtk
 
         UserIdentification,
 
-        PPPService
+        PPPService,
+
+        Sbas
     }
 }

@@ -12,11 +12,11 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.RtxQuickStart
         /// <summary>
         /// Usually given while CurrentState is Initializable; moves the state toward Initializing.
         /// </summary>
-        void InitRtxReferencePosition(Brimeto.Brasatec.Interfaces.Gnss.Rtk.Coordinates coordinates);
+        void InitRtxReferencePosition(Brimeto.Brasatec.Interfaces.Gnss.Coordinates coordinates);
 
-        IAsyncResult BeginInitRtxReferencePosition(Brimeto.Brasatec.Interfaces.Gnss.Rtk.Coordinates coordinates, AsyncCallback callback, object state);
+        IAsyncResult BeginInitRtxReferencePosition(Brimeto.Brasatec.Interfaces.Gnss.Coordinates coordinates, AsyncCallback callback, object state);
 
-        IAsyncResult BeginInitRtxReferencePosition(Brimeto.Brasatec.Interfaces.Gnss.Rtk.Coordinates coordinates, AsyncCallback callback);
+        IAsyncResult BeginInitRtxReferencePosition(Brimeto.Brasatec.Interfaces.Gnss.Coordinates coordinates, AsyncCallback callback);
 
         void EndInitRtxReferencePosition(IAsyncResult asyncResult);
 

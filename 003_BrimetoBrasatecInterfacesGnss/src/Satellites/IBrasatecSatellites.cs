@@ -81,9 +81,9 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.Satellites
 
         void EndResetSatelliteTracking(IAsyncResult asyncResult);
 
-        event EventHandler<Brimeto.Brasatec.Interfaces.Gnss.Satellites.StreamingStateChangedEventArgs> StreamingStateChanged;
+        event EventHandler<Brimeto.Brasatec.Interfaces.StreamingStateChangedEventArgs> StreamingStateChanged;
 
-        Brimeto.Brasatec.Interfaces.Gnss.Satellites.StreamingState CurrentStreamingState { get; }
+        Brimeto.Brasatec.Interfaces.StreamingState CurrentStreamingState { get; }
 
         event EventHandler<Brimeto.Brasatec.Interfaces.Gnss.Satellites.SatelliteUpdateEventArgs> SatellitesUpdate;
     }

@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using Brimeto.Brasatec.Interfaces.Gnss.Antenna;
 
 namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Antenna
@@ -27,5 +30,23 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Antenna
 		}
 		public int ID { get; private set; }
 		public string SerialNumber { get; private set; }
+
+		public AntennaHeightConfiguration HeightConfiguration { get; set; }
+
+		/// <summary>
+		/// The configured height; zero while no height configuration is set.
+		/// </summary>
+		public double TrueAntennaHeight
+		{
+			get { return HeightConfiguration == null ? 0 : HeightConfiguration.AntennaHeight; }
+		}
+
+		/// <summary>
+		/// Every measurement method can be given for this antenna.
+		/// </summary>
+		public IEnumerable<MeasurementMethod> ListSupportedMeasurementMethods()
+		{
+			return Enum.GetValues(typeof(MeasurementMethod)).Cast<MeasurementMethod>();
+		}
 	}
 }

@@ -78,6 +78,24 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Antenna
 			return BeginSetAntenna(antenna, asyncCallback, null);
 		}
 
+		/// <summary>
+		/// The interface takes any antenna; only an external one can be set, others fail the cast.
+		/// </summary>
+		void IBrasatecAntenna.SetAntenna(IAntenna antenna)
+		{
+			SetAntenna((IAntennaExternal)antenna);
+		}
+
+		IAsyncResult IBrasatecAntenna.BeginSetAntenna(IAntenna antenna, AsyncCallback asyncCallback, object state)
+		{
+			return BeginSetAntenna((IAntennaExternal)antenna, asyncCallback, state);
+		}
+
+		IAsyncResult IBrasatecAntenna.BeginSetAntenna(IAntenna antenna, AsyncCallback asyncCallback)
+		{
+			return BeginSetAntenna((IAntennaExternal)antenna, asyncCallback, null);
+		}
+
 		public virtual void EndSetAntenna(IAsyncResult asyncResult)
 		{
 			AsyncHelper.EndMethod(asyncResult);

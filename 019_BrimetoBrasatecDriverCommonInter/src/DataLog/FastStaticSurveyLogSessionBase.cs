@@ -80,7 +80,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.DataLog
         {
             get
             {
-                return SurveyLogSessionType.FastStaticSurvey;
+                return SurveyLogSessionType.FastStatic;
             }
         }
     }

@@ -1,5 +1,6 @@
 namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.DataLog
 {
+    using Brimeto.Brasatec.Interfaces.Gnss.Antenna;
     using Brimeto.Brasatec.Interfaces.Gnss.DataLog;
 
     /// <summary>

@@ -14,6 +14,8 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.NMEA
 	{
 		#region Implementation of IBrasatecNmeaOutput
 
+		public virtual event EventHandler<NmeaOutputEventArgs> NmeaOutputEvent;
+
 		public abstract IEnumerable<NmeaDevicePort> ListSupportedNmeaDevicePort();
 
 		/// <summary>

@@ -28,6 +28,13 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.NMEA
 		public virtual OutputRate GGAOutputRate { get; set; }
 		public virtual OutputRate GSTOutputRate { get; set; }
 		public virtual OutputRate GSVOutputRate { get; set; }
+		public virtual OutputRate RMCOutputRate { get; set; }
+		public virtual OutputRate GGKOutputRate { get; set; }
+		public virtual OutputRate VTGOutputRate { get; set; }
+		public virtual OutputRate ZDAOutputRate { get; set; }
+		public virtual OutputRate GLLOutputRate { get; set; }
+		public virtual OutputRate GNSOutputRate { get; set; }
+		public virtual OutputRate GSAOutputRate { get; set; }
 
 		public virtual int Baudrate { get; set; }
 		public virtual Parity Parity { get; set; }

@@ -122,7 +122,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Positioning
         /// <summary>
         /// Identifies this service as positioning, regardless of subclass.
         /// </summary>
-        public InterfaceType InterfaceType
+        public Brimeto.Brasatec.InterfaceType InterfaceType
         {
             get { return InterfaceTypeGnss.Positioning; }
         }

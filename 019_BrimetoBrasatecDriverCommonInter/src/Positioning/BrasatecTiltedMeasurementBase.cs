@@ -110,7 +110,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Positioning
         /// <summary>
         /// Identifies this service as tilted measurement, regardless of subclass.
         /// </summary>
-        public InterfaceType InterfaceType
+        public Brimeto.Brasatec.InterfaceType InterfaceType
         {
             get { return InterfaceTypeGnss.TiltedMeasurement; }
         }

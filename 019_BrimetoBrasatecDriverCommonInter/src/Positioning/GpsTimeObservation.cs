@@ -20,5 +20,16 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Positioning
         }
 
         public DateTime GpsTime { get; private set; }
+
+        /// <summary>
+        /// Seconds GPS time is ahead of UTC; zero unless given to the constructor.
+        /// </summary>
+        public int GpsUtcOffset { get; private set; }
+
+        public GpsTimeObservation(DateTime time, int gpsUtcOffset)
+            : this(time)
+        {
+            GpsUtcOffset = gpsUtcOffset;
+        }
     }
 }

@@ -13,6 +13,17 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Positioning
 		{
 		}
 
+		public GroundCoordinateObservation(Coordinates coordinates, GroundPositionType groundPositionType)
+			: base(coordinates)
+		{
+			GroundPositionType = groundPositionType;
+		}
+
+		/// <summary>
+		/// How the ground position was obtained; Init unless given to the constructor.
+		/// </summary>
+		public GroundPositionType GroundPositionType { get; private set; }
+
 		public override ObservationType ObservationType
 		{
 			get { return ObservationType.GroundCoordinate;  }

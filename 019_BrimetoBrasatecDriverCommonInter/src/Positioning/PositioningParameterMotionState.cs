@@ -1,5 +1,8 @@
 namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Positioning
 {
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
     using Brimeto.Brasatec.Interfaces.Gnss.Positioning;
 
     /// <summary>
@@ -27,6 +30,14 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Positioning
         /// <summary>
         /// Virtual so a driver can react when the state is set.
         /// </summary>
+        /// <summary>
+        /// Every motion state can be set.
+        /// </summary>
+        public virtual IEnumerable<MotionState> ListSupportedMotionStates()
+        {
+            return Enum.GetValues(typeof(MotionState)).Cast<MotionState>();
+        }
+
         public virtual MotionState State
         {
             get

@@ -18,5 +18,16 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Positioning
         }
         
         public int NumberOfSatellites { get; private set; }
+
+        /// <summary>
+        /// Number of satellites tracked; zero unless given to the constructor.
+        /// </summary>
+        public int NumberOfTrackedSatellites { get; private set; }
+
+        public SatellitesObservation(int numberOfSatellites, int numberOfTrackedSatellites)
+            : this(numberOfSatellites)
+        {
+            NumberOfTrackedSatellites = numberOfTrackedSatellites;
+        }
     }
 }

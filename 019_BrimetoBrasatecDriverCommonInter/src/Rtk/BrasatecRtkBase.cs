@@ -16,12 +16,17 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk
         /// <summary>
         /// A backing field for the SurveyState property.
         /// </summary>
-        private SurveyState _surveyState = SurveyState.Invalid;
+        private SurveyState _surveyState = SurveyState.NotRunning;
 
         /// <summary>
         /// The current XFill state.
         /// </summary>
         private XFillState _currentState;
+
+        /// <summary>
+        /// The current XFill RTX state.
+        /// </summary>
+        private XFillRTXState _currentRtxState;
 
         #region IBrasatecRtkSurvey Members
 
@@ -51,6 +56,32 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk
         public virtual event EventHandler<DatumRtcmGridResidualsEventArgs> DatumRTCMGridResidualsUpdate;
 
         /// <summary>
+        /// Event that is raised when the state of X-Fill RTX has changed
+        /// </summary>
+        public virtual event EventHandler<XFillRTXStateChangedEventArgs> XFillRTXStateChanged;
+
+        /// <summary>
+        /// Event that is raised for correction data received during the survey.
+        /// </summary>
+        public virtual event EventHandler<CorrectionDataReceivedEventArgs> DataReceived;
+
+        /// <summary>
+        /// Gets the last X-Fill state reported through OnXFillUpdate.
+        /// </summary>
+        public virtual XFillState XFillState
+        {
+            get { return _currentState; }
+        }
+
+        /// <summary>
+        /// Gets the last X-Fill RTX state reported through OnXFillRTXUpdate.
+        /// </summary>
+        public virtual XFillRTXState XFillRTXState
+        {
+            get { return _currentRtxState; }
+        }
+
+        /// <summary>
         /// Gets the current survey settings.
         /// </summary>
         public abstract SurveySettings SurveySettings
@@ -64,7 +95,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk
         public virtual SurveyState SurveyState
         {
             // Reads return the last value assigned through the setter, which starts as
-            // SurveyState.Invalid until a derived driver assigns a state.
+            // SurveyState.NotRunning until a derived driver assigns a state.
             get { return _surveyState; }
             protected set
             {
@@ -235,6 +266,31 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk
         public abstract void EndSurvey();
 
         /// <summary>
+        /// Drops the correction source on the given link only. A driver that can do this overrides
+        /// it; the base supports no such disconnect.
+        /// </summary>
+        public virtual void DisconnectCorrectionSource(LinkParameterType linkParameterType)
+        {
+            throw new OperationNotSupportedException("Disconnecting a correction source is not supported.");
+        }
+
+        /// <summary>
+        /// Creates a time-dependent datum transformation. The base supports none.
+        /// </summary>
+        public virtual IDatumTransformationTimeDependent CreateDatumTransformation(bool useLocalSettings)
+        {
+            throw new OperationNotSupportedException("Datum transformations are not supported.");
+        }
+
+        /// <summary>
+        /// Creates a vertical adjustment. The base supports none.
+        /// </summary>
+        public virtual IVerticalAdjustment CreateVerticalAdjustment(bool useLocalSettings)
+        {
+            throw new OperationNotSupportedException("Vertical adjustments are not supported.");
+        }
+
+        /// <summary>
         /// Called when survey state is changed.
         /// </summary>
         /// <param name="sender">Sender object.</param>
@@ -324,6 +380,20 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk
         }
 
         /// <summary>
+        /// Called when the XFill RTX state has changed
+        /// </summary>
+        /// <param name="xFillRtxState">The current XFill RTX state</param>
+        protected void OnXFillRTXUpdate(XFillRTXState xFillRtxState)
+        {
+            // As with OnXFillUpdate, the event fires only on an actual change.
+            var oldState = _currentRtxState;
+            _currentRtxState = xFillRtxState;
+
+            if (_currentRtxState != oldState && XFillRTXStateChanged != null)
+                XFillRTXStateChanged(this, new XFillRTXStateChangedEventArgs(xFillRtxState));
+        }
+
+        /// <summary>
         /// Called when there is a new ntrip connection status update
         /// </summary>
         /// <param name="status">The connection status</param>
@@ -360,7 +430,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk
             // The count is cast to uint without a check, so a negative byte count would wrap to a
             // large unsigned value.
             if (ntripSettings != null)
-                ntripSettings.OnDataReceived(new NtripDataReceivedEventArgs((uint)bytes));
+                ntripSettings.OnDataReceived(new CorrectionDataReceivedEventArgs((uint)bytes));
         }
 
         /// <summary>
@@ -542,6 +612,24 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk
         public virtual void EndEndSurvey(IAsyncResult asyncResult)
         {
             // This collects the result of BeginEndSurvey.
+            AsyncHelper.EndMethod(asyncResult);
+        }
+
+        /// <summary>
+        /// Asynchronously drops the correction source on the given link.
+        /// </summary>
+        public virtual IAsyncResult BeginDisconnectCorrectionSource(LinkParameterType linkParameterType, AsyncCallback asyncCallback, object state)
+        {
+            return AsyncHelper.BeginMethod(DisconnectCorrectionSource, linkParameterType, asyncCallback, state);
+        }
+
+        public virtual IAsyncResult BeginDisconnectCorrectionSource(LinkParameterType linkParameterType, AsyncCallback asyncCallback)
+        {
+            return BeginDisconnectCorrectionSource(linkParameterType, asyncCallback, null);
+        }
+
+        public virtual void EndDisconnectCorrectionSource(IAsyncResult asyncResult)
+        {
             AsyncHelper.EndMethod(asyncResult);
         }
 

@@ -9,7 +9,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk {
         private Brimeto.Brasatec.Interfaces.Gnss.Rtk.ITRF2008Epoch _epoch;
         public Brimeto.Brasatec.Interfaces.Gnss.Rtk.CorrectionDataSourceType Type {
             get {
-                return Brimeto.Brasatec.Interfaces.Gnss.Rtk.CorrectionDataSourceType.Rtx;
+                return Brimeto.Brasatec.Interfaces.Gnss.Rtk.CorrectionDataSourceType.RTXViaSatellite;
             }
         }
         /// <summary>
@@ -19,9 +19,9 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk {
         public CorrectionDataSourceRtxSettings(System.Func<Brimeto.Brasatec.Interfaces.Gnss.Coordinates, System.Collections.Generic.IEnumerable<Brimeto.Brasatec.Interfaces.Gnss.Rtk.TectonicPlateInfo>> loadTectonicPlateListDelegate, System.Collections.Generic.IEnumerable<Brimeto.Brasatec.Interfaces.Gnss.Rtk.ITRF2008Epoch> itrf2008Epochs) {
             this._loadTectonicPlateListDelegate = loadTectonicPlateListDelegate;
             this._itrf2008Epochs = itrf2008Epochs;
-            // A new instance starts at ITRF2008Epoch.Current, whatever itrf2008Epochs contains.
+            // A new instance starts at ITRF2008Epoch.CurrentEpoch, whatever itrf2008Epochs contains.
             // The Epoch setter does not check the value against ListSupportedITRFEpochs either.
-            this._epoch = Brimeto.Brasatec.Interfaces.Gnss.Rtk.ITRF2008Epoch.Current;
+            this._epoch = Brimeto.Brasatec.Interfaces.Gnss.Rtk.ITRF2008Epoch.CurrentEpoch;
         }
         public virtual Brimeto.Brasatec.Interfaces.Gnss.Rtk.TectonicPlate TectonicPlate {
             get;
@@ -37,13 +37,13 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk {
             // The lookup runs through the same delegate as GetTectonicPlates, so the result
             // depends on what the caller's delegate does. It must be ended with
             // EndGetTectonicPlates, passing the returned IAsyncResult.
-            return Brimeto.Brasatec.DriverCommon.Core.AsyncHelper.BeginMethod(GetTectonicPlates, coordinates, callback, state);
+            return Brimeto.Brasatec.DriverCommon.AsyncHelper.BeginMethod(GetTectonicPlates, coordinates, callback, state);
         }
         public System.IAsyncResult BeginGetTectonicPlates(Brimeto.Brasatec.Interfaces.Gnss.Coordinates coordinates, System.AsyncCallback callback) {
             return BeginGetTectonicPlates(coordinates, callback, null);
         }
         public System.Collections.Generic.IEnumerable<Brimeto.Brasatec.Interfaces.Gnss.Rtk.TectonicPlateInfo> EndGetTectonicPlates(System.IAsyncResult asyncResult) {
-            return Brimeto.Brasatec.DriverCommon.Core.AsyncHelper.EndMethod<System.Collections.Generic.IEnumerable<Brimeto.Brasatec.Interfaces.Gnss.Rtk.TectonicPlateInfo>>(asyncResult);
+            return Brimeto.Brasatec.DriverCommon.AsyncHelper.EndMethod<System.Collections.Generic.IEnumerable<Brimeto.Brasatec.Interfaces.Gnss.Rtk.TectonicPlateInfo>>(asyncResult);
         }
         public virtual System.Collections.Generic.IEnumerable<Brimeto.Brasatec.Interfaces.Gnss.Rtk.ITRF2008Epoch> ListSupportedITRFEpochs() {
             // This returns the same sequence that was handed to the constructor. It is not copied,
@@ -62,7 +62,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk {
     public class CorrectionDataSourceSBASSettings : Brimeto.Brasatec.Interfaces.Gnss.Rtk.ICorrectionDataSourceSBASSettings, Brimeto.Brasatec.Interfaces.Gnss.Rtk.ICorrectionDataSource {
         public Brimeto.Brasatec.Interfaces.Gnss.Rtk.CorrectionDataSourceType Type {
             get {
-                return Brimeto.Brasatec.Interfaces.Gnss.Rtk.CorrectionDataSourceType.SBAS;
+                return Brimeto.Brasatec.Interfaces.Gnss.Rtk.CorrectionDataSourceType.Sbas;
             }
         }
     }
@@ -296,26 +296,26 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk {
                 return Brimeto.Brasatec.Interfaces.Gnss.Rtk.LinkParameterType.BluetoothModem;
             }
         }
-        public System.Collections.Generic.IEnumerable<Brimeto.Brasatec.Interfaces.Gnss.Rtk.IBluetoothDevice> LoadBluetoothDevices() {
+        public Brimeto.Brasatec.Interfaces.Gnss.Rtk.BluetoothDeviceListContainer LoadBluetoothDevices() {
             // The device list is loaded fresh from the delegate on every call and is never cached.
-            return this._loadBluetoothDevicesDelegate.Invoke();
+            return new Brimeto.Brasatec.Interfaces.Gnss.Rtk.BluetoothDeviceListContainer(this._loadBluetoothDevicesDelegate.Invoke());
         }
         public virtual System.IAsyncResult BeginLoadBluetoothDevices(System.AsyncCallback callback, object state) {
             // This runs LoadBluetoothDevices in the background. The result must be collected with
             // EndLoadBluetoothDevices.
-            return Brimeto.Brasatec.DriverCommon.Core.AsyncHelper.BeginMethod(LoadBluetoothDevices, callback, state);
+            return Brimeto.Brasatec.DriverCommon.AsyncHelper.BeginMethod(LoadBluetoothDevices, callback, state);
         }
         public virtual System.IAsyncResult BeginLoadBluetoothDevices(System.AsyncCallback callback) {
             return BeginLoadBluetoothDevices(callback, null);
         }
-        public virtual System.Collections.Generic.IEnumerable<Brimeto.Brasatec.Interfaces.Gnss.Rtk.IBluetoothDevice> EndLoadBluetoothDevices(System.IAsyncResult asyncResult) {
-            return Brimeto.Brasatec.DriverCommon.Core.AsyncHelper.EndMethod<System.Collections.Generic.IEnumerable<Brimeto.Brasatec.Interfaces.Gnss.Rtk.IBluetoothDevice>>(asyncResult);
+        public virtual Brimeto.Brasatec.Interfaces.Gnss.Rtk.BluetoothDeviceListContainer EndLoadBluetoothDevices(System.IAsyncResult asyncResult) {
+            return Brimeto.Brasatec.DriverCommon.AsyncHelper.EndMethod<Brimeto.Brasatec.Interfaces.Gnss.Rtk.BluetoothDeviceListContainer>(asyncResult);
         }
         public string BluetoothAddress {
             get;
             set;
         }
-        public string BlueToothPin {
+        public string BluetoothPin {
             get;
             set;
         }
@@ -330,6 +330,39 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk {
                 return Brimeto.Brasatec.Interfaces.Gnss.Rtk.LinkParameterType.ControllerInternet;
             }
         }
+        public virtual Brimeto.Brasatec.Connection.ITCPCommunicator Communicator {
+            get;
+            set;
+        }
+        public virtual bool UseSSL {
+            get;
+            set;
+        }
+        /// <summary>
+        /// A reconnect needs the communicator the link runs over.
+        /// </summary>
+        public virtual bool IsReconnectSupported {
+            get {
+                return this.Communicator != null;
+            }
+        }
+        /// <summary>
+        /// Closes the communicator's connection and opens it again.
+        /// </summary>
+        public virtual void ReconnectLink() {
+            this.Communicator.Disconnect();
+            this.Communicator.Connect();
+        }
+        public virtual System.IAsyncResult BeginReconnectLink(System.AsyncCallback callback, object state) {
+            return Brimeto.Brasatec.DriverCommon.AsyncHelper.BeginMethod(ReconnectLink, callback, state);
+        }
+        public virtual System.IAsyncResult BeginReconnectLink(System.AsyncCallback callback) {
+            return BeginReconnectLink(callback, null);
+        }
+        public virtual void EndReconnectLink(System.IAsyncResult asyncResult) {
+            Brimeto.Brasatec.DriverCommon.AsyncHelper.EndMethod(asyncResult);
+        }
+        public virtual event System.EventHandler<System.EventArgs> ConnectionLost;
     }
     public class LinkParameterControllerModemSettings : Brimeto.Brasatec.Interfaces.Gnss.Rtk.ILinkParameterControllerModemSettings, Brimeto.Brasatec.Interfaces.Gnss.Rtk.ILinkParameter {
         public LinkParameterControllerModemSettings() {
@@ -371,10 +404,10 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk {
             // ScanForChannels is virtual here, so the asynchronous scan always runs the subclass's
             // override. The result must be collected with EndScanForChannels, passing the same
             // IAsyncResult.
-            return Brimeto.Brasatec.DriverCommon.Core.AsyncHelper.BeginMethod(ScanForChannels, asyncCallback, state);
+            return Brimeto.Brasatec.DriverCommon.AsyncHelper.BeginMethod(ScanForChannels, asyncCallback, state);
         }
         public System.Collections.Generic.IEnumerable<Brimeto.Brasatec.Interfaces.Gnss.Rtk.IRadioChannel> EndScanForChannels(System.IAsyncResult asyncResult) {
-            return Brimeto.Brasatec.DriverCommon.Core.AsyncHelper.EndMethod<System.Collections.Generic.IEnumerable<Brimeto.Brasatec.Interfaces.Gnss.Rtk.IRadioChannel>>(asyncResult);
+            return Brimeto.Brasatec.DriverCommon.AsyncHelper.EndMethod<System.Collections.Generic.IEnumerable<Brimeto.Brasatec.Interfaces.Gnss.Rtk.IRadioChannel>>(asyncResult);
         }
     }
     public class LinkParameterExternalRadioSettings : Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk.LinkParameterRadioSettings, Brimeto.Brasatec.Interfaces.Gnss.Rtk.ILinkParameterExternalRadioSettings, Brimeto.Brasatec.Interfaces.Gnss.Rtk.ILinkParameterRadioSettings, Brimeto.Brasatec.Interfaces.Gnss.Rtk.ILinkParameter {
@@ -483,12 +516,12 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk {
         }
         /// <summary>
         /// This is an iterator, so a new sequence is built on each enumeration. The order is
-        /// RTCM30, RTCM31, then RTCM32MSM.
+        /// RTCM30, RTCM31, then RTCM32.
         /// </summary>
         public override System.Collections.Generic.IEnumerable<Brimeto.Brasatec.Interfaces.Gnss.Rtk.CorrectionDataFormat> ListSupportedCorrectionDataFormats() {
             yield return Brimeto.Brasatec.Interfaces.Gnss.Rtk.CorrectionDataFormat.RTCM30;
             yield return Brimeto.Brasatec.Interfaces.Gnss.Rtk.CorrectionDataFormat.RTCM31;
-            yield return Brimeto.Brasatec.Interfaces.Gnss.Rtk.CorrectionDataFormat.RTCM32MSM;
+            yield return Brimeto.Brasatec.Interfaces.Gnss.Rtk.CorrectionDataFormat.RTCM32;
         }
         public override Brimeto.Brasatec.Interfaces.Gnss.Rtk.CorrectionDataFormat DataFormat {
             get {
@@ -523,7 +556,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk {
     public class LinkParameterSBASSatelliteSettings : Brimeto.Brasatec.Interfaces.Gnss.Rtk.ILinkParameterSBASSatelliteSettings, Brimeto.Brasatec.Interfaces.Gnss.Rtk.ILinkParameter {
         public Brimeto.Brasatec.Interfaces.Gnss.Rtk.LinkParameterType Type {
             get {
-                return Brimeto.Brasatec.Interfaces.Gnss.Rtk.LinkParameterType.SBASSatellite;
+                return Brimeto.Brasatec.Interfaces.Gnss.Rtk.LinkParameterType.Satellite;
             }
         }
     }
@@ -558,7 +591,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk {
     public class RtkFeatureSBAS : Brimeto.Brasatec.Interfaces.Gnss.Rtk.IRtkFeatureSBAS, Brimeto.Brasatec.Interfaces.Gnss.Rtk.IRtkFeature {
         public Brimeto.Brasatec.Interfaces.Gnss.Rtk.RtkFeatureType Type {
             get {
-                return Brimeto.Brasatec.Interfaces.Gnss.Rtk.RtkFeatureType.SBAS;
+                return Brimeto.Brasatec.Interfaces.Gnss.Rtk.RtkFeatureType.Sbas;
             }
         }
     }

@@ -10,7 +10,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk
         public CorrectionDataSourceGSMSettings()
         {
             // Rtcm23 is the default, and it is also the first entry of the supported list below.
-            DataFormat = CorrectionDataFormat.Rtcm23;
+            DataFormat = CorrectionDataFormat.RTCM23;
         }
         #region ICorrectionDataSourceGSMSettings
 
@@ -18,7 +18,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk
         {
             get
             {
-                return CorrectionDataSourceType.GsmCorrections;
+                return CorrectionDataSourceType.GSM;
             }
         }
 
@@ -27,9 +27,9 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk
         /// </summary>
         public override IEnumerable<CorrectionDataFormat> ListSupportedCorrectionDataFormats()
         {
-            yield return CorrectionDataFormat.Rtcm23;
-            yield return CorrectionDataFormat.Rtcm30;
-            yield return CorrectionDataFormat.CmrPlus;
+            yield return CorrectionDataFormat.RTCM23;
+            yield return CorrectionDataFormat.RTCM30;
+            yield return CorrectionDataFormat.CMRPLUS;
         }
 
         public override CorrectionDataFormat DataFormat { get; set; }

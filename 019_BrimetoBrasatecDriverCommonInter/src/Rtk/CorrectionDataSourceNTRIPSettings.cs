@@ -15,22 +15,22 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk
         {
             // Sets the backing field rather than the virtual property so that no derived override
             // runs before the derived constructor.
-            _dataFormat = CorrectionDataFormat.Rtcm23;
+            _dataFormat = CorrectionDataFormat.RTCM23;
         }
         #region ICorrectionDataSourceNTRIPSettings
         public virtual CorrectionDataSourceType Type
         {
             get
             {
-                return CorrectionDataSourceType.Ntrip;
+                return CorrectionDataSourceType.NTRIP;
             }
         }
 
         public virtual IEnumerable<CorrectionDataFormat> ListSupportedCorrectionDataFormats()
         {
-            yield return CorrectionDataFormat.Rtcm23;
-            yield return CorrectionDataFormat.Rtcm30;
-            yield return CorrectionDataFormat.CmrPlus;
+            yield return CorrectionDataFormat.RTCM23;
+            yield return CorrectionDataFormat.RTCM30;
+            yield return CorrectionDataFormat.CMRPLUS;
         }
 
         private CorrectionDataFormat _dataFormat;
@@ -49,7 +49,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk
         public virtual event EventHandler<MountPointRequestedEventArgs> MountPointRequested;
 
         public virtual event EventHandler<NtripConnectionStatusChangedEventArgs> ConnectionStatusChanged;
-        public virtual event EventHandler<NtripDataReceivedEventArgs> DataReceived;
+        public virtual event EventHandler<CorrectionDataReceivedEventArgs> DataReceived;
 
 
         public virtual string User { get; set; }
@@ -91,7 +91,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk
                 ConnectionStatusChanged(this, ntripConnectionStatusChangedEventArgs);
         }
 
-        public void OnDataReceived(NtripDataReceivedEventArgs ntripDataReceivedEventArgs)
+        public void OnDataReceived(CorrectionDataReceivedEventArgs ntripDataReceivedEventArgs)
         {
             if (DataReceived != null)
                 DataReceived(this, ntripDataReceivedEventArgs);

@@ -25,7 +25,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk
         {
             get
             {
-                return CorrectionDataSourceType.NtripWithVrsPosition;
+                return CorrectionDataSourceType.NTRIPWithVRSPosition;
             }
         }
 

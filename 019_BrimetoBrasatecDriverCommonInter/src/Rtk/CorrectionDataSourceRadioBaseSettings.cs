@@ -26,7 +26,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk
         {
             get
             {
-                return CorrectionDataSourceType.RadioCorrections;
+                return CorrectionDataSourceType.RadioBase;
             }
         }
         /// <summary>

@@ -21,7 +21,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk
         {
             get
             {
-                return CorrectionDataSourceType.RadioRoverCorrections;
+                return CorrectionDataSourceType.RadioRover;
             }
         }
 

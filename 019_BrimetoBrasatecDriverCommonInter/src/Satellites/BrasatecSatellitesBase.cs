@@ -480,5 +480,29 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Satellites
         }
 
         #endregion
+
+        /// <summary>
+        /// Restarts the tracking of all satellites. A driver that can do this overrides it; the
+        /// base supports no reset.
+        /// </summary>
+        public virtual void ResetSatelliteTracking()
+        {
+            throw new OperationNotSupportedException("Resetting the satellite tracking is not supported.");
+        }
+
+        public virtual IAsyncResult BeginResetSatelliteTracking(AsyncCallback callback, object state)
+        {
+            return AsyncHelper.BeginMethod(ResetSatelliteTracking, callback, state);
+        }
+
+        public virtual IAsyncResult BeginResetSatelliteTracking(AsyncCallback callback)
+        {
+            return BeginResetSatelliteTracking(callback, null);
+        }
+
+        public virtual void EndResetSatelliteTracking(IAsyncResult asyncResult)
+        {
+            AsyncHelper.EndMethod(asyncResult);
+        }
     }
 }

@@ -1,0 +1,9 @@
+namespace Brimeto.Brasatec.Interfaces.Gnss.Rtk
+{
+    /// <summary>
+    /// Base of the correction sources that come over Bluetooth.
+    /// </summary>
+    public interface ICorrectionDataSourceBluetoothSettings : ICorrectionDataSourceAdvanced, ICorrectionDataSource
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Brasatec.Interfaces.Gnss.Rtk
+{
+    /// <summary>
+    /// Feature that bridges correction outages with xFill.
+    /// </summary>
+    public interface IRtkFeatureXFill : IRtkFeature
+    {
+    }
+}
