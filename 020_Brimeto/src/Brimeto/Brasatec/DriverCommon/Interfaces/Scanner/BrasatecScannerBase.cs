@@ -14,7 +14,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Scanner
     private ScanState _scanState;
     /// <summary>
     /// Set only by FireScanStatusUpdateEvent, and only when a ScanProgress handler is attached and
-    /// the state is not Off; otherwise it keeps its old value.
+    /// the state is not Idle; otherwise it keeps its old value.
     /// </summary>
     protected IScanEstimate LatestScanEstimate;
     private readonly SensorBase _sensor;
@@ -63,12 +63,22 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Scanner
     /// <summary>
     /// Fired when the state of the scanning engine changes.
     /// </summary>
-    public event EventHandler<ScanChangeStateEventArgs> ScanStateChanged;
+    public event EventHandler<ScanStateChangeEventArgs> ScanStateChanged;
 
     /// <summary>
     /// Fired when the scan job has been completed.
     /// </summary>
     public event EventHandler<ScanCompleteEventArgs> ScanComplete;
+
+    /// <summary>
+    /// Fired when a scan file has been created.
+    /// </summary>
+    public event EventHandler<ScanFileEventArgs> ScanFile;
+
+    /// <summary>
+    /// Fired when the instrument has moved since the last scan.
+    /// </summary>
+    public event EventHandler<EventArgs> InstrumentMovedSinceLastScan;
 
     /// <summary>
     /// Gets the state of the ScanSensor.
@@ -87,7 +97,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Scanner
           // updated, so handlers read the new ScanningState.
           if (ScanStateChanged != null)
           {
-            ScanStateChanged(this, new ScanChangeStateEventArgs(_scanState));
+            ScanStateChanged(this, new ScanStateChangeEventArgs(_scanState));
           }
         }
       }
@@ -103,8 +113,31 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Scanner
       if (ScanComplete != null)
       {
         // Raised regardless of ScanningState, unlike the data and progress events, so completion
-        // is reported even after the state is Off.
+        // is reported even after the state is Idle.
         ScanComplete(_sensor, new ScanCompleteEventArgs(success, exception));
+      }
+    }
+
+    /// <summary>
+    /// Fires the ScanFile event.
+    /// </summary>
+    /// <param name="scanFileInfo">Information about the created scan file.</param>
+    public virtual void FireScanFileEvent(Brimeto.Brasatec.Interfaces.Files.IFileInfo scanFileInfo)
+    {
+      if (ScanFile != null)
+      {
+        ScanFile(_sensor, new ScanFileEventArgs(scanFileInfo));
+      }
+    }
+
+    /// <summary>
+    /// Fires the InstrumentMovedSinceLastScan event.
+    /// </summary>
+    public virtual void FireInstrumentMovedSinceLastScanEvent()
+    {
+      if (InstrumentMovedSinceLastScan != null)
+      {
+        InstrumentMovedSinceLastScan(_sensor, EventArgs.Empty);
       }
     }
 
@@ -115,8 +148,8 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Scanner
     /// <param name="format">The format in which the points are returned.</param>
     public virtual void FireScanDataEvent(IEnumerable<I3DPoint> pointSet, PointFormatType format)
     {
-      // Points that arrive while the state is Off are dropped and never reach subscribers.
-      if (ScanData != null && ScanningState != ScanState.Off)
+      // Points that arrive while the state is Idle are dropped and never reach subscribers.
+      if (ScanData != null && ScanningState != ScanState.Idle)
       {
         ScanData(_sensor, new ScanDataEventArgs(pointSet, format));
       }
@@ -129,9 +162,9 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Scanner
     /// <param name="percentage">The percentage of the scan job that has been completed.</param>
     public virtual void FireScanStatusUpdateEvent(IScanEstimate scanEstimate, double percentage)
     {
-      // When there is no subscriber or the state is Off, the method returns before storing the
+      // When there is no subscriber or the state is Idle, the method returns before storing the
       // estimate, so LatestScanEstimate is not updated.
-      if (ScanProgress == null || ScanningState == ScanState.Off)
+      if (ScanProgress == null || ScanningState == ScanState.Idle)
       {
         return;
       }
@@ -140,7 +173,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Scanner
 
       // A null estimate is allowed; subscribers then get only the percentage.
       ScanProgress(_sensor, scanEstimate != null
-        ? new ScanProgressEventArgs(scanEstimate, percentage)
+        ? new ScanProgressEventArgs(percentage, scanEstimate)
         : new ScanProgressEventArgs(percentage));
     }
 

@@ -38,6 +38,9 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Scanner
     public IScanResolutionType ScanResolutionType { get { return ResolutionTypes.Angular; } }
 
     // inherit documentation from parent
+    public ResolutionType ResolutionType { get { return ResolutionType.Angular; } }
+
+    // inherit documentation from parent
     public SphericalAngles IntervalInRadian
     {
       get { return _resolution; }

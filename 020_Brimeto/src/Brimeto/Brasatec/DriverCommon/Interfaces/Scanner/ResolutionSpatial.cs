@@ -30,6 +30,9 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Scanner
     public IScanResolutionType ScanResolutionType { get { return ResolutionTypes.Spatial; } }
 
     // inherit documentation from parent
+    public ResolutionType ResolutionType { get { return ResolutionType.Spatial; } }
+
+    // inherit documentation from parent
     public double IntervalInMeter
     {
       get { return _resolution; }

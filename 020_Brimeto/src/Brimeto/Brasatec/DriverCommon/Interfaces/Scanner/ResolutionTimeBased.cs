@@ -30,6 +30,9 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Scanner
     public IScanResolutionType ScanResolutionType { get { return ResolutionTypes.TimeBased; } }
 
     // inherit documentation from parent
+    public ResolutionType ResolutionType { get { return ResolutionType.TimeBased; } }
+
+    // inherit documentation from parent
     public TimeSpan TimeLimit
     {
       get { return _duration; }
