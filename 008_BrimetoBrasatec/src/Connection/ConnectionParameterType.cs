@@ -16,5 +16,7 @@ public enum ConnectionParameterType
     BluetoothSocketSettings,
     USBSettings,
     AndroidServiceSettings,
-    HaLowSettings
+    HaLowSettings,
+    RadioBase,
+    Socket
 }

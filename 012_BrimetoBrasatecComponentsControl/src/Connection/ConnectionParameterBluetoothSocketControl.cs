@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using Brimeto.Brasatec.Connection;
-using Brimeto.Brasatec.Properties;
 
 namespace Brimeto.Brasatec.Components.Controls.Connection
 {
@@ -30,7 +29,7 @@ namespace Brimeto.Brasatec.Components.Controls.Connection
                 string addr = _txtBthAddr.Text;
             // The cast requires the sensor's BluetoothSocket parameter to implement the Bluetooth
             // socket settings.
-            var cp = (IConnectionParameterBluetoothSocketSettings) Sensor.CreateConnectionParameter(ConnectionParameterType.BluetoothSocket);
+            var cp = (IConnectionParameterBluetoothSocketSettings) Sensor.CreateConnectionParameter(ConnectionParameterType.BluetoothSocketSettings);
                 cp.Address = addr;
 
                 return cp;

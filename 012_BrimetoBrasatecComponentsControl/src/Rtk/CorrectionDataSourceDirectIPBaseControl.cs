@@ -111,12 +111,12 @@ namespace Brimeto.Brasatec.Components.Controls.Rtk
             // Only the PPP stages have text here; any other status throws.
             switch (ntripConnectionStatusChangedEventArgs.Status)
             {
-                case GPRSNtripStartStatus.Preparing: textBoxConnStatus.Text = "Preparing."; break;
-                case GPRSNtripStartStatus.CheckingPpp: textBoxConnStatus.Text = "Checking PPP."; break;
-                case GPRSNtripStartStatus.InitializingPpp: textBoxConnStatus.Text = "Initializing PPP."; break;
-                case GPRSNtripStartStatus.CheckingPin: textBoxConnStatus.Text = "Checking PIN."; break;
-                case GPRSNtripStartStatus.StartingPpp: textBoxConnStatus.Text = "Starting PPP."; break;
-                case GPRSNtripStartStatus.PppRunning: textBoxConnStatus.Text = "PPP Running"; break;
+                case GPRSNtripStartStatus.Prepare: textBoxConnStatus.Text = "Preparing."; break;
+                case GPRSNtripStartStatus.CheckPPP: textBoxConnStatus.Text = "Checking PPP."; break;
+                case GPRSNtripStartStatus.InitPPP: textBoxConnStatus.Text = "Initializing PPP."; break;
+                case GPRSNtripStartStatus.CheckPin: textBoxConnStatus.Text = "Checking PIN."; break;
+                case GPRSNtripStartStatus.StartPPP: textBoxConnStatus.Text = "Starting PPP."; break;
+                case GPRSNtripStartStatus.PPPRunning: textBoxConnStatus.Text = "PPP Running"; break;
                 default: throw new ArgumentOutOfRangeException();
             }
         }

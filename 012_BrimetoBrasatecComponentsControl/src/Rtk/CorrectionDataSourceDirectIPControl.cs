@@ -131,18 +131,18 @@ namespace Brimeto.Brasatec.Components.Controls.Rtk
             // Covers both the PPP and the NTRIP stages; any other status throws.
             switch (ntripConnectionStatusChangedEventArgs.Status)
             {
-                case GPRSNtripStartStatus.Preparing: textBoxConnStatus.Text = "Preparing."; break;
-                case GPRSNtripStartStatus.CheckingPpp: textBoxConnStatus.Text = "Checking PPP."; break;
-                case GPRSNtripStartStatus.InitializingPpp: textBoxConnStatus.Text = "Initializing PPP."; break;
-                case GPRSNtripStartStatus.CheckingPin: textBoxConnStatus.Text = "Checking PIN."; break;
-                case GPRSNtripStartStatus.StartingPpp: textBoxConnStatus.Text = "Starting PPP."; break;
-                case GPRSNtripStartStatus.PppRunning: textBoxConnStatus.Text = "PPP Running"; break;
-                case GPRSNtripStartStatus.InitializingNtrip: textBoxConnStatus.Text = "Initializing NTRIP"; break;
-                case GPRSNtripStartStatus.StartingNtrip: textBoxConnStatus.Text = "Starting NTRIP"; break;
-                case GPRSNtripStartStatus.WaitingForCorrectionData: textBoxConnStatus.Text = "Waiting for correction data"; break;
-                case GPRSNtripStartStatus.NtripRunning: textBoxConnStatus.Text = "NTRIP Running"; break;
-                case GPRSNtripStartStatus.GettingSourceTableCount: textBoxConnStatus.Text = "Getting source table count"; break;
-                case GPRSNtripStartStatus.GettingSourceTable: textBoxConnStatus.Text = "Getting source table"; break;
+                case GPRSNtripStartStatus.Prepare: textBoxConnStatus.Text = "Preparing."; break;
+                case GPRSNtripStartStatus.CheckPPP: textBoxConnStatus.Text = "Checking PPP."; break;
+                case GPRSNtripStartStatus.InitPPP: textBoxConnStatus.Text = "Initializing PPP."; break;
+                case GPRSNtripStartStatus.CheckPin: textBoxConnStatus.Text = "Checking PIN."; break;
+                case GPRSNtripStartStatus.StartPPP: textBoxConnStatus.Text = "Starting PPP."; break;
+                case GPRSNtripStartStatus.PPPRunning: textBoxConnStatus.Text = "PPP Running"; break;
+                case GPRSNtripStartStatus.InitNTRIP: textBoxConnStatus.Text = "Initializing NTRIP"; break;
+                case GPRSNtripStartStatus.StartNTRIP: textBoxConnStatus.Text = "Starting NTRIP"; break;
+                case GPRSNtripStartStatus.WaitCorrectiondata: textBoxConnStatus.Text = "Waiting for correction data"; break;
+                case GPRSNtripStartStatus.NTRIPRunning: textBoxConnStatus.Text = "NTRIP Running"; break;
+                case GPRSNtripStartStatus.GetSourceTableCount: textBoxConnStatus.Text = "Getting source table count"; break;
+                case GPRSNtripStartStatus.GetSourceTable: textBoxConnStatus.Text = "Getting source table"; break;
                 default: throw new ArgumentOutOfRangeException();
             }
         }

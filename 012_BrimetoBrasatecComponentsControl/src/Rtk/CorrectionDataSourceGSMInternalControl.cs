@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Brimeto.Brasatec.Properties;
-using Brimeto.Brasatec.Instrument;
 using Brimeto.Brasatec.Interfaces.Gnss.Rtk;
 
 namespace Brimeto.Brasatec.Components.Controls.Rtk
@@ -242,7 +240,7 @@ namespace Brimeto.Brasatec.Components.Controls.Rtk
       {
           // Every read builds a new source and subscribes the status handler to it. The cast
           // requires the survey to return GSM internal settings for this type.
-          var cds = (ICorrectionDataSourceGSMInternalSettings)Rtk.CreateCorrectionDataSource(CorrectionDataSourceType.GsmInternal);
+          var cds = (ICorrectionDataSourceGSMInternalSettings)Rtk.CreateCorrectionDataSource(CorrectionDataSourceType.GSMInternal);
         cds.DialInNumber = textBoxDialInNumber.Text;
         // A format must be selected: with none, unboxing null throws.
         cds.DataFormat = (CorrectionDataFormat)comboBox1.SelectedItem;

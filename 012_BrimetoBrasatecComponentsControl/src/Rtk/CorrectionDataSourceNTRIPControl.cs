@@ -69,7 +69,7 @@ namespace Brimeto.Brasatec.Components.Controls.Rtk
                 // returning the assigned one. Each read also subscribes the status handler to that
                 // new instance.
                 ICorrectionDataSourceNTRIPSettings dataSource =
-                    (ICorrectionDataSourceNTRIPSettings)Rtk.CreateCorrectionDataSource(CorrectionDataSourceType.Ntrip);
+                    (ICorrectionDataSourceNTRIPSettings)Rtk.CreateCorrectionDataSource(CorrectionDataSourceType.NTRIP);
                 dataSource.ServerAddress = textBoxServerAdress.Text;
                 dataSource.ServerPort = (int)numericUpDownPort.Value;
                 dataSource.MountPoint = textBoxMountPoint.Text;
@@ -118,37 +118,37 @@ namespace Brimeto.Brasatec.Components.Controls.Rtk
             string statusText;
             switch (ntripConnectionStatusChangedEventArgs.Status)
             {
-                case GPRSNtripStartStatus.Preparing:
+                case GPRSNtripStartStatus.Prepare:
                         statusText = "Preparing.";
                     break;
-                case GPRSNtripStartStatus.Checking4PmPPP:
+                case GPRSNtripStartStatus.CheckPPP:
                         statusText = "Checking PPP.";
                     break;
-                case GPRSNtripStartStatus.Initializing4PmPPP:
+                case GPRSNtripStartStatus.InitPPP:
                         statusText = "Initializing PPP.";
                     break;
-                case GPRSNtripStartStatus.Checking4Pin:
+                case GPRSNtripStartStatus.CheckPin:
                         statusText = "Checking Pin.";
                     break;
-                case GPRSNtripStartStatus.Starting4PmPPP:
+                case GPRSNtripStartStatus.StartPPP:
                         statusText = "Starting PPP.";
                     break;
-                case GPRSNtripStartStatus.Success4PmPPP:
+                case GPRSNtripStartStatus.PPPRunning:
                         statusText = "PPP Running";
                     break;
-                case GPRSNtripStartStatus.Initializing4Ntrip:
+                case GPRSNtripStartStatus.InitNTRIP:
                         statusText = "Initializing NTRIP";
                     break;
-                case GPRSNtripStartStatus.Starting4Ntrip:
+                case GPRSNtripStartStatus.StartNTRIP:
                     statusText = "Starting NTRIP";
                     break;
-                case GPRSNtripStartStatus.Success4Ntrip:
+                case GPRSNtripStartStatus.WaitCorrectiondata:
                     statusText = "Waiting for correction data";
                     break;
-                case GPRSNtripStartStatus.Run4Ntrip:
+                case GPRSNtripStartStatus.NTRIPRunning:
                     statusText = "NTRIP Running";
                     break;
-                case GPRSNtripStartStatus.Getting4SourceTable:
+                case GPRSNtripStartStatus.GetSourceTable:
                         statusText = "Getting source table";
                     break;
                 // A status value without a case here throws, so every new GPRSNtripStartStatus

@@ -79,40 +79,40 @@ namespace Brimeto.Brasatec.Components.Controls.Rtk
       string status;
       switch(ntripConnectionStatusChangedEventArgs.Status)
       {
-        case GPRSNtripStartStatus.GPRS_NTRIP_INIT:
+        case GPRSNtripStartStatus.Prepare:
           status = "Preparing.";
           break;
-        case GPRSNtripStartStatus.GPRS_NTRIP_CHECK_PPP:
+        case GPRSNtripStartStatus.CheckPPP:
           status = "Checking PPP.";
           break;
-        case GPRSNtripStartStatus.GPRS_NTRIP_INIT_PPP:
+        case GPRSNtripStartStatus.InitPPP:
           status = "Initializing PPP.";
           break;
-        case GPRSNtripStartStatus.GPRS_NTRIP_CHECK_PIN:
+        case GPRSNtripStartStatus.CheckPin:
           status = "Checking PIN.";
           break;
-        case GPRSNtripStartStatus.GPRS_NTRIP_START_PPP:
+        case GPRSNtripStartStatus.StartPPP:
           status = "Starting PPP.";
           break;
-        case GPRSNtripStartStatus.GPRS_NTRIP_PPP_RUNNING:
+        case GPRSNtripStartStatus.PPPRunning:
           status = "PPP Running";
           break;
-        case GPRSNtripStartStatus.GPRS_NTRIP_INIT_NTRIP:
+        case GPRSNtripStartStatus.InitNTRIP:
           status = "Initializing NTRIP";
           break;
-        case GPRSNtripStartStatus.GPRS_NTRIP_START_NTRIP:
+        case GPRSNtripStartStatus.StartNTRIP:
           status = "Starting NTRIP";
           break;
-        case GPRSNtripStartStatus.GPRS_NTRIP_WAIT_FOR_DATA:
+        case GPRSNtripStartStatus.WaitCorrectiondata:
           status = "Waiting for correction data";
           break;
-        case GPRSNtripStartStatus.GPRS_NTRIP_RUNNING:
+        case GPRSNtripStartStatus.NTRIPRunning:
           status = "NTRIP Running";
           break;
-        case GPRSNtripStartStatus.GPRS_NTRIP_GET_SOURCETABLE_COUNT:
+        case GPRSNtripStartStatus.GetSourceTableCount:
           status = "Getting source table count";
           break;
-        case GPRSNtripStartStatus.GPRS_NTRIP_GET_SOURCETABLE:
+        case GPRSNtripStartStatus.GetSourceTable:
           status = "Getting source table";
           break;
         default:
@@ -123,7 +123,7 @@ namespace Brimeto.Brasatec.Components.Controls.Rtk
     }
 
     /// <summary>
-    /// Anything other than exactly one selected plate row gives TectonicPlate.Undefined.
+    /// Anything other than exactly one selected plate row gives TectonicPlate.Unknown.
     /// </summary>
     public override ICorrectionDataSource CorrectionDataSource
     {
@@ -133,7 +133,7 @@ namespace Brimeto.Brasatec.Components.Controls.Rtk
         CorrectionDataSourceRtxViaIp.Stream = (RTXDataStream)comboBoxDataStream.SelectedItem;
         if (listViewTectonicPlates.SelectedItems.Count != 1)
         {
-          CorrectionDataSourceRtxViaIp.TectonicPlate = TectonicPlate.Undefined;
+          CorrectionDataSourceRtxViaIp.TectonicPlate = TectonicPlate.Unknown;
         }
         else
         {
@@ -266,7 +266,7 @@ namespace Brimeto.Brasatec.Components.Controls.Rtk
 
     /// <summary>
     /// Goes through the getter, which parses the selected row, so the box follows the selection and
-    /// shows Undefined when none is selected.
+    /// shows Unknown when none is selected.
     /// </summary>
     private void ListViewTectonicPlatesSelectedIndexChanged(object sender, EventArgs e)
     {

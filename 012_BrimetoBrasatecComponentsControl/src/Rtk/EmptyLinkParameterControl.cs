@@ -1,12 +1,9 @@
 using System.ComponentModel;
-using Brimeto.Brasatec.Properties;
 
 namespace Brimeto.Brasatec.Components.Controls.Rtk
 {
-  #region Using (4)
+  #region Using (2)
 
-  using Resources = Properties.Resources;
-  using Brimeto.Brasatec.Instrument;
   using System.Windows.Forms;
     using Brimeto.Brasatec.Interfaces.Gnss.Rtk;
 

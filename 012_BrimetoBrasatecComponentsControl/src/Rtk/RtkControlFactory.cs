@@ -16,9 +16,9 @@ namespace Brimeto.Brasatec.Components.Controls.Rtk
             switch (linkParameterType)
             {
                 case LinkParameterType.InternalInternet:
-                    // ControllerInternet and RTXSatellite have no fields to edit, yet their panels
-                    // still receive a parameter of the matching type.
-                    return new LinkParameterInternalInternetControl(rtk) 
+                    // Link types without a panel of their own in this assembly get the empty panel,
+                    // which hands back the parameter of the matching type it receives.
+                    return new EmptyLinkParameterControl(rtk) 
                                { LinkParameter = GetOrCreateLinkParameter<ILinkParameterInternalInternetSettings>(linkParameterType, rtk) };
                 case LinkParameterType.ControllerInternet:
                     return new EmptyLinkParameterControl(rtk)               
@@ -27,19 +27,19 @@ namespace Brimeto.Brasatec.Components.Controls.Rtk
                     return new EmptyLinkParameterControl(rtk)
                                { LinkParameter = GetOrCreateLinkParameter<ILinkParameterRTXSatelliteSettings>(linkParameterType, rtk) };
                 case LinkParameterType.InternalModem:
-                    return new LinkParameterInternalModemControl(rtk)       
+                    return new EmptyLinkParameterControl(rtk)              
                                { LinkParameter = GetOrCreateLinkParameter<ILinkParameterInternalModemSettings>(linkParameterType, rtk) };
                 case LinkParameterType.BluetoothModem:
-                    return new LinkParameterBluetoothModemControl(rtk)      
+                    return new EmptyLinkParameterControl(rtk)              
                                { LinkParameter = GetOrCreateLinkParameter<ILinkParameterBluetoothModemSettings>(linkParameterType, rtk) };
                 case LinkParameterType.ControllerModem:
-                    return new LinkParameterControllerModemControl(rtk)     
+                    return new EmptyLinkParameterControl(rtk)              
                                { LinkParameter = GetOrCreateLinkParameter<ILinkParameterControllerModemSettings>(linkParameterType, rtk) };
                 case LinkParameterType.InternalRadio:
-                    return new LinkParameterInternalRadioControl(rtk)       
+                    return new EmptyLinkParameterControl(rtk)              
                                { LinkParameter = GetOrCreateLinkParameter<ILinkParameterInternalRadioSettings>(linkParameterType, rtk) };
                 case LinkParameterType.ExternalRadio:
-                    return new LinkParameterExternalRadioControl(rtk)       
+                    return new EmptyLinkParameterControl(rtk)              
                                { LinkParameter = GetOrCreateLinkParameter<ILinkParameterExternalRadioSettings>(linkParameterType, rtk) };
             }
             // Types not listed in the switch end here. This method throws
@@ -50,26 +50,32 @@ namespace Brimeto.Brasatec.Components.Controls.Rtk
         public static CorrectionDataSourceControl CreateCorrectionDataSourceControl(CorrectionDataSourceType correctionDataSourceType, IBrasatecRtkSurvey rtk)
         {
             CorrectionDataSourceControl result;
-            // ExternalGsm maps to CorrectionDataSourceGsmControl with
-            // ICorrectionDataSourceGSMSettings, and InternalGsm maps to the GSMInternal pair.
-            if (correctionDataSourceType == CorrectionDataSourceType.InternalGsm)
+            // GSM, RadioRover, RadioBase and RTXViaSatellite have no panel of their own in this
+            // assembly and get the empty panel, which creates a source of the type on each read.
+            if (correctionDataSourceType == CorrectionDataSourceType.GSMInternal)
                 result = new CorrectionDataSourceGSMInternalControl(rtk) 
                               { CorrectionDataSource = GetOrCreateCorrectionDataSource<ICorrectionDataSourceGSMInternalSettings>(correctionDataSourceType, rtk) };
-            else if (correctionDataSourceType == CorrectionDataSourceType.ExternalGsm)
-                result = new CorrectionDataSourceGsmControl(rtk) 
+            else if (correctionDataSourceType == CorrectionDataSourceType.GSM)
+                result = new EmptyCorrectionDataSourceControl(rtk, correctionDataSourceType) 
                               { CorrectionDataSource = GetOrCreateCorrectionDataSource<ICorrectionDataSourceGSMSettings>(correctionDataSourceType, rtk) };
-            else if (correctionDataSourceType == CorrectionDataSourceType.Ntrip)
+            else if (correctionDataSourceType == CorrectionDataSourceType.NTRIP)
                 result = new CorrectionDataSourceNTRIPControl(rtk) 
                               { CorrectionDataSource = GetOrCreateCorrectionDataSource<ICorrectionDataSourceNTRIPSettings>(correctionDataSourceType, rtk) };
             else if (correctionDataSourceType == CorrectionDataSourceType.RadioRover)
-                result = new CorrectionDataSourceRadioRoverControl(rtk)
+                result = new EmptyCorrectionDataSourceControl(rtk, correctionDataSourceType)
                               { CorrectionDataSource = GetOrCreateCorrectionDataSource<ICorrectionDataSourceRadioRoverSettings>(correctionDataSourceType, rtk) };
             else if (correctionDataSourceType == CorrectionDataSourceType.RadioBase)
-                result = new CorrectionDataSourceRadioBaseControl(rtk)
+                result = new EmptyCorrectionDataSourceControl(rtk, correctionDataSourceType)
                               { CorrectionDataSource = GetOrCreateCorrectionDataSource<ICorrectionDataSourceRadioBaseSettings>(correctionDataSourceType, rtk) };
-            else if (correctionDataSourceType == CorrectionDataSourceType.RTX)
-                result = new CorrectionDataSourceRtxControl(rtk)
+            else if (correctionDataSourceType == CorrectionDataSourceType.RTXViaSatellite)
+                result = new EmptyCorrectionDataSourceControl(rtk, correctionDataSourceType)
                               { CorrectionDataSource = GetOrCreateCorrectionDataSource<ICorrectionDataSourceRtxSettings>(correctionDataSourceType, rtk) };
+            else if (correctionDataSourceType == CorrectionDataSourceType.DirectIP)
+                result = new CorrectionDataSourceDirectIPControl(rtk)
+                              { CorrectionDataSource = GetOrCreateCorrectionDataSource<ICorrectionDataSourceDirectIPSettings>(correctionDataSourceType, rtk) };
+            else if (correctionDataSourceType == CorrectionDataSourceType.DirectIPBase)
+                result = new CorrectionDataSourceDirectIPBaseControl(rtk)
+                              { CorrectionDataSource = GetOrCreateCorrectionDataSource<ICorrectionDataSourceDirectIPBaseSettings>(correctionDataSourceType, rtk) };
             else
                 throw new ArgumentException(String.Format("No Control for CorrectionDataSourceType {0} defined", correctionDataSourceType), "correctionDataSourceType");
             return result;
@@ -78,9 +84,11 @@ namespace Brimeto.Brasatec.Components.Controls.Rtk
         public static RtkFeatureControl CreateRtkFeatureControl(RtkFeatureType rtkFeatureType, IBrasatecRtkSurvey rtk)
         {
             RtkFeatureControl result;
-            // XFillGsm is the only feature with a panel; any other type throws.
-            if (rtkFeatureType == RtkFeatureType.XFillGsm)
-                result = new RtkFeatureXFillControl(rtk) { RtkFeature = GetOrCreateRtkFeature<IRtkFeatureXFill>(rtkFeatureType, rtk) };
+            // XFill and Sbas are the only features with a panel; any other type throws.
+            if (rtkFeatureType == RtkFeatureType.XFill)
+                result = new RtkFeatureXFillControl { RtkFeature = GetOrCreateRtkFeature<IRtkFeatureXFill>(rtkFeatureType, rtk) };
+            else if (rtkFeatureType == RtkFeatureType.Sbas)
+                result = new RtkFeatureSBASControl { RtkFeature = GetOrCreateRtkFeature<IRtkFeatureSBAS>(rtkFeatureType, rtk) };
             else
                 throw new ArgumentException(String.Format("No Control for RtkFeatureType {0} defined", rtkFeatureType), "rtkFeatureType");
             return result;

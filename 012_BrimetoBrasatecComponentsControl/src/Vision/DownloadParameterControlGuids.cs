@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Brimeto.Brasatec.Interfaces.Vision.Info;
 using Brimeto.Brasatec.Interfaces.Vision.Download;
 
 namespace Brimeto.Brasatec.Components.Controls.Vision

@@ -10,10 +10,10 @@ namespace Brimeto.Brasatec.Components.Controls.Vision
     {
         #region CreateCaptureParameterControl
         /// <summary>
-        /// When captureParameter is null the panel is initialised from the type and camera feature
+        /// When captureParameter is null the panel is initialised from the type and camera
         /// instead; an unlisted type throws ArgumentException.
         /// </summary>
-        public static CaptureParameterControl CreateCaptureParameterControl(Interfaces.Vision.CaptureParameter.CaptureParameterType type, Interfaces.Vision.CaptureParameter.ICaptureParameter captureParameter, Interfaces.Vision.Camera.ICameraFeature cameraFeature)
+        public static CaptureParameterControl CreateCaptureParameterControl(Interfaces.Vision.CaptureParameter.CaptureParameterType type, Interfaces.Vision.CaptureParameter.ICaptureParameter captureParameter, Interfaces.Vision.Camera.ICamera camera)
         {
             CaptureParameterControl captureParameterControl;
             switch (type)
@@ -66,18 +66,21 @@ namespace Brimeto.Brasatec.Components.Controls.Vision
                 case Interfaces.Vision.CaptureParameter.CaptureParameterType.VideoQuality:
                     captureParameterControl = new CaptureParameterControlVideoQuality();
                     break;
+                case Interfaces.Vision.CaptureParameter.CaptureParameterType.VideoStream:
+                    captureParameterControl = new CaptureParameterControlVideoStream();
+                    break;
                 // Any type without a case, including one added to the enum later, ends here, so
                 // each new parameter type needs its own case.
                 default:
                     throw new ArgumentException("Capture parameter is not supported.", "captureParameter");
             }
 
-            // An existing parameter takes priority over the camera feature, which is used only
-            // when no parameter is given.
+            // An existing parameter takes priority over the camera, which is used only when no
+            // parameter is given.
             if (captureParameter != null)
                 captureParameterControl.Init(captureParameter);
             else
-                captureParameterControl.Init(type, cameraFeature);
+                captureParameterControl.Init(type, camera);
 
             return captureParameterControl;
         }
