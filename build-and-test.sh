@@ -2,5 +2,6 @@
 # Builds every part in the solution and runs all tests (net48 under Mono, WinForms under Xvfb).
 set -euo pipefail
 cd "$(dirname "$0")"
+make -s -C stubs/XnpClientX86
 dotnet build Brimeto.sln
 xvfb-run -a dotnet test Brimeto.sln --no-build

@@ -6,7 +6,6 @@ using Brimeto.Core.CommonTypes;
 using Brimeto.Core.Supervisor;
 using Brimeto.Core.SupervisorManagement;
 using Brimeto.Core.XnpProtocol;
-using Brimeto.Core.Conversions;
 using Brimeto.Types;
 using Brimeto.Types.Devices;
 

@@ -4,7 +4,6 @@ using Brimeto.Core.XnpProtocol;
 
 using Brimeto.Core.Variables;
 using Brimeto.Xnp.Wrapper;
-using Brimeto.Xnp.Wrapper.Info;
 using Brimeto.Xnp.Wrapper.Reflection;
 using Brimeto.Xnp.Wrapper.Helpers;
 using Brimeto.Core.DeviceCommon;

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using Brimeto.Core.SupportFunctions;
 using Brimeto.Types;
 using Brimeto.Core.Variables;
 using Brimeto.Types.Devices;
-using Brimeto.Xnp.Wrapper.Info;
 using Brimeto.Xnp.Wrapper.Reflection;
 using Brimeto.Xnp.Wrapper;
 using System.Reflection;

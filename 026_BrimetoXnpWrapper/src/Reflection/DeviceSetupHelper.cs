@@ -133,13 +133,13 @@ namespace Brimeto.Xnp.Wrapper.Reflection {
             String threadStart = Assembly.GetExecutingAssembly().GetName().CodeBase;
             String rootPath = Path.GetDirectoryName( threadStart.Substring( "file://".Length-2 ) );
             if (threadStart.StartsWith("file:///"))
-                rootPath = Path.GetDirectoryName(threadStart.Substring("file:///".Length));
+                rootPath = Path.GetDirectoryName(new Uri(threadStart).LocalPath);
             if( rootPath != null ) paths.Add( new DirectoryInfo( rootPath ) );
 
             String call = Assembly.GetCallingAssembly().GetName().CodeBase;
             String callerPath = Path.GetDirectoryName(call.Substring("file://".Length - 2));
             if (call.StartsWith("file:///"))
-                callerPath = Path.GetDirectoryName(call.Substring("file:///".Length));
+                callerPath = Path.GetDirectoryName(new Uri(call).LocalPath);
             if (callerPath != null) 
                 paths.Add( new DirectoryInfo( callerPath ) );
 
@@ -237,7 +237,7 @@ namespace Brimeto.Xnp.Wrapper.Reflection {
 
         static void Initialize() {
             if (LoadDefaultAssemblies) {
-                AddProtocolAssemblySearchPattern("Brimeto.Types*.dll");
+                AddProtocolAssemblySearchPattern("Brimeto*.dll");
             }
             foreach (var pattern in AdditionalAssemblySearchPatterns) {
                 AddProtocolAssemblySearchPattern(pattern);
