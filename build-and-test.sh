@@ -3,5 +3,6 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 make -s -C stubs/XnpClientX86
+make -s -C stubs/decoderDLL
 dotnet build Brimeto.sln
 xvfb-run -a dotnet test Brimeto.sln --no-build

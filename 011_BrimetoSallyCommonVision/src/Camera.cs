@@ -160,21 +160,21 @@ namespace Brimeto.Sally.Common.Vision
         /// <param name="maxZoom"></param>
         public void GetZoomBounds(CameraId cameraId, out int minZoom, out int maxZoom)
         {
-            // Unknown camera ids throw rather than get a default range. NIR has a single fixed
-            // zoom of 4.
+            // Unknown camera ids throw rather than get a default range. The plummet camera has a
+            // single fixed zoom of 4.
             switch (cameraId)
             {
-                case CameraId.CLASSIC:
-                case CameraId.HIGH:
-                case CameraId.LOW:
-                case CameraId.LOWLIGHT:
+                case CameraId.OverviewCamera:
+                case CameraId.TeleCamera:
+                case CameraId.MeasureCamera:
+                case CameraId.PanoramaCamera:
                     minZoom = 1;
                     maxZoom = 6;
                     break;
-                case CameraId.NIR:
+                case CameraId.PlummetCamera:
                     minZoom = maxZoom = 4;
                     break;
-                case CameraId.ROBOT:
+                case CameraId.BundleCam:
                     minZoom = 1;
                     maxZoom = 8;
                     break;
@@ -290,7 +290,7 @@ namespace Brimeto.Sally.Common.Vision
         /// <param name="stream"></param>
         public IRequestInfo CaptureImage(ImageCaptureParameter param, out ImgProperties2 imageProperties, out string fileName, ref BinaryWriter stream)
         {
-            ExposureSettings unused;
+            CameraS.ExposureSettings unused;
             return CaptureImage(param, out imageProperties, out unused, out fileName, ref stream);
         }
 
@@ -304,7 +304,7 @@ namespace Brimeto.Sally.Common.Vision
         /// <param name="fileName"></param>
         /// <param name="stream"></param>
         /// <returns></returns>
-        public IRequestInfo CaptureImage(ImageCaptureParameter param, out ImgProperties2 imageProperties, out ExposureSettings exposureSettings, out string fileName, ref BinaryWriter stream)
+        public IRequestInfo CaptureImage(ImageCaptureParameter param, out ImgProperties2 imageProperties, out CameraS.ExposureSettings exposureSettings, out string fileName, ref BinaryWriter stream)
         {
             var stopped = false;
             if (IsVideoRunning)
@@ -357,7 +357,7 @@ namespace Brimeto.Sally.Common.Vision
                 ri = _deviceHandler.SendRequest(request, out iResp);
                 // Built from the values that were sent, since a manual capture reports no settings
                 // of its own. It is set back to null if the request fails.
-                exposureSettings = new ExposureSettings(request.Exposure,request.Gain,request.WhiteBalance);
+                exposureSettings = new CameraS.ExposureSettings(request.Exposure,request.Gain,request.WhiteBalance);
 
                 if (ri.IsOk)
                 {
@@ -428,7 +428,7 @@ namespace Brimeto.Sally.Common.Vision
                 _logModel.LogString = new LogMessage("StartVideo_Request in Camera.StartVideo failed: " + ri, LogFormat.Error);
                 return ri;
             }
-            HandleVideoFrame(resp.Header.Data, cameraId, resp.ImgProperties, MovementStatus.STABAND, new ExposureSettings()); // device will send new frame only when client has requested previous frame so we need to issue one request
+            HandleVideoFrame(resp.Header.Data, cameraId, resp.ImgProperties, MovementStatus.NotMoving, new CameraS.ExposureSettings()); // device will send new frame only when client has requested previous frame so we need to issue one request
             // One intra request followed by one delta request. Both block in RequestNextFrame
             // while video is paused, so StartVideo blocks too.
             RequestNextFrame(cameraId, true);
@@ -1171,14 +1171,14 @@ namespace Brimeto.Sally.Common.Vision
             // The request defaults to a delta frame. Every request gets the next id from
             // _issueFrameIdCounter. The quality is the value most recently given to
             // SetVideoQuality, cast to a byte-sized field.
-            var req = new IssueVideoFrame3_Event((TU8)LastVideoQuality, FrameCompressionType.Delta, cameraId, (TU32)_issueFrameIdCounter++);
+            var req = new IssueVideoFrame3_Event((TU8)LastVideoQuality, FrameCompressionType.Interframe, cameraId, (TU32)_issueFrameIdCounter++);
 
             // Asks for an intra frame whenever the last received frame number is a multiple of
             // _intraFrameRatio, while GetFullFrame is pending, or when the caller forces one. With
             // a ratio of 30, frame numbers 0, 30 and 60 each trigger one.
             if ((int)_currentVideoFrameNumber % _intraFrameRatio == 0 || _intraFramesOnly || intraFrame)
             { 
-                req.CompressionType = FrameCompressionType.IntraFrame;
+                req.CompressionType = FrameCompressionType.Intraframe;
             }
 
             // A failed send is swallowed. If no frame then arrives, the worker's 10 second timeout
@@ -1201,7 +1201,7 @@ namespace Brimeto.Sally.Common.Vision
             _areFullVideoFrame.WaitOne();
         }
 
-        private void HandleVideoFrame(byte[] frame, CameraId cameraId, ImgProperties2 imgProp, MovementStatus movementStatus, ExposureSettings exposureSettings)
+        private void HandleVideoFrame(byte[] frame, CameraId cameraId, ImgProperties2 imgProp, MovementStatus movementStatus, CameraS.ExposureSettings exposureSettings)
         {
             // An empty frame is ignored before it reaches the decoder.
             if (frame.Length <= 0) // if drop noise

@@ -11,9 +11,9 @@ namespace Brimeto.Sally.Common.Vision
 
         protected CameraParameter() 
         {
-            // A new parameter set targets the Wide camera with auto exposure on unless the caller
-            // changes it.
-            Id = CameraId.Wide;
+            // A new parameter set targets the overview (wide) camera with auto exposure on unless
+            // the caller changes it.
+            Id = CameraId.OverviewCamera;
             AutoExposure = true;
             // Exp has a private setter, so this instance is the only one; callers change its
             // members rather than replace it.

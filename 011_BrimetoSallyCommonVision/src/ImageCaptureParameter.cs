@@ -30,7 +30,7 @@ namespace Brimeto.Sally.Common.Vision
             // AutoExposure is turned off.
             Exposure = 0.01f;
             AutoExposure = true;
-            WhiteBalanceType = WhiteBalanceType.Sunny;
+            WhiteBalanceType = WhiteBalanceType.Daylight;
             WhiteBalance = new WhiteBalance();
             // Unit gains of 1 for red, green and blue leave every channel unscaled until a white
             // balance is set.

@@ -125,6 +125,8 @@ namespace Brimeto.Stubs.XnpInstrument
         /// <summary>Answers one request; null when the stand-in has no answer for it.</summary>
         private DeviceFuncBase Handle(Connection connection, ushort to, DeviceFuncBase request, List<DeviceFuncBase> after)
         {
+            var cameraAnswer = HandleCamera(connection, request, after);
+            if (cameraAnswer != null) return cameraAnswer;
             switch (request)
             {
                 // ---- supervisor: registration and unlock

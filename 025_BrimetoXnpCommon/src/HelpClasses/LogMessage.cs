@@ -10,7 +10,10 @@ namespace Brimeto.Xnp.Common.HelpClasses
         None,
         Connected,
         Disconnected,
-        CurrentXnpType
+        CurrentXnpType,
+        // Names the camera (011) logs with: Error is a failure, Info a plain message.
+        Error = Failed,
+        Info = None
     }
 
     /// <summary>

@@ -1,0 +1,36 @@
+using System;
+using System.IO;
+using Brimeto.Types;
+using Brimeto.Types.Devices;
+namespace Brimeto.Sally.CameraS {
+  /// <summary>
+  /// Properties of an image or video frame (CaptureImage*2, StartVideo2, VideoFrame3). The
+  /// client passes them on unread, so no field of them is known here.
+  /// </summary>
+  [Data]
+  public class ImgProperties2 : DeviceValueType {
+    public const UInt16 TypeId = 0x1B05;  // 6917
+    public ImgProperties2() {
+    }
+
+    public override ushort Type_Id {
+      get { return TypeId; }
+    }
+
+    public override void ToBinaryStream(System.IO.BinaryWriter writer) {
+      try {
+      } catch (Exception) {
+        throw;
+      }
+    }
+
+    public override void ParseBinaryStream(System.IO.BinaryReader reader, int count) {
+      try {
+        Parsed = ParsedStatus.Ok;
+      } catch (Exception) {
+        Parsed = ParsedStatus.Exception;
+        throw;
+      }
+    }
+  }
+}

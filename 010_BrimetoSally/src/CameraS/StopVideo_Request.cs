@@ -1,0 +1,67 @@
+using System;
+using System.IO;
+using Brimeto.Types;
+using Brimeto.Types.Devices;
+namespace Brimeto.Sally.CameraS {
+  /// <summary>
+  /// Stops the video stream of a camera.
+  /// </summary>
+  [Request]
+  public class StopVideo_Request : DeviceRequest<StopVideo_Request> {
+    public const byte Id = 3;
+    CameraId cameraId;
+    public StopVideo_Request() {
+      cameraId = CameraId.IllegalCameraId;
+    }
+    public StopVideo_Request(CameraId cameraId) {
+      this.cameraId = cameraId;
+    }
+    public CameraId CameraId {
+      get {
+        return cameraId;
+      }
+      set {
+        this.cameraId = value;
+      }
+    }
+
+    [System.ComponentModel.DefaultValue(false)]
+    public override bool IsInternal {
+      get { return false; }
+    }
+
+    public override byte Func_Id {
+      get { return 3; }
+    }
+
+    public override string Func_Name {
+      get { return "StopVideo"; }
+    }
+
+    public override byte Func_InterfaceId {
+      get { return 27; }
+    }
+
+    public override TU16 DefaultTimeOut {
+      get { return 0; }
+    }
+
+    public override void ToBinaryStream(System.IO.BinaryWriter writer) {
+      try {
+        CalrivoSerializeRoot.WriteEnum<CameraId>(this.cameraId, writer);
+      } catch (Exception) {
+        throw;
+      }
+    }
+
+    public override void ParseBinaryStream(System.IO.BinaryReader reader, int count) {
+      try {
+        cameraId = (CameraId)CalrivoSerializeRoot.ReadEnum<CameraId>(reader);
+        Parsed = ParsedStatus.Ok;
+      } catch (Exception) {
+        Parsed = ParsedStatus.Exception;
+        throw;
+      }
+    }
+  }
+}
