@@ -16,9 +16,9 @@ namespace Brimeto.Brasatec.Components.Controls.Rtk
             switch (linkParameterType)
             {
                 case LinkParameterType.InternalInternet:
-                    // Link types without a panel of their own in this assembly get the empty panel,
-                    // which hands back the parameter of the matching type it receives.
-                    return new EmptyLinkParameterControl(rtk) 
+                    // ControllerInternet and RTXSatellite have no fields to edit, yet their panels
+                    // still receive a parameter of the matching type.
+                    return new LinkParameterInternalInternetControl(rtk) 
                                { LinkParameter = GetOrCreateLinkParameter<ILinkParameterInternalInternetSettings>(linkParameterType, rtk) };
                 case LinkParameterType.ControllerInternet:
                     return new EmptyLinkParameterControl(rtk)               
@@ -27,19 +27,19 @@ namespace Brimeto.Brasatec.Components.Controls.Rtk
                     return new EmptyLinkParameterControl(rtk)
                                { LinkParameter = GetOrCreateLinkParameter<ILinkParameterRTXSatelliteSettings>(linkParameterType, rtk) };
                 case LinkParameterType.InternalModem:
-                    return new EmptyLinkParameterControl(rtk)              
+                    return new LinkParameterInternalModemControl(rtk)       
                                { LinkParameter = GetOrCreateLinkParameter<ILinkParameterInternalModemSettings>(linkParameterType, rtk) };
                 case LinkParameterType.BluetoothModem:
-                    return new EmptyLinkParameterControl(rtk)              
+                    return new LinkParameterBluetoothModemControl(rtk)      
                                { LinkParameter = GetOrCreateLinkParameter<ILinkParameterBluetoothModemSettings>(linkParameterType, rtk) };
                 case LinkParameterType.ControllerModem:
-                    return new EmptyLinkParameterControl(rtk)              
+                    return new LinkParameterControllerModemControl(rtk)     
                                { LinkParameter = GetOrCreateLinkParameter<ILinkParameterControllerModemSettings>(linkParameterType, rtk) };
                 case LinkParameterType.InternalRadio:
-                    return new EmptyLinkParameterControl(rtk)              
+                    return new LinkParameterInternalRadioControl(rtk)       
                                { LinkParameter = GetOrCreateLinkParameter<ILinkParameterInternalRadioSettings>(linkParameterType, rtk) };
                 case LinkParameterType.ExternalRadio:
-                    return new EmptyLinkParameterControl(rtk)              
+                    return new LinkParameterExternalRadioControl(rtk)       
                                { LinkParameter = GetOrCreateLinkParameter<ILinkParameterExternalRadioSettings>(linkParameterType, rtk) };
             }
             // Types not listed in the switch end here. This method throws
@@ -50,25 +50,25 @@ namespace Brimeto.Brasatec.Components.Controls.Rtk
         public static CorrectionDataSourceControl CreateCorrectionDataSourceControl(CorrectionDataSourceType correctionDataSourceType, IBrasatecRtkSurvey rtk)
         {
             CorrectionDataSourceControl result;
-            // GSM, RadioRover, RadioBase and RTXViaSatellite have no panel of their own in this
-            // assembly and get the empty panel, which creates a source of the type on each read.
+            // GSM maps to CorrectionDataSourceGsmControl with ICorrectionDataSourceGSMSettings,
+            // and GSMInternal maps to the GSMInternal pair.
             if (correctionDataSourceType == CorrectionDataSourceType.GSMInternal)
                 result = new CorrectionDataSourceGSMInternalControl(rtk) 
                               { CorrectionDataSource = GetOrCreateCorrectionDataSource<ICorrectionDataSourceGSMInternalSettings>(correctionDataSourceType, rtk) };
             else if (correctionDataSourceType == CorrectionDataSourceType.GSM)
-                result = new EmptyCorrectionDataSourceControl(rtk, correctionDataSourceType) 
+                result = new CorrectionDataSourceGsmControl(rtk) 
                               { CorrectionDataSource = GetOrCreateCorrectionDataSource<ICorrectionDataSourceGSMSettings>(correctionDataSourceType, rtk) };
             else if (correctionDataSourceType == CorrectionDataSourceType.NTRIP)
                 result = new CorrectionDataSourceNTRIPControl(rtk) 
                               { CorrectionDataSource = GetOrCreateCorrectionDataSource<ICorrectionDataSourceNTRIPSettings>(correctionDataSourceType, rtk) };
             else if (correctionDataSourceType == CorrectionDataSourceType.RadioRover)
-                result = new EmptyCorrectionDataSourceControl(rtk, correctionDataSourceType)
+                result = new CorrectionDataSourceRadioRoverControl(rtk)
                               { CorrectionDataSource = GetOrCreateCorrectionDataSource<ICorrectionDataSourceRadioRoverSettings>(correctionDataSourceType, rtk) };
             else if (correctionDataSourceType == CorrectionDataSourceType.RadioBase)
-                result = new EmptyCorrectionDataSourceControl(rtk, correctionDataSourceType)
+                result = new CorrectionDataSourceRadioBaseControl(rtk)
                               { CorrectionDataSource = GetOrCreateCorrectionDataSource<ICorrectionDataSourceRadioBaseSettings>(correctionDataSourceType, rtk) };
             else if (correctionDataSourceType == CorrectionDataSourceType.RTXViaSatellite)
-                result = new EmptyCorrectionDataSourceControl(rtk, correctionDataSourceType)
+                result = new CorrectionDataSourceRtxControl(rtk)
                               { CorrectionDataSource = GetOrCreateCorrectionDataSource<ICorrectionDataSourceRtxSettings>(correctionDataSourceType, rtk) };
             else if (correctionDataSourceType == CorrectionDataSourceType.DirectIP)
                 result = new CorrectionDataSourceDirectIPControl(rtk)
