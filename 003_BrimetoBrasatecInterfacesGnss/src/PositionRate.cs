@@ -29,6 +29,10 @@ namespace Brimeto.Brasatec.Interfaces.Gnss
         /// <summary>
         /// 50 Position per second
         /// </summary>
-        FiftyHz
+        FiftyHz,
+        // Names the driver uses; an alias names the member above with the same value.
+        Hz05,
+        Hz1 = OneHz,
+        Hz2 = TwoHz
     }
 }

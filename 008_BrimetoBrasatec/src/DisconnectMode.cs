@@ -8,5 +8,14 @@ public enum DisconnectMode
     KeepRunning,
     Restart,
     ShutDown,
-    RestartCommunication
+    RestartCommunication,
+    DoNotDisconnect,
+    Observe,
+    LowPower,
+
+    // Names the drivers use for the members above.
+    Normal = KeepRunning,
+    DisconnectNoPowerDown = KeepRunning,
+    DisconnectAndPowerDown = ShutDown,
+    RestorePreviousSettings = Restart
 }

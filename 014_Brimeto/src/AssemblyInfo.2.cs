@@ -8,7 +8,7 @@ using System.Runtime.CompilerServices;
 // set of Attributes. Change these Attribute values to modify the information
 // associated with an assembly.
 
-[assembly: AssemblyVersion( "3.1.0.0" )]
+[assembly: AssemblyVersion( "2025.1.28484.68" )]
 [assembly: AssemblyFileVersion( "3.1.0.0" )]
 
 # endregion Assembly Metadata ...

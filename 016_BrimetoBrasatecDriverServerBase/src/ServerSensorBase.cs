@@ -7,10 +7,6 @@ using Brimeto.Brasatec.Connection;
 using Brimeto.Brasatec.Driver.ServerBase.Server;
 using Brimeto.Brasatec.DriverCommon;
 using Brimeto.Brasatec.DriverCommon.Connection;
-using Brimeto.Brasatec.DriverCommon.Server;
-using Brimeto.Brasatec.DriverCommon.Server.OpticalSensor;
-using Brimeto.Brasatec.DriverCommon.Server.Optics;
-using Brimeto.Brasatec.Vision.v1;
 
 namespace Brimeto.Brasatec.Driver.ServerBase
 {
@@ -142,12 +138,12 @@ namespace Brimeto.Brasatec.Driver.ServerBase
 
             // After the types the derived sensor reports, this adds the one parameter type the
             // base itself handles for each connection type.
-            if (connectionType == ConnectionType.Usb) yield return ConnectionParameterType.Bluetooth;
+            if (connectionType == ConnectionType.Bluetooth) yield return ConnectionParameterType.Bluetooth;
             if (connectionType == ConnectionType.ManagedBluetooth) yield return ConnectionParameterType.BluetoothSocket;
             if (connectionType == ConnectionType.Vision) yield return ConnectionParameterType.DeviceSerialServer;
             if (connectionType == ConnectionType.Uhf) yield return ConnectionParameterType.RadioBase;
             if (connectionType == ConnectionType.RadioSingle) yield return ConnectionParameterType.RadioSingle;
-            if (connectionType == ConnectionType.Bluetooth) yield return ConnectionParameterType.BluetoothRadio;
+            if (connectionType == ConnectionType.BluetoothRadio) yield return ConnectionParameterType.BluetoothRadio;
             if (connectionType == ConnectionType.SetTopBox) yield return ConnectionParameterType.SetTopM1;
             if (connectionType == ConnectionType.Serial) yield return ConnectionParameterType.Serial;
         }
@@ -250,7 +246,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase
                     // InvalidPin InstrumentPinNotSet
                     case 1012:
                     case 1013:
-                        throw new AuthorizationException(e.Message, e.ErrorCode);
+                        throw new Brimeto.Brasatec.Connection.AuthorizationException(e.Message, e.ErrorCode);
                     // Codes not listed here go through the shared mapper, the same path
                     // CancelConnect and Disconnect use.
                     default:

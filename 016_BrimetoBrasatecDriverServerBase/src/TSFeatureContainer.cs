@@ -1,5 +1,4 @@
 using System;
-using Brimeto.Brasatec.DriverCommon.Core;
 using Brimeto.Brasatec.Driver.ServerBase.Features.Scanner;
 using Brimeto.Brasatec.Driver.ServerBase.Features.TotalStation;
 using Brimeto.Brasatec.Driver.ServerBase.Features.TotalStation.Calibration;
@@ -31,6 +30,8 @@ using Brimeto.Brasatec.DriverCommon.Interfaces;
 
 namespace Brimeto.Brasatec.Driver.ServerBase
 {
+  using InterfaceType = Brimeto.Brasatec.Interfaces.InterfaceType;
+
   /// <summary>
   /// Builds the set of total station features, each offered only when its wrapper capability flag
   /// allows it.

@@ -1,5 +1,4 @@
 using Brimeto.Brasatec.DriverCommon;
-using Brimeto.Brasatec.DriverCommon.Utility;
 using Brimeto.Brasatec.Driver.ServerBase.Features;
 using Brimeto.Brasatec.Driver.ServerBase.Server.TotalStation;
 using Brimeto.Brasatec.Driver.ServerBase.Features.Vision;

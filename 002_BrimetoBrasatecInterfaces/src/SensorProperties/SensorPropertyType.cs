@@ -14,6 +14,9 @@ namespace Brimeto.Brasatec.Interfaces.SensorProperties
         public static readonly SensorPropertyType<ISensorSerialNumberProperty> SerialNumber =
             new SensorPropertyType<ISensorSerialNumberProperty>("Serial number");
 
+        public static readonly SensorPropertyType<ISensorFirmwareWarrantyDateProperty> FirmwareWarrantyDate =
+            new SensorPropertyType<ISensorFirmwareWarrantyDateProperty>("Firmware warranty date");
+
         private readonly string name;
 
         protected SensorPropertyType(string name)

@@ -10,6 +10,10 @@ namespace Brimeto.Brasatec.Interfaces.WifiConfiguration
         /// </summary>
         Automatic = 0,
         /// <summary>
+        /// The instrument's channel 0, which is automatic.
+        /// </summary>
+        Channel0 = Automatic,
+        /// <summary>
         /// 
         /// </summary>
         Automatic24GHzOnly = 1000,

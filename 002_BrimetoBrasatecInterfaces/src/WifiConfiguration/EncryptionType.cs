@@ -19,5 +19,10 @@ namespace Brimeto.Brasatec.Interfaces.WifiConfiguration
         /// 
         /// </summary>
         Wpa,
+
+        /// <summary>
+        /// 
+        /// </summary>
+        WPA2,
     }
 }

@@ -14,6 +14,16 @@ namespace Brimeto.Brasatec.Interfaces.WifiConfiguration
         IEnumerable<WifiParameterType> ListSupportedWifiParameterTypes();
 
         /// <summary>
+        /// Retrieves the Wi-Fi modes supported.
+        /// </summary>
+        IEnumerable<WifiMode> ListSupportedWifiModes();
+
+        /// <summary>
+        /// Retrieves the wifi parameter types supported in a given mode.
+        /// </summary>
+        IEnumerable<WifiParameterType> ListSupportedWifiParameterTypes(WifiMode mode);
+
+        /// <summary>
         /// Determines if a specific wifi parameter type is supported by this device.
         /// </summary>
         /// <returns>True if supported, false if not supported.</returns>

@@ -50,7 +50,22 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.Antenna
         /// <summary>
         /// Equal to HR/HARP[Mark] to Slant-Hi:-[In HARP always available not in Hi]
         /// </summary>
-        MeasurementMethod9
+        MeasurementMethod9,
+        /// <summary>
+        /// Measurement methods by mount and height kind; the receiver takes them as the codes
+        /// '0' to '9', and 'V' for Unknown.
+        /// </summary>
+        UNKNOWN,
+        BiPod,
+        Tripod,
+        vertH,
+        slopH,
+        Detail,
+        Tribrach,
+        minCntr,
+        True,
+        Slant,
+        sideH
 
     }
 }

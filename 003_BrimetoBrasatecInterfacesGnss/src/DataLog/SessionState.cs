@@ -7,6 +7,9 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.DataLog
   {
     Waiting,
     Active,
-    Ready
+    Ready,
+    // Names the driver uses; an alias names the member above with the same value.
+    Closed,
+    Inprogress = Active
   }
 }

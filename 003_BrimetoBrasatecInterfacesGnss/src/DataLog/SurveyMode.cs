@@ -9,5 +9,10 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.DataLog
     Auto,
     Manual,
     Scheduled,
+    // Logging modes the receiver reports.
+    LogSuspended,
+    SaveLog,
+    Sleep,
+    RealtimeKinematic
   }
 }

@@ -11,5 +11,11 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.DataLog
     ForceRoving,
     FastStatic,
     StaticKBI,
+    // Dynamic states the receiver reports.
+    Ready,
+    Kinematic,
+    Moving,
+    Settled,
+    OnFixedPoint
   }
 }

@@ -10,5 +10,8 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.DataLog
     Static,
     FastStatic,
     ContKinematic,
+    // Names the driver uses; an alias names the member above with the same value.
+    SingleStatic,
+    Roving = ContKinematic
   }
 }

@@ -8,6 +8,10 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.ElectronicBubble
 	{
 		Ok,
 		NeedsCalibration,
-		CalibrationExpired
+		CalibrationExpired,
+		// Names the driver uses; an alias names the member above with the same value.
+		Off,
+		OnGood = Ok,
+		CalibrationRequired = NeedsCalibration
 	}
 }

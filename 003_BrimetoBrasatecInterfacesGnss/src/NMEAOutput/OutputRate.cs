@@ -18,6 +18,21 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.NMEAOutput
     ThirtySeconds,
     SixtySeconds,
     FiveMinutes,
-    TenMinutes
+    TenMinutes,
+    // Names the driver uses; an alias names the member above with the same value.
+    OnceOnReceipt,
+    Once10SecondsPer20Minutes,
+    MaximumRate,
+    OncePerEpoch,
+    FourTimesPerSecond,
+    EveryMinuteEpochChange,
+    Never = Off,
+    OncePerSecond = OneHz,
+    TwoTimesPerSecond = TwoHz,
+    FiveTimesPerSecond = FiveHz,
+    OncePer5Seconds = FiveSeconds,
+    OncePer10Seconds = TenSeconds,
+    OncePerMinute = SixtySeconds,
+    OncePer10Minutes = TenMinutes
   }
 }

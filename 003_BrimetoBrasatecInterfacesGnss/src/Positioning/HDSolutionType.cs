@@ -10,6 +10,13 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.Positioning
 		HDRTK,
 		RTX,
 		XFill,
-		SBAS
+		SBAS,
+		// Names the driver uses; an alias names the member above with the same value.
+		LocalDatumPosition,
+		OmnistarXPOrHpPosition,
+		RtkFloatPosition,
+		OmnistarVbsPosition,
+		AutonomousPosition = Autonomous,
+		SBASPosition = SBAS
 	}
 }

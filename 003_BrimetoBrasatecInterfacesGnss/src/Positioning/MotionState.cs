@@ -7,6 +7,8 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.Positioning
   {
     Roving,
     Static,
-    PoleTipStatic
+    PoleTipStatic,
+    // Names the driver uses; an alias names the member above with the same value.
+    Stationary = Static
   }
 }

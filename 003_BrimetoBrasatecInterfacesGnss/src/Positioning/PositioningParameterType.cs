@@ -6,6 +6,8 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.Positioning
   public enum PositioningParameterType
   {
     MotionState,
-    PositionRate
+    PositionRate,
+    // Names the driver uses; an alias names the member above with the same value.
+    Rate = PositionRate
   }
 }

@@ -22,6 +22,22 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.Positioning
     InsufficientL2Measurement,
     NoRTXOffshore,
     ImuError,
-    ImuExcessiveBias
+    ImuExcessiveBias,
+    // RTK engine states the receiver reports.
+    NoRTKAvailable,
+    RTKEnabled,
+    NotUsingRTKInsufficientCorrectedSatellites,
+    NotUsingRTKBaslineLengthTooLong,
+    NotUsingRTKApproximateRTKCoordinates,
+    NotUsingRTKInsufficientBaseStationInformation,
+    NotUsingRTKPoorPositioningQuality,
+    NotUsingRTKPositionComputedWithGnssAndGlonassSatellites,
+    NotUsingRTKSinglePositionRejectedASatellite,
+    NotUsingRTKRTKEngineRejected,
+    NotUsingRTKBaseStationPositionInvalid,
+    NotUsingRTKBaseStationNotSurveyed,
+    NotUsingRTKCorrectionsTimedOut,
+    NotUsingRTKCoordinatesOutsideVRSServiceRegion,
+    NoCommPort
   }
 }

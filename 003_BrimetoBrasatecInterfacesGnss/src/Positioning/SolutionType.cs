@@ -15,5 +15,14 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.Positioning
         SBAS,
         XFillRTX,
         RTXCode,
+        // Names the driver uses; an alias names the member above with the same value.
+        LocalDatumPosition,
+        RtkPosition,
+        OmnistarVBSPosition,
+        AutonomousPosition = Autonomous,
+        SBASPosition = SBAS,
+        SbasFix = SBAS,
+        VripFloatPosition = RTKFloat,
+        VripFixedPosition = RTKFixed
     }
 }

@@ -10,6 +10,12 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.Positioning
     NeedsTiltCalibration,
     NeedsMagnetometerCalibration,
     NeedsMagnetometerAlignment,
-    CalibrationExpired
+    CalibrationExpired,
+    // Names the driver uses; an alias names the member above with the same value.
+    NotStarted,
+    NotReady,
+    ReadyForManualCalibration,
+    CalibrationInProgress,
+    Valid = Calibrated
   }
 }

@@ -21,5 +21,16 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.Rtk
     ATOM_COMPACT,
     ATOM_SCOMPACT,
     RTCM31,
+    // Names the driver uses; an alias names the member above with the same value.
+    RtcmDgps,
+    CmrOems,
+    CmrSmartAnt,
+    Rtcm21 = RTCM21,
+    Rtcm22 = RTCM22,
+    Rtcm23 = RTCM23,
+    Rtcm30 = RTCM30,
+    Cmr = CMR,
+    CmrPlus = CMRPLUS,
+    Cmrx = CMRX
   }
 }

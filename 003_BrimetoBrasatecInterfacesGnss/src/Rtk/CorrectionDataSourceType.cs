@@ -24,5 +24,11 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.Rtk
         PPPService,
         ExternalCorrectionData,
         Sbas,
+        // Names the driver uses; an alias names the member above with the same value.
+        NtripViaGsmInternet = NTRIP,
+        RtxNtripVariableCorrections = NTRIPWithVRSPosition,
+        GsmInternalModem = GSMInternal,
+        GsmExternalModem = GSM,
+        RtxOverInternet = RTXViaSatellite
     }
 }

@@ -36,5 +36,18 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.Rtk
     StartRTXViaSatellite,
 
     RTXViaSatelliteRunning,
+    // Start stages the receiver reports.
+    Unknown,
+    Started,
+    NoService,
+    ReceivingGsmRegStatus,
+    ReceivingGprsRegStatus,
+    ReceivingCgactStatus,
+    SettingChannelProfile,
+    QueryingIpAddress,
+    ConnectingToServer,
+    ConnectingTamCredentials,
+    ConnectingToMountPoint,
+    Connected
   }
 }

@@ -18,5 +18,9 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.Rtk
     HangingUp,
 
     Connected,
+    // Dial states the receiver reports.
+    Unknown,
+    Cts,
+    Reading
   }
 }

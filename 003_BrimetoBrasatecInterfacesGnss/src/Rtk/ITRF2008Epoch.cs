@@ -6,6 +6,9 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.Rtk
 	public enum ITRF2008Epoch
 	{
 		FixEpochZero,
-		CurrentEpoch
+		CurrentEpoch,
+		// Names the driver uses; an alias names the member above with the same value.
+		ItRF2000 = FixEpochZero,
+		ItRF2005 = CurrentEpoch
 	}
 }

@@ -27,6 +27,9 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.Rtk
 
         ControllerRadio,
 
-        ControllerModem
+        ControllerModem,
+        // Names the driver uses; an alias names the member above with the same value.
+        ServiceRtx = RTXSatellite,
+        ServiceSbas = Satellite
     }
 }

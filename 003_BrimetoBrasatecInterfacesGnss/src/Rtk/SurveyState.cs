@@ -13,6 +13,12 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.Rtk
 
         Ending,
 
-        LinkDown
+        LinkDown,
+        // Names the driver uses; an alias names the member above with the same value.
+        Registered = NotRunning,
+        Connecting = Starting,
+        Connected = Running,
+        Started = Running,
+        Disconnecting = Ending
     }
 }

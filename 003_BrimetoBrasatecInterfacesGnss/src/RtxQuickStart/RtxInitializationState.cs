@@ -11,6 +11,10 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.RtxQuickStart
 
         Initializing,
 
-        Initialized
+        Initialized,
+        // Names the driver uses; an alias names the member above with the same value.
+        Uninitialized = NotInitializable,
+        Pinpoint = Initializable,
+        Converged = Initialized
     }
 }

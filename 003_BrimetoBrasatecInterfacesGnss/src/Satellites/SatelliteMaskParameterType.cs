@@ -23,6 +23,13 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.Satellites
 
         TrackSBAS,
 
-        TrackIRNSS
+        TrackIRNSS,
+        // Names the driver uses; an alias names the member above with the same value.
+        Glonass = TrackGlonass,
+        Galileo = TrackGalileo,
+        BeiDou = TrackBeiDou,
+        Qzss = TrackQZSS,
+        L2C = TrackL2C,
+        L5 = TrackL5
     }
 }

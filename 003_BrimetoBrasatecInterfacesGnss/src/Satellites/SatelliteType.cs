@@ -12,6 +12,14 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.Satellites
         GALILEO,
         BEIDOU,
         QZSS,
-        IRNSS
+        IRNSS,
+        // Names the driver uses; an alias names the member above with the same value.
+        Rtx,
+        GpsLegacy = GPS,
+        Sbas = SBAS,
+        Glonass = GLONASS,
+        Galileo = GALILEO,
+        BeiDou = BEIDOU,
+        Qzss = QZSS
     }
 }

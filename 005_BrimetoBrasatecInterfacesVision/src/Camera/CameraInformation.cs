@@ -5,6 +5,11 @@ namespace Brimeto.Brasatec.Interfaces.Vision.Camera
     /// </summary>
     public class CameraInformation : ICameraInformation
     {
+        /// <summary>
+        /// The instrument's camera when it has no other name to give.
+        /// </summary>
+        public static readonly CameraInformation Default = new CameraInformation("Default");
+
         public CameraInformation(string displayName)
         {
             DisplayName = displayName;

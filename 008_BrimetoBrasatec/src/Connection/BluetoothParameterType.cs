@@ -6,5 +6,8 @@ namespace Brimeto.Brasatec.Connection;
 public enum BluetoothParameterType
 {
     ComPort,
-    Address
+    Address,
+
+    // Name a driver uses for the member above.
+    BDAddress = Address
 }

@@ -18,5 +18,21 @@ public enum ConnectionParameterType
     AndroidServiceSettings,
     HaLowSettings,
     RadioBase,
-    Socket
+    RadioSingle,
+    Bluetooth,
+    BluetoothRadio,
+    DeviceSerialServer,
+    SETTOPM1,
+
+    // Names the drivers and controls use for the members above.
+    Serial = SerialSettings,
+    IP = IPSettings,
+    Ip = IPSettings,
+    BluetoothSocket = BluetoothSocketSettings,
+    Bluetooth2 = BluetoothSocketSettings,
+    LocalBluetooth = Bluetooth,
+    Radio = RadioSingle,
+    Socket = RadioSingle,
+    SetTopM1 = SETTOPM1,
+    SimpleDevice = SerialNumber
 }

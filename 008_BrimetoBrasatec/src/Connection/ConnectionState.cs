@@ -9,5 +9,11 @@ public enum ConnectionState
     Connecting,
     Disconnected,
     Disconnecting,
-    LinkDown
+    LinkDown,
+    DisabledConnectionLost,
+    DisabledConnectionLostTemporary,
+
+    // Names the sensors use for the members above.
+    Lost = LinkDown,
+    Closed = Disconnected
 }

@@ -29,5 +29,25 @@ public enum ConnectionType
     ExternalRadioSingle,
     EMPower,
     HaLow,
-    ExternalHaLow
+    ExternalHaLow,
+    Bluetooth,
+    SETTOPM1,
+
+    // Names the drivers and the connector use for the members above.
+    Local = Usb,
+    Device = Usb,
+    DirectConnect = Usb,
+    DeviceRS232 = Serial,
+    BluetoothSerial = Bluetooth,
+    Bluetooth2 = BluetoothSocket,
+    BluetoothSockets = BluetoothSocket,
+    ManagedBluetooth = BluetoothSocket,
+    WirelessSocketClient = BluetoothSocket,
+    Radio = RadioSingle,
+    RadioSingleScale = RadioSingle,
+    Uhf = RadioBase,
+    BluetoothRadioUnit = BluetoothRadio,
+    Vision = DeviceSerialServer,
+    TCPIP = IP,
+    SetTopBox = SETTOPM1
 }

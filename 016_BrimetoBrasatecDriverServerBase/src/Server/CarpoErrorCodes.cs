@@ -102,6 +102,31 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server
     SurveyTools_E_MountpointWrong           = 0xBC6,
     SurveyTools_E_ModemPUKNeeded            = 0xBC7,
     SurveyTools_E_OutsideGeoFence           = 0xBC8,
+
+    /// <summary>
+    /// Names the calibrations use for the codes above.
+    /// </summary>
+    SurveyTools_E_VAngle_Limit_Screen_1               = SurveyTools_E_CalibrationWrongVA,
+    SurveyTools_E_VAngle_Limit_Screen_2               = SurveyTools_E_CalibrationWrongSD,
+    SurveyTools_E_WrongResValue                       = SurveyTools_E_CalibrationBigResult,
+    SurveyTools_E_Target_Too_Small                    = SurveyTools_E_CalibrationTargetToSmall,
+    SurveyTools_E_Target_Environment_Disturbed        = SurveyTools_E_CalibrationDisturbingEnv,
+    SurveyTools_E_FailedCalib                         = SurveyTools_E_Error,
+    SurveyTools_E_Tilt_Error                          = SurveyTools_E_CalibrationTiltError,
+    SurveyTools_E_Servo_Error                         = SurveyTools_E_CalibrationServoError,
+    SurveyTools_E_InternalCalibrAccuracy_out_of_range = SurveyTools_E_FailedStdDeviation,
+    SurveyTools_E_NO_TARGET_PRESENT                   = SurveyTools_E_NoTarget,
+    SurveyTools_E_TARGET_LOST                         = SurveyTools_E_TargetLost,
+    CALIBRATION_INVALID_VERT_ANGLE                    = SurveyTools_E_CalibrationWrongVA,
+    CALIBRATION_INVALID_SLOPE_DIST                    = SurveyTools_E_CalibrationWrongSD,
+    CALIBRATION_FAILED_TGT_NOT_FOUND                  = SurveyTools_E_TargetNotFound,
+    CALIBRATION_FAILED_TGT_IS_LOST                    = SurveyTools_E_TargetLost,
+    CALIBRATION_RESULT_PRV                            = SurveyTools_E_CalibrationBigResult,
+    CALIBRATION_INVALID_RESULT                        = SurveyTools_E_CalibrationDisturbingEnv,
+    CALIBRATION_INVALID_COND                          = SurveyTools_E_CalibrationTargetToSmall,
+    CALIBRATION_FAILED                                = SurveyTools_E_Error,
+    CALIBRATION_TILT_ERROR                            = SurveyTools_E_CalibrationTiltError,
+    CALIBRATION_SERVO_ERROR                           = SurveyTools_E_CalibrationServoError,
   }
 
   #endregion

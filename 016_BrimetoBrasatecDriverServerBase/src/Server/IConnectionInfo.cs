@@ -1,4 +1,3 @@
-using Brimeto.Brasatec.DriverCommon.Utility;
 using Brimeto.Brasatec.Driver.ServerBase.Server;
 
 namespace Brimeto.Brasatec.Driver.ServerBase.Server

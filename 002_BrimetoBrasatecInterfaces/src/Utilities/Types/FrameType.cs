@@ -35,5 +35,10 @@ namespace Brimeto.Brasatec.Interfaces.Utilities.Types
         /// Single vertical angle sweep area from VA-start to VA-stop
         /// </summary>
         Planar,
+        // Names the driver uses; an alias names the member above with the same value.
+        SensorHaVaFrame,
+        SensorPolygonFrame,
+        RectangularComplementary = RectangularHorizontalComplementary,
+        HaVaFrame = Rectangular
     }
 }

@@ -31,7 +31,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss
         yield return AntennaType.Internal;
 
       if (_sensor.Wrapper.SupportExternalAntenna())
-        yield return AntennaType.ExternalCarpo;
+        yield return AntennaType.External;
     }
 
     public override IAntenna GetAntenna(AntennaType type)
@@ -51,7 +51,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss
             // Both the internal and external cases read the same antenna serial number from the
             // wrapper.
             return new AntennaInternal(_sensor.Wrapper.GetInternalAntennaType(), _sensor.Wrapper.GetAntennaSerialNumber());
-          case AntennaType.ExternalCarpo:
+          case AntennaType.External:
             return new AntennaExternal(_sensor.Wrapper.GetAntennaTypeLastSet(), _sensor.Wrapper.GetAntennaSerialNumber());
           default:
             throw new ArgumentException("Unknown antenna type.", "type");

@@ -9,7 +9,8 @@ using Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Files;
 using Brimeto.Brasatec.Driver.ServerBase.Features.Gnss.LogSessions;
 using Brimeto.Brasatec.Driver.ServerBase.Server;
 using Brimeto.Brasatec.Driver.ServerBase.Server.Gnss;
-using Brimeto.Brasatec.Driver.ServerBase.Server.Gnss.Utils;
+using Brimeto.Brasatec.Interfaces.Gnss.Antenna;
+using MeasurementMethod = Brimeto.Brasatec.Interfaces.Gnss.Antenna.MeasurementMethod;
 using Brimeto.Brasatec.Interfaces.Gnss.DataLog;
 using Brimeto.Brasatec.Interfaces.Gnss.ReceiverFiles;
 

@@ -6,6 +6,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss
     using Server;
     using Interfaces;
     using Interfaces.Gnss.ElectronicBubble;
+    using Interfaces.Gnss;
 
     /// <summary>
     /// GNSS electronic bubble class for the <see cref="Driver.ServerBase" />.

@@ -78,7 +78,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss
                 case EvreMex.GSM_ModemDialStatus.GSMDialStatus_Unkown:
                     return GSMModemDialStatus.Unknown;
                 case EvreMex.GSM_ModemDialStatus.GSMDialStatus_Initing:
-                    return GSMModemDialStatus.Initializing;
+                    return GSMModemDialStatus.Init;
                 case EvreMex.GSM_ModemDialStatus.GSMDialStatus_Dialing:
                     return GSMModemDialStatus.Dialing;
                 case EvreMex.GSM_ModemDialStatus.GSMDialStatus_CTS:
@@ -88,7 +88,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss
                 case EvreMex.GSM_ModemDialStatus.GSMDialStatus_Connected:
                     return GSMModemDialStatus.Connected;
                 case EvreMex.GSM_ModemDialStatus.GSMDialStatus_Hangup:
-                    return GSMModemDialStatus.Hangup;
+                    return GSMModemDialStatus.HangingUp;
                 default:
                     throw new ArgumentOutOfRangeException("Gsm modem dial status.");
             }
@@ -485,11 +485,11 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss
         {
             var processedData = new DatumRtcmParameters
             {
-                ComputationIndicator = data.ComputationIndicator,
+                ComputationIndicator = (RtcmDatumCalculationType)data.ComputationIndicator,
                 DX = data.dX,
                 DY = data.dY,
                 DZ = data.dZ,
-                HeightIndicator = data.HeightIndicator,
+                HeightIndicator = (RtcmHeightIndicationType)data.HeightIndicator,
                 Horz7PQualityIndicator = data.Horz7PQualityIndicator,
                 InvolvedTransformationMessages = data.InvolvedTransformationMessages,
                 MessageNumber = data.MessageNumber,
@@ -836,23 +836,23 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss
                     case 3001:
                     case 3005:
                     case 3009:
-                        throw new GSMModemException(true, false, false);
+                        throw new GSMModemException(true, false, false, false);
                     case 3012:
-                        throw new GSMModemException(false, true, false);
+                        throw new GSMModemException(false, true, false, false);
                     case 3015:
-                        throw new GSMModemException(false, false, true);
+                        throw new GSMModemException(false, false, true, false);
                     case 3006:
                     case 3007:
                         throw new BrasatecException(ce.Message, ce.ErrorCode, ce);
                     case 3003:
-                        throw new NTRIPSetupException(true, false, false);
+                        throw new NTRIPSetupException(true, false, false, false);
                     case 3013:
-                        throw new NTRIPSetupException(false, true, false);
+                        throw new NTRIPSetupException(false, true, false, false);
                     case 3014:
-                        throw new NTRIPSetupException(false, false, true);
+                        throw new NTRIPSetupException(false, false, true, false);
                     case 3004:
                     case 3008:
-                        throw new NTRIPSetupException(false, false, false);
+                        throw new NTRIPSetupException(false, false, false, false);
                     default:
                         throw CarpoExceptionMapper.MapException(ce);
                 }
@@ -1415,7 +1415,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss
                     _commandQueue.Enqueue(new Command(
                                               () => _sensor.Wrapper.ConnectViaBluetoothToModem(
                                                   bluetoothModem.BluetoothAddress,
-                                                  bluetoothModem.BlueToothPin),
+                                                  bluetoothModem.BluetoothPin),
                                               () => _sensor.Wrapper.DisConnectViaBluetoothToModem()));
 
                     //External Modem connections are being called through the controller

@@ -4,7 +4,6 @@ using Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Satellites;
 using Brimeto.Brasatec.Driver.ServerBase.Server;
 using Brimeto.Brasatec.Driver.ServerBase.Server.Gnss;
 using Brimeto.Brasatec.Interfaces.Gnss.Satellites;
-using Brimeto.Brasatec.DriverCommon.Core;
 using Brimeto.Brasatec.Interfaces;
 using EvreMex;
 

@@ -11,7 +11,6 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss
     using Brimeto.Brasatec.Interfaces.Subscriptions;
 
     using Subscriptions = Brimeto.Brasatec.Interfaces.Gnss.Subscriptions;
-    using IGnssSensor = Brimeto.Brasatec.Interfaces.Gnss.IGnssSensor;
 
     /// <summary>
     /// Reports correction-service subscriptions from the date strings in the receiver capabilities.

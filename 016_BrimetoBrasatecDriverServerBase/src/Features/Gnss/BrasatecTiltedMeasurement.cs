@@ -14,7 +14,6 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss
     using Brimeto.Brasatec.Interfaces.Gnss.Rtk;
 
     using Positioning = Brimeto.Brasatec.Interfaces.Gnss.Positioning;
-    using IGnssSensor = Brimeto.Brasatec.Interfaces.Gnss.IGnssSensor;
 
     /// <summary>
     /// Builds positioning observations from receiver results and runs tilt-compensated positioning.

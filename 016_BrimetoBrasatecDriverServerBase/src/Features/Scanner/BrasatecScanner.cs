@@ -21,11 +21,11 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Scanner
         }
 
         /// <summary>
-        /// Only resets the state to Inactive; nothing else is done when a scan ends.
+        /// Only resets the state to Idle; nothing else is done when a scan ends.
         /// </summary>
         public void FireScanComplete()
         {
-            ScanningState = ScanState.Inactive;
+            ScanningState = ScanState.Idle;
         }
 
         public override void StartScan(IScanParameter scanParameter)
@@ -85,15 +85,15 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Scanner
             _sensor.ThrowSensorErrors();
 
             // Stopping an inactive scan does nothing and makes no device call.
-            if (ScanningState == ScanState.Inactive)
+            if (ScanningState == ScanState.Idle)
                 return;
 
             var previousState = ScanningState;
             try
             {
-                ScanningState = ScanState.Cancelling;
+                ScanningState = ScanState.Stopping;
                 _sensor.Wrapper.CancelScan();
-                ScanningState = ScanState.Inactive;
+                ScanningState = ScanState.Idle;
             }
             catch (CarpoException e)
             {
@@ -130,7 +130,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Scanner
             _sensor.ThrowSensorErrors();
 
             // Thrown as ArgumentException even though the error is the state, not an argument.
-            if (ScanningState == ScanState.Inactive)
+            if (ScanningState == ScanState.Idle)
                 throw new ArgumentException("Scanning has not been started.");
 
             var previousState = ScanningState;
@@ -190,9 +190,9 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Scanner
         {
             _sensor.ThrowSensorErrors();
 
-            // While a scan is not Inactive, the last estimate is returned unchanged and the given
+            // While a scan is not Idle, the last estimate is returned unchanged and the given
             // frame and resolution are ignored.
-            if (LatestScanEstimate != null && ScanningState != ScanState.Inactive)
+            if (LatestScanEstimate != null && ScanningState != ScanState.Idle)
                 return LatestScanEstimate;
 
             double[] haVertices, vaVertices;

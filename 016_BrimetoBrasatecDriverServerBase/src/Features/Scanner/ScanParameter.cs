@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Brimeto.Brasatec.DriverCommon;
 using Brimeto.Brasatec.DriverCommon.Interfaces.Scanner;
 using Brimeto.Brasatec.Interfaces.Scanner;
@@ -18,7 +19,8 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Scanner
 
         private IScanResolution _scanResolution;
         private IFrame _frame;
-        private PointFormatType _pointFormatType = PointFormatType.XYZ;
+        private IScanManagement _manager;
+        private PointFormatType _pointFormatType = PointFormatType.CartesianCoordinates;
 
         /// <summary>
         /// Starts with an angular resolution and a rectangular frame, so Resolution and Frame are
@@ -27,7 +29,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Scanner
         public ScanParameter(BrasatecScanner brasatecScanner)
         {
             _brasatecScanner = brasatecScanner;
-            _scanResolution = CreateScanResolution(ResolutionTypes.Angular);
+            _scanResolution = CreateScanResolution(ResolutionType.Angular);
             _frame = CreateScanFrame(Interfaces.Utilities.Types.FrameType.Rectangular);
         }
         
@@ -36,25 +38,22 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Scanner
         /// Angular is the only resolution type; adding one here also needs a branch in
         /// CreateScanResolution.
         /// </summary>
-        public ICollection<IScanResolutionType> ListAllScanResolutionTypes()
+        public IEnumerable<ResolutionType> ListAllScanResolutionTypes()
         {
-            return new[]{ResolutionTypes.Angular};
+            return new[]{ResolutionType.Angular};
         }
 
-        public IScanResolution CreateScanResolution(IScanResolutionType scanResolutionType)
+        public IScanResolution CreateScanResolution(ResolutionType scanResolutionType)
         {
-            if (scanResolutionType == null)
-                throw new ArgumentNullException("scanResolutionType");
-
             // This check already rejects every type but Angular, so the later list check and final
             // throw are reached only if this one is relaxed.
-            if (scanResolutionType != ResolutionTypes.Angular)
+            if (scanResolutionType != ResolutionType.Angular)
                 throw new ArgumentException("Invalid Resolution Type.", "scanResolutionType");
 
             if (!ListAllScanResolutionTypes().Contains(scanResolutionType))
                 throw new ArgumentException("Unknown resolution type found.");
 
-            if ((scanResolutionType).Equals(ResolutionTypes.Angular))
+            if ((scanResolutionType).Equals(ResolutionType.Angular))
                 return new ResolutionAngular(new SphericalAngles(0.001, 0.001), new SphericalAngles(0.01, 0.01));
 
             throw new ArgumentException("Unhandled scan resolution type found.");
@@ -70,7 +69,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Scanner
 
                 // Checks only the type tag, not the concrete class, so an object from elsewhere
                 // passes if it reports Angular.
-                if (!ListAllScanResolutionTypes().Contains(value.ScanResolutionType))
+                if (!ListAllScanResolutionTypes().Contains(value.ResolutionType))
                     throw new ArgumentException(
                         "Given scan resolution is not recognized. Use CreateScanResolution to build an instance of this object properly.");
 
@@ -80,7 +79,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Scanner
         #endregion Resolution
 
         #region Frame
-        public ICollection<Interfaces.Utilities.Types.FrameType> ListAllFrameTypes()
+        public IEnumerable<Interfaces.Utilities.Types.FrameType> ListAllFrameTypes()
         {
             return new[]{Interfaces.Utilities.Types.FrameType.Rectangular, Interfaces.Utilities.Types.FrameType.RectangularComplementary, Interfaces.Utilities.Types.FrameType.Polygonal};
         }
@@ -127,9 +126,9 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Scanner
         #endregion Frame
 
         #region PointFormatType
-        public ICollection<PointFormatType> ListAllPointFormatTypes()
+        public IEnumerable<PointFormatType> ListAllPointFormatTypes()
         {
-            return new[] { PointFormatType.XYZ };
+            return new[] { PointFormatType.CartesianCoordinates };
         }
 
         public PointFormatType PointFormatType
@@ -145,6 +144,47 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Scanner
             }
         }
         #endregion PointFormatType
+
+        #region Manager
+        /// <summary>
+        /// The scan points are streamed to the caller through the scanner's events; the instrument
+        /// offers no scan storage to manage, so no manage type is supported.
+        /// </summary>
+        public IEnumerable<ScanManageType> ListSupportedScanManageTypes()
+        {
+            return new ScanManageType[0];
+        }
+
+        public IScanManagement CreateScanManager(ScanManageType manageType)
+        {
+            if (!ListSupportedScanManageTypes().Contains(manageType))
+                throw new ArgumentException("Scan manage type not supported.", "manageType");
+
+            throw new ArgumentOutOfRangeException("manageType");
+        }
+
+        public IScanManagement Manager
+        {
+            get { return _manager; }
+            set
+            {
+                if (value != null && !ListSupportedScanManageTypes().Contains(value.ScanManageType))
+                    throw new ArgumentException(
+                        "Given scan manager is not recognized. Use CreateScanManager to build an instance of this object properly.");
+
+                _manager = value;
+            }
+        }
+
+        /// <summary>
+        /// The parameter lives only in this object and is read by StartScan and EstimateScan; the
+        /// instrument has no store for it, so nothing is saved.
+        /// </summary>
+        public bool SaveParameter()
+        {
+            return false;
+        }
+        #endregion Manager
 
         #region Estimate
         /// <summary>

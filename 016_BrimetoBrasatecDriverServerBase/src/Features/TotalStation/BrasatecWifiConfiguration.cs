@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Brimeto.Brasatec.DriverCommon.Interfaces.WifiConfiguration;
 using Brimeto.Brasatec.Driver.ServerBase.Server;
-using Brimeto.Brasatec.DriverCommon.Core;
 using Brimeto.Brasatec.Interfaces.WifiConfiguration;
 
 namespace Brimeto.Brasatec.Driver.ServerBase.Features.TotalStation

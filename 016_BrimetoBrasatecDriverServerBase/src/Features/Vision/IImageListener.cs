@@ -14,7 +14,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Vision
     void RegisterTransformation(Transformation transformation);
   }
 
-  public delegate void ImageReceivedDelegate(Image image);
+  public delegate void ImageReceivedDelegate(System.Drawing.Image image);
   /// <summary>
   /// Receives raw bytes and passes the transformed result to the given callback.
   /// </summary>

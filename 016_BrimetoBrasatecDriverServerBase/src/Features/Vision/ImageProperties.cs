@@ -4,7 +4,6 @@ using System.Linq;
 using Brimeto.Contracts.SpatialImaging;
 using Brimeto.Brasatec.DriverCommon.Interfaces.Vision.Image;
 using Brimeto.Brasatec.DriverCommon.Interfaces.Vision.Property;
-using Brimeto.Brasatec.DriverCommon.Meta;
 using Brimeto.Brasatec.Driver.ServerBase.Server.TotalStation;
 using Brimeto.Brasatec.Interfaces.Vision.CaptureParameter;
 using Brimeto.Brasatec.Interfaces.Vision.Image;

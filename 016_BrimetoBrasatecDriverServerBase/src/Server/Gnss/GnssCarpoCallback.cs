@@ -1,6 +1,4 @@
 using Brimeto.Brasatec.Connection;
-using Brimeto.Brasatec.DriverCommon.Server;
-using Brimeto.Brasatec.DriverCommon.Server.Gnss;
 
 using EvreMex;
 

@@ -122,6 +122,21 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.Gnss
             m_SessionList = new GnssSessionList();
             m_DataLoggingInfo = new GnssDataLoggingInfo();
 
+            _eventSink.GnssDataLoggingInfoUpdate += GnssDataLoggingInfoUpdate;
+            _eventSink.GnssReceiverFileListUpdate += GnssReceiverFileListUpdate;
+            _eventSink.GnssSessionListUpdate += GnssSessionListUpdate;
+            _eventSink.GnssBatteryUpdate += GnssBatteryUpdate;
+            _eventSink.GnssDataUpdate += GnssDataUpdate;
+            _eventSink.GnssDatumRTCMGridResidualsUpdate += GnssDatumRTCMGridResidualsUpdate;
+            _eventSink.GnssDatumRTCMParametersUpdate += GnssDatumRTCMParametersUpdate;
+            _eventSink.GnssModemResponse += GnssModemResponse;
+            _eventSink.GnssPacket += GnssPacket;
+            _eventSink.GnssRefStationUpdate += GnssRefStationUpdate;
+            _eventSink.GnssSatsUpdate += GnssSatsUpdate;
+            _eventSink.GnssTiltUpdate += GnssTiltDataUpdate;
+            _eventSink.GnssConnectionUpdate += GnssConnectionUpdate;
+            _eventSink.NtripByteCount += NtripByteCount;
+
         }
 
 		#region Capabilities
@@ -186,14 +201,16 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.Gnss
 				// Event sink unregistration comes before the COM object is released, so no event
 				// arrives on a released interface.
 				_eventSink.Unregister();
-				Marshal.ReleaseComObject(m_GNSS);
+				if (Marshal.IsComObject(m_GNSS))
+					Marshal.ReleaseComObject(m_GNSS);
 				m_GNSS = null;
 			}
 			// Capabilities are released and set to null here, so Capabilities throws
 			// NotConnectedException until the next OnConnected.
 			if (m_Capabilities != null)
 			{
-				Marshal.ReleaseComObject(m_Capabilities);
+				if (Marshal.IsComObject(m_Capabilities))
+					Marshal.ReleaseComObject(m_Capabilities);
 				m_Capabilities = null;
 			}
 		}

@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using Brimeto.Brasatec.Driver.ServerBase.Server.TotalStation;
 using Brimeto.Brasatec.Interfaces.TotalStation.Targets;
 using Brimeto.Brasatec.DriverCommon;
-using Brimeto.Brasatec.DriverCommon.Utility;
 
 namespace Brimeto.Brasatec.Driver.ServerBase.Server.TotalStation
 {

@@ -542,7 +542,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.TotalStation
                     });
 
                 // ToArray runs the lazy projection once, here, before the points are handed on.
-                _scanner.FireScanDataEvent(new Collection<I3DPoint>(points.ToArray()), PointFormatType.Cartesian);
+                _scanner.FireScanDataEvent(new Collection<I3DPoint>(points.ToArray()), PointFormatType.CartesianCoordinatesAndLuminance);
 
                 var timeEstimate = new TimeEstimate(elapsedTime, remainingTime, predicedTime);
                 // Remaining points are derived. Example: 1000 predicted and 400 scanned gives 600.

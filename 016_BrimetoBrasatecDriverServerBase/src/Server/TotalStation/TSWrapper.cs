@@ -130,6 +130,13 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.TotalStation
             _videoQueue.MaxQueueSize = 2;
             _scanUpdateQueue = new ProcessingQueue<ScanningUpdate>();
             _scanUpdateQueue.DoWork += ScanUpdateQueueOnDoWork;
+            _eventSink.Update += this.TotalStationUpdate;
+            _eventSink.TSUserAction += this.TotalStationUserAction;
+            _eventSink.TSConnectionUpdate += this.TotalStationConnectionUpdate;
+            _eventSink.VideoUpdate += this.TotalStationVideoUpdate;
+            _eventSink.ImageUpdate += this.TotalStationImageUpdate;
+            _eventSink.ScanUpdate += this.TotalStationScanningUpdate;
+            _eventSink.SearchUpdate += this.TotalStationAutoSearchUpdate;
             m_Temperature = 0;
             m_Pressure = 0;
         }
@@ -218,13 +225,19 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.TotalStation
             if (m_TotalStation != null)
             {
                 _eventSink.Unregister();
-                Marshal.ReleaseComObject(m_TotalStation);
+                if (Marshal.IsComObject(m_TotalStation))
+                {
+                    Marshal.ReleaseComObject(m_TotalStation);
+                }
                 m_TotalStation = null;
             }
 
             if (m_Capabilities != null)
             {
-                Marshal.ReleaseComObject(m_Capabilities);
+                if (Marshal.IsComObject(m_Capabilities))
+                {
+                    Marshal.ReleaseComObject(m_Capabilities);
+                }
                 m_Capabilities = null;
             }
         }
@@ -4071,7 +4084,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.TotalStation
                     throw new CarpoException(CarpoErrorCodes.SurveyTools_E_Error, "Could not suspend scan");
                 }
 
-                if (_lastScanException.ErrorCode != (int)CarpoErrorCodes.SurveyTools_E_Canceled)
+                if (_lastScanException.ErrorCode != (int)CarpoErrorCodes.SurveyTools_E_Cancelled)
                 {
                     throw _lastScanException;
                 }
@@ -4192,7 +4205,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.TotalStation
                     _lastScanException = new CarpoException(ex);
 
                     // No callback when suspending, PS deals with the return value instead
-                    if (_lastScanException.ErrorCode != (int)CarpoErrorCodes.SurveyTools_E_Canceled)
+                    if (_lastScanException.ErrorCode != (int)CarpoErrorCodes.SurveyTools_E_Cancelled)
                     {
                         m_BrimetoTSCallback.HandleScanComplete();
                     }
@@ -4232,7 +4245,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.TotalStation
                     _lastScanException = new CarpoException(ex);
 
                     // No callback when suspending, PS deals with the return value instead
-                    if (_lastScanException.ErrorCode != (int)CarpoErrorCodes.SurveyTools_E_Canceled)
+                    if (_lastScanException.ErrorCode != (int)CarpoErrorCodes.SurveyTools_E_Cancelled)
                     {
                         m_BrimetoTSCallback.HandleScanComplete();
                     }
@@ -4581,7 +4594,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.TotalStation
             m_BrimetoTSCallback.HandleVideoUpdate(args.Work, true);
         }
 
-        private void ImageListenerOnImageReceived(Image image)
+        private void ImageListenerOnImageReceived(System.Drawing.Image image)
         {
             using (var memoryStream = new MemoryStream())
             {

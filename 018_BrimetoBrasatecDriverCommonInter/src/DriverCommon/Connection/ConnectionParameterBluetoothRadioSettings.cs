@@ -15,13 +15,9 @@ namespace Brimeto.Brasatec.DriverCommon.Connection
             NetworkId = networkId;
         }
 
-        /// <summary>
-        /// Stands for ConnectionParameterType.BluetoothRadio, which the callers use and 008's enum
-        /// does not have yet.
-        /// </summary>
         public ConnectionParameterType Type
         {
-            get { return ConnectionParameterType.RadioCommonSettings; }
+            get { return ConnectionParameterType.BluetoothRadio; }
         }
 
         public IBluetoothParameter BluetoothParameter { get; set; }

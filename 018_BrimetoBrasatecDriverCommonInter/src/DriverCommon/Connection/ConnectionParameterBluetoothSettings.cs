@@ -12,13 +12,9 @@ namespace Brimeto.Brasatec.DriverCommon.Connection
             Port = port;
         }
 
-        /// <summary>
-        /// Stands for ConnectionParameterType.Bluetooth, which the callers use and 008's enum
-        /// does not have yet.
-        /// </summary>
         public ConnectionParameterType Type
         {
-            get { return ConnectionParameterType.SerialSettings; }
+            get { return ConnectionParameterType.Bluetooth; }
         }
 
         public int Port { get; set; }

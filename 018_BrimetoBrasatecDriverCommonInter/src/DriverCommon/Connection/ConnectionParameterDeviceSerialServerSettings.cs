@@ -7,13 +7,9 @@ namespace Brimeto.Brasatec.DriverCommon.Connection
     /// </summary>
     public class ConnectionParameterDeviceSerialServerSettings : ConnectionParameterIPSettings
     {
-        /// <summary>
-        /// Stands for ConnectionParameterType.DeviceSerialServer, which the callers use and 008's
-        /// enum does not have yet.
-        /// </summary>
         public override ConnectionParameterType Type
         {
-            get { return ConnectionParameterType.IPSettings; }
+            get { return ConnectionParameterType.DeviceSerialServer; }
         }
     }
 }

@@ -12,13 +12,9 @@ namespace Brimeto.Brasatec.DriverCommon.Connection
         {
         }
 
-        /// <summary>
-        /// Stands for ConnectionParameterType.RadioSingle, which the callers use and 008's enum
-        /// does not have yet.
-        /// </summary>
         public override ConnectionParameterType Type
         {
-            get { return ConnectionParameterType.RadioCommonSettings; }
+            get { return ConnectionParameterType.RadioSingle; }
         }
     }
 }

@@ -13,13 +13,9 @@ namespace Brimeto.Brasatec.DriverCommon.Connection
             Host = host;
         }
 
-        /// <summary>
-        /// Stands for ConnectionParameterType.SETTOPM1 (SetTopM1 in 016), which the callers use
-        /// and 008's enum does not have yet.
-        /// </summary>
         public override ConnectionParameterType Type
         {
-            get { return ConnectionParameterType.IPSettings; }
+            get { return ConnectionParameterType.SETTOPM1; }
         }
     }
 }

@@ -9,10 +9,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss.Calibration
     using Brimeto.Brasatec.DriverCommon;
     using Brimeto.Brasatec.DriverCommon.Interfaces.Calibration;
     using Brimeto.Brasatec.Interfaces.Calibration;
-    using Brimeto.Brasatec.Interfaces.Sensors;
 
-    using Calibration = Brimeto.Brasatec.Driver.ServerBase.Server.Gnss.Calibration;
-    using IGnssSensor = Brimeto.Brasatec.Interfaces.Gnss.IGnssSensor;
     using ICalibrationParameter = Brimeto.Brasatec.Interfaces.Calibration.ICalibrationParameter;
     using CalibrationRequirementType = Brimeto.Brasatec.Interfaces.Calibration.CalibrationRequirementType;
     using CalibrationParameterType = Brimeto.Brasatec.Interfaces.Calibration.CalibrationParameterType;
@@ -28,6 +25,20 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss.Calibration
         private readonly CalibrationRunner _runner;
         private readonly BrasatecCalibrationBase _calibrationBase;
         private readonly Operation _step1Operation;
+
+        /// <summary>
+        /// Builds the step and the runner; the step reports the receiver's progress through the
+        /// operation. Listeners follow the step through its own StateChanged event.
+        /// </summary>
+        public MagnetometerCalibration(GnssServerSensorBase sensor, BrasatecCalibrationBase calibrationBase)
+        {
+            _sensor = sensor;
+            _calibrationBase = calibrationBase;
+            var step1 = new CalibrationStepManual(ManualAction.Rotate3D, AlignMagnetometer);
+            _step1Operation = new Operation(step1.OnProgress);
+            Step1Rotate3D = step1;
+            _runner = new CalibrationRunner(step => { }, step1);
+        }
 
         //
         // This function has to have exactly a the following signature due to how it is called in the CalibrationStep constructor
@@ -134,6 +145,20 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss.Calibration
         private readonly CalibrationRunner _runner;
         private readonly BrasatecCalibrationBase _calibrationBase;
         private readonly Operation _step1Operation;
+
+        /// <summary>
+        /// Builds the step and the runner; the step reports the receiver's progress through the
+        /// operation. Listeners follow the step through its own StateChanged event.
+        /// </summary>
+        public MagnetometerAlignment(GnssServerSensorBase sensor, BrasatecCalibrationBase calibrationBase)
+        {
+            _sensor = sensor;
+            _calibrationBase = calibrationBase;
+            var step1 = new CalibrationStepManual(ManualAction.Rotate, AlignMagnetometer);
+            _step1Operation = new Operation(step1.OnProgress);
+            Step1Rotate = step1;
+            _runner = new CalibrationRunner(step => { }, step1);
+        }
 
         //
         // This function has to have exactly a the following signature due to how it is called in the CalibrationStep constructor

@@ -9,10 +9,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss.Calibration
     using Brimeto.Brasatec.DriverCommon;
     using Brimeto.Brasatec.DriverCommon.Interfaces.Calibration;
     using Brimeto.Brasatec.Interfaces.Calibration;
-    using Brimeto.Brasatec.Interfaces.Sensors;
 
-    using Calibration = Brimeto.Brasatec.Driver.ServerBase.Server.Gnss.Calibration;
-    using IGnssSensor = Brimeto.Brasatec.Interfaces.Gnss.IGnssSensor;
     using ICalibrationParameter = Brimeto.Brasatec.Interfaces.Calibration.ICalibrationParameter;
     using CalibrationRequirementType = Brimeto.Brasatec.Interfaces.Calibration.CalibrationRequirementType;
     using CalibrationParameterType = Brimeto.Brasatec.Interfaces.Calibration.CalibrationParameterType;
@@ -32,6 +29,20 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss.Calibration
         private readonly BrasatecCalibrationBase _calibrationBase;
         private readonly Operation _step1Operation;
         private readonly CalibrationRunner _runner;
+
+        /// <summary>
+        /// Builds the step and the runner; the step reports the receiver's progress through the
+        /// operation. Listeners follow the step through its own StateChanged event.
+        /// </summary>
+        public TiltSensorCalibration(GnssServerSensorBase sensor, BrasatecCalibrationBase calibrationBase)
+        {
+            _sensor = sensor;
+            _calibrationBase = calibrationBase;
+            var step1 = new CalibrationStepAutomatic(AutomaticAction.Calibrate, CalibrationRoutine);
+            _step1Operation = new Operation(step1.OnProgress);
+            Step1Calibrate = step1;
+            _runner = new CalibrationRunner(step => { }, step1);
+        }
 
         //
         // This function has to have exactly a the following signature due to how it is called in the CalibrationStep constructor

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Brimeto.Brasatec.Driver.ServerBase.Server.Gnss;
+using Brimeto.Brasatec.Interfaces.Gnss.Antenna;
 using Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.DataLog;
 using Brimeto.Brasatec.Interfaces.Gnss.DataLog;
 using Brimeto.Brasatec.Interfaces.Gnss.ReceiverFiles;

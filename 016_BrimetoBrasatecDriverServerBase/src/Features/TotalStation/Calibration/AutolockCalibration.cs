@@ -28,6 +28,24 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.TotalStation.Calibration
         private readonly CalibrationRunner _runner;
 
         /// <summary>
+        /// Builds the steps and the runner. Listeners follow each step through its own
+        /// StateChanged event.
+        /// </summary>
+        public AutolockCalibration(TSServerSensorBase sensor, BrasatecCalibrationBase calibrationBase)
+        {
+            _sensor = sensor;
+            _calibrationBase = calibrationBase;
+            Step1AimToTarget = new CalibrationStepManual(ManualAction.AimToTarget);
+            Step2MeasureOnFace1 = new CalibrationStepAutomatic(AutomaticAction.Measure, AutolockCalibrationMeasureF1);
+            Step3ChangeFace = new CalibrationStepAutomatic(AutomaticAction.ChangeFace, p => _sensor.Wrapper.AutolockCalibrationChangeFace());
+            Step4AimToTarget = new CalibrationStepManual(ManualAction.AimToTarget);
+            Step5MeasureOnFace2 = new CalibrationStepAutomatic(AutomaticAction.Measure, p => _sensor.Wrapper.AutolockCalibrationMeasureF2());
+            Step6Results = new CalibrationStepResult(GetCalibrationResults);
+            _runner = new CalibrationRunner(step => { }, Step1AimToTarget, Step2MeasureOnFace1, Step3ChangeFace,
+                                            Step4AimToTarget, Step5MeasureOnFace2, Step6Results);
+        }
+
+        /// <summary>
         /// Reads the IgnoreWarning flag from the caller's parameters and starts the face-one
         /// autolock measurement with it; a missing parameter means warnings are not ignored.
         /// </summary>
@@ -196,7 +214,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.TotalStation.Calibration
                         ThrowInvalidCalibrationPos(false, true, false, false, false);
                         break;
                     case (int)CarpoErrorCodes.SurveyTools_E_WrongResValue:
-                        throw new CalibrationResultException();
+                        throw new CalibrationResultException(false, false, false, ex.ErrorCode);
                     case (int)CarpoErrorCodes.SurveyTools_E_Target_Too_Small:
                         ThrowInvalidCalibrationPos(false, false, true, false, false);
                         break;

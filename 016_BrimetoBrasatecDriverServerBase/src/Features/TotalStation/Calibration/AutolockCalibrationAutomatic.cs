@@ -28,6 +28,20 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.TotalStation.Calibration
         private readonly TSServerSensorBase _sensor;
         private readonly BrasatecCalibrationBase _calibrationBase;
         private readonly CalibrationRunner _runner;
+
+        /// <summary>
+        /// Builds the steps and the runner. Listeners follow each step through its own
+        /// StateChanged event.
+        /// </summary>
+        public AutolockCalibrationAutomatic(TSServerSensorBase sensor, BrasatecCalibrationBase calibrationBase)
+        {
+            _sensor = sensor;
+            _calibrationBase = calibrationBase;
+            Step1AimToTarget = new CalibrationStepManual(ManualAction.AimToTarget);
+            Step2AutolockCalibration = new CalibrationStepAutomatic(AutomaticAction.Calibrate, DoAutolockCalibrationAutomatic);
+            Step3Results = new CalibrationStepResult(GetCalibrationResults);
+            _runner = new CalibrationRunner(step => { }, Step1AimToTarget, Step2AutolockCalibration, Step3Results);
+        }
         #endregion Members
 
         #region calibration
@@ -129,7 +143,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.TotalStation.Calibration
                 var result = _runner.RunSteps(parameters.ToArray());
 
                 // report cancelled
-                if (result == CalibrationState.Cancelled)
+                if (result == CalibrationState.Canceled)
                     throw new CarpoException(CarpoErrorCodes.SurveyTools_E_Cancelled, "Operation has been canceled.");
                 // finish with instrument right before exceptions are thrown to gave backwards compatibility.
                 _sensor.Wrapper.AutolockCalibrationFinish();
@@ -138,7 +152,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.TotalStation.Calibration
             {
                 // Known codes become specific exceptions; the cancel case and codes that are not
                 // listed fall through to the general mapper below.
-                switch (c.ErrorCode)
+                switch ((CarpoErrorCodes)c.ErrorCode)
                 {
                     case CarpoErrorCodes.SurveyTools_E_Cancelled:
                         try
@@ -165,11 +179,11 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.TotalStation.Calibration
                     // unexpected target loss during measurement
                     case CarpoErrorCodes.CALIBRATION_FAILED_TGT_IS_LOST:
                         throw new TargetLostException(c.Message);
-                    case CalibrationInternalAccuracyOutOfRange:
+                    case (CarpoErrorCodes)CalibrationInternalAccuracyOutOfRange:
                         ThrowInvalidCalibrationPos(false, false, false, false, true);
                         break;
                     case CarpoErrorCodes.CALIBRATION_RESULT_PRV:
-                        throw new CalibrationResultException(); 
+                        throw new CalibrationResultException(false, false, false, c.ErrorCode); 
                     case CarpoErrorCodes.CALIBRATION_INVALID_RESULT:
                         ThrowInvalidCalibrationPos(false, false, false, true, false);
                         break;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Brimeto.Brasatec.DriverCommon;
-using Brimeto.Brasatec.DriverCommon.Core;
 using Brimeto.Brasatec.DriverCommon.Interfaces.Calibration;
 using Brimeto.Brasatec.DriverCommon.Interfaces.TotalStation.Calibration;
 using Brimeto.Brasatec.DriverCommon.Interfaces.TotalStation.Observations;
@@ -22,6 +21,19 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.TotalStation.Calibration
         private readonly BrasatecCalibrationBase _calibrationBase;
 
         private readonly CalibrationRunner _runner;
+
+        /// <summary>
+        /// Builds the steps and the runner. Listeners follow each step through its own
+        /// StateChanged event.
+        /// </summary>
+        public CollimationErrorCalibration(TSServerSensorBase sensor, BrasatecCalibrationBase calibrationBase)
+        {
+            _sensor = sensor;
+            _calibrationBase = calibrationBase;
+            Step1MeasureLoop = new CalibrationStepManual(ManualAction.MeasureLoop, MeasureLoopStep);
+            Step2Results = new CalibrationStepResult(GetCalibrationResults);
+            _runner = new CalibrationRunner(step => { }, Step1MeasureLoop, Step2Results);
+        }
 
         private void MeasureLoop()
         {
@@ -92,10 +104,10 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.TotalStation.Calibration
                 // Any state other than Running, Canceled included, ends this loop.
                 while (state == CalibrationState.Running)
                 {
-                    state = _runner.RunSingleStep(Step1MeasureLoop, parameters.ToArray());
+                    state = _runner.RunSingleStep((CalibrationStep)Step1MeasureLoop, parameters.ToArray());
                 }
 
-                state = _runner.RunSingleStep(Step2Results, parameters.ToArray());
+                state = _runner.RunSingleStep((CalibrationStep)Step2Results, parameters.ToArray());
                 // Cancellation is raised as a CarpoException so it goes through the catch below.
                 // There the device procedure is finished with false and the default mapping
                 // applies.
@@ -134,7 +146,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.TotalStation.Calibration
                         throw CarpoExceptionMapper.MapException(ex);
 
                     case 1043:
-                        throw new Brimeto.Brasatec.Interfaces.Calibration.CalibrationResultException();
+                        throw new Brimeto.Brasatec.Interfaces.Calibration.CalibrationResultException(true, false, false, ex.ErrorCode);
 
                     case 1036:
                         throw new Brimeto.Brasatec.Interfaces.Calibration.CalibrationException("Calibration failed");

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Brimeto.Brasatec.DriverCommon;
-using Brimeto.Brasatec.DriverCommon.Core;
 using Brimeto.Brasatec.DriverCommon.Interfaces.Calibration;
 using Brimeto.Brasatec.Interfaces.Calibration;
 using Brimeto.Brasatec.Interfaces.TotalStation.Calibration;
@@ -19,6 +18,18 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.TotalStation.Calibration
         private readonly BrasatecCalibrationBase _calibrationBase;
 
         private readonly CalibrationRunner _runner;
+
+        /// <summary>
+        /// Builds the steps and the runner. Listeners follow each step through its own
+        /// StateChanged event.
+        /// </summary>
+        public CompensatorCalibration(TSServerSensorBase sensor, BrasatecCalibrationBase calibrationBase)
+        {
+            _sensor = sensor;
+            _calibrationBase = calibrationBase;
+            Step1Calibrate = new CalibrationStepAutomatic(AutomaticAction.Calibrate, CalibrateTiltStep);
+            _runner = new CalibrationRunner(step => { }, Step1Calibrate);
+        }
 
         public override IEnumerable<CalibrationParameterType> ListSupportedParameterTypes()
         {
@@ -48,7 +59,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.TotalStation.Calibration
             {
                 // Both preconditions are checked before any step runs, so a refused start never
                 // reaches the compensator.
-                if (_sensor.Wrapper.GetAutolock() != AutoLockLockState.NotLocking)
+                if (_sensor.Wrapper.GetAutolock() != EvreMex.TSAutolockMode.TSNoLockMode)
                 {
                     throw new Brimeto.Brasatec.Interfaces.TotalStation.Targets.WorkingModeException();
                 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Brimeto.Brasatec.DriverCommon;
-using Brimeto.Brasatec.DriverCommon.Core;
 using Brimeto.Brasatec.DriverCommon.Interfaces.Calibration;
 using Brimeto.Brasatec.DriverCommon.Interfaces.TotalStation.Calibration;
 using Brimeto.Brasatec.Interfaces.Calibration;
@@ -22,6 +21,31 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.TotalStation.Calibration
         private readonly BrasatecCalibrationBase _calibrationBase;
 
         private readonly CalibrationRunner _runner;
+
+        /// <summary>
+        /// Builds the steps and the runner. Listeners follow each step through its own
+        /// StateChanged event.
+        /// </summary>
+        public GreenHighPowerLaserCalibration(TSServerSensorBase sensor, BrasatecCalibrationBase calibrationBase)
+        {
+            _sensor = sensor;
+            _calibrationBase = calibrationBase;
+            Step01CalibrateTilt = new CalibrationStepAutomatic(AutomaticAction.Calibrate, TiltCalibrationStep);
+            Step02Initiate = new CalibrationStepAutomatic(AutomaticAction.Initiate, StartCalibrationStep);
+            Step03AimToTarget = new CalibrationStepManual(ManualAction.AimToTarget);
+            Step04MeasureRedLaserOnFace1 = new CalibrationStepAutomatic(AutomaticAction.Measure, FirstMeasurementStep);
+            Step05ChangeToFace2 = new CalibrationStepAutomatic(AutomaticAction.ChangeFace, FirstChangeFaceStep);
+            Step06AimToTarget = new CalibrationStepManual(ManualAction.AimToTarget);
+            Step07MeasureGreenLaserOnFace2 = new CalibrationStepAutomatic(AutomaticAction.Measure, SecondMeasurementStep);
+            Step08ChangeToFace1 = new CalibrationStepAutomatic(AutomaticAction.ChangeFace, SecondChangeFaceStep);
+            Step09AimToTarget = new CalibrationStepManual(ManualAction.AimToTarget);
+            Step10MeasureGreenLaserOnFace1 = new CalibrationStepAutomatic(AutomaticAction.Measure, ThirdMeasurementStep);
+            Step11Results = new CalibrationStepResult(GetCalibrationResults);
+            _runner = new CalibrationRunner(step => { }, Step01CalibrateTilt, Step02Initiate, Step03AimToTarget,
+                                            Step04MeasureRedLaserOnFace1, Step05ChangeToFace2, Step06AimToTarget,
+                                            Step07MeasureGreenLaserOnFace2, Step08ChangeToFace1, Step09AimToTarget,
+                                            Step10MeasureGreenLaserOnFace1, Step11Results);
+        }
 
         public override IEnumerable<CalibrationParameterType> ListSupportedParameterTypes()
         {

@@ -27,6 +27,19 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.TotalStation.Calibration
         private readonly CalibrationRunner _runner;
 
         /// <summary>
+        /// Builds the steps and the runner. Listeners follow each step through its own
+        /// StateChanged event.
+        /// </summary>
+        public TrunnionAxisErrorCalibration(TSServerSensorBase sensor, BrasatecCalibrationBase calibrationBase)
+        {
+            _sensor = sensor;
+            _calibrationBase = calibrationBase;
+            Step1MeasureLoop = new CalibrationStepManual(ManualAction.MeasureLoop, p => MeasureLoop());
+            Step2Results = new CalibrationStepResult(GetCalibrationResults);
+            _runner = new CalibrationRunner(step => { }, Step1MeasureLoop, Step2Results);
+        }
+
+        /// <summary>
         /// Performs one measurement pass; RunCalibrationBlocking repeats this step while the runner
         /// reports Running.
         /// </summary>
@@ -122,11 +135,11 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.TotalStation.Calibration
                 while (state == CalibrationState.Running)
                 {
                     // The parameters are copied to a fresh array on every pass.
-                    state = _runner.RunSingleStep(Step1MeasureLoop, parameters.ToArray());
+                    state = _runner.RunSingleStep((CalibrationStep)Step1MeasureLoop, parameters.ToArray());
                 }
                 // The results step runs after the loop even if the loop ended in Canceled; only
                 // the state returned here decides whether to throw the cancel.
-                state = _runner.RunSingleStep(Step2Results, parameters.ToArray());
+                state = _runner.RunSingleStep((CalibrationStep)Step2Results, parameters.ToArray());
                 if (state == CalibrationState.Canceled)
                 {
                     throw new CarpoException(CarpoErrorCodes.SurveyTools_E_Cancelled, "Operation has been canceled");
@@ -156,7 +169,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.TotalStation.Calibration
                         ThrowInvalidCalibrationPos(false, true);
                         break;
                     case (int)CarpoErrorCodes.SurveyTools_E_WrongResValue:
-                        throw new CalibrationResultException();
+                        throw new CalibrationResultException(false, true, false, ex.ErrorCode);
                     case (int)CarpoErrorCodes.SurveyTools_E_FailedCalib:
                         throw new CalibrationException("Calibration failed");
                     case (int)CarpoErrorCodes.SurveyTools_E_Tilt_Error:

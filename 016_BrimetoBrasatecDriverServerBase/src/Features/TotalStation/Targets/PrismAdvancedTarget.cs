@@ -1,12 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 
-using Vision_V1_sdk;
-
-using Brimeto.Brasatec.DriverCommon.Interfaces.TotalStation.Connection;
-using Brimeto.Brasatec.DriverCommon.Interfaces.TotalStation.Measurement;
 using Brimeto.Brasatec.DriverCommon.Interfaces.TotalStation.Targets;
-using Brimeto.Brasatec.DriverCommon.Server.TotalStation;
 using Brimeto.Brasatec.Interfaces.TotalStation.Targets;
 
 namespace Brimeto.Brasatec.Driver.ServerBase.Features.TotalStation.Targets

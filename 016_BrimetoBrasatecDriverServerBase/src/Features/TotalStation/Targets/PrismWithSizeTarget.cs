@@ -1,9 +1,7 @@
 using System.Collections.Generic; 
 using System.Linq;
 using Brimeto.Brasatec.DriverCommon.Interfaces.TotalStation.Targets;
-using Brimeto.Brasatec.DriverCommon.Interfaces.TotalStation.Targets.Parameters;
 using Brimeto.Brasatec.Interfaces.TotalStation.Targets;
-using Brimeto.Brasatec.Interfaces.TotalStation.Targets.Parameters;
 
 namespace Brimeto.Brasatec.Driver.ServerBase.Features.TotalStation.Targets
 {

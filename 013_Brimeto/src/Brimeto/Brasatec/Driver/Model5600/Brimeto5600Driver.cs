@@ -1,4 +1,3 @@
-using Brimeto.Brasatec.Core;
 using Brimeto.Brasatec.Driver.ServerBase;
 using Brimeto.Brasatec.DriverCommon;
 

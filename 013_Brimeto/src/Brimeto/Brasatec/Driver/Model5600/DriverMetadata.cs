@@ -1,6 +1,5 @@
 using System;
 using System.Reflection;
-using Brimeto.Brasatec.Core;
 using Brimeto.Brasatec.DriverCommon;
 
 

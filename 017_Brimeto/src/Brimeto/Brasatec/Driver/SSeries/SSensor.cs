@@ -7,8 +7,6 @@ namespace Brimeto.Brasatec.Driver.SSeries
     using Brimeto.Brasatec.Connection;
     using Brimeto.Brasatec.DriverCommon;
     using Brimeto.Brasatec.DriverCommon.Connection;
-    using Brimeto.Brasatec.DriverCommon.Errors;
-    using Brimeto.Brasatec.DriverCommon.Unit;
     using Brimeto.Brasatec.Driver.ServerBase;
     using Brimeto.Brasatec.Driver.ServerBase.Server.TotalStation;
     using Brimeto.Brasatec.Driver.ServerBase.Server;

@@ -1,0 +1,9 @@
+using System;
+
+namespace Brimeto.Brasatec.Interfaces.SensorProperties
+{
+    public interface ISensorFirmwareWarrantyDateProperty : ISensorProperty
+    {
+        DateTime Value { get; }
+    }
+}

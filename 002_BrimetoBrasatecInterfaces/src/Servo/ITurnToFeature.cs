@@ -1,0 +1,7 @@
+namespace Brimeto.Brasatec.Interfaces.Servo
+{
+    public interface ITurnToFeature
+    {
+        TurnToFeatureType Type { get; }
+    }
+}

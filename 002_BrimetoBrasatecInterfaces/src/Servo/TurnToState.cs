@@ -1,0 +1,8 @@
+namespace Brimeto.Brasatec.Interfaces.Servo
+{
+    public enum TurnToState
+    {
+        Stopped,
+        Running
+    }
+}
