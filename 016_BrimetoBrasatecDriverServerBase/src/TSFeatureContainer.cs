@@ -20,6 +20,7 @@ using Brimeto.Brasatec.Interfaces.RadioConfiguration;
 using Brimeto.Brasatec.Interfaces.WifiConfiguration;
 using Brimeto.Brasatec.Interfaces.StartupConfiguration;
 using Brimeto.Brasatec.Interfaces.Display;
+using Brimeto.Brasatec.Interfaces.Debug;
 using Brimeto.Brasatec.Interfaces.TotalStation;
 using Brimeto.Brasatec.Interfaces.TotalStation.Corrections;
 using Brimeto.Brasatec.Interfaces.TotalStation.Observations;
@@ -69,6 +70,9 @@ namespace Brimeto.Brasatec.Driver.ServerBase
       // Calibration is offered only when tilt calibration is supported, even though the interface
       // is general.
       RegisterFeature<IBrasatecCalibration, BrasatecCalibration>(InterfaceType.Calibration, sensor.Wrapper.SupportCalibrateTilt);
+      // The debug procedures (occupy and release the sensor, simulate a test case, print target
+      // information) need no capability of the device.
+      RegisterFeature<IBrasatecDebugProcedures, BrasatecDebugProcedures>(InterfaceType.DebugProcedure);
       RegisterFeature<IBrasatecIdleAngles, BrasatecIdleAngles>(InterfaceTypeTotalStation.IdleAngles);
       RegisterFeature<IBrasatecMeasurement, BrasatecMeasurement>(InterfaceTypeTotalStation.Measurement);
       RegisterFeature<IBrasatecTilt, BrasatecTilt>(InterfaceType.Tilt, sensor.Wrapper.SupportLeveling);

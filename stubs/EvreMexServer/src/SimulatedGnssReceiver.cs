@@ -14,9 +14,10 @@ namespace EvreMex
     /// events are on it reports through _IGPSInterfaceEvents from its own event thread, at the
     /// position rate (1 Hz unless set): a DataUpdate with an autonomous fix computed from the
     /// satellites in use (tracking mask, enabled systems and satellites), a SatsUpdate, and every
-    /// ten seconds a BatteryUpdate. It keeps its tracking parameters, antenna, option keys, NMEA
-    /// configuration and the tilt compensation switch; what it does not simulate is in
-    /// SimulatedGnssReceiver.Unsupported.cs.
+    /// ten seconds a BatteryUpdate. It keeps its tracking parameters, antenna, option keys (16
+    /// hexadecimal digits), NMEA configuration and the tilt compensation switch; where it stands
+    /// is in SimulatedGnssReceiver.Site.cs, RTK/RTX and the correction links in .Rtk.cs, logging
+    /// and receiver files in .Logging.cs, the tilt sensor and its calibrations in .Sensors.cs.
     /// </summary>
     public partial class SimulatedGnssReceiver : IGPSInterface, IConnectionPointContainer
     {
@@ -24,6 +25,9 @@ namespace EvreMex
         private const GPSUpdateFlags PositionAvailable = (GPSUpdateFlags)0x01;
 
         private const double GpsLeapSeconds = 18;
+
+        /// <summary>Error of an option key that is not 16 hexadecimal digits.</summary>
+        private const int UnknownOptionCode = 0x40C;
         private static readonly DateTime GpsEpoch = new DateTime(1980, 1, 6, 0, 0, 0, DateTimeKind.Utc);
 
         private readonly object _lock = new object();
@@ -356,6 +360,11 @@ namespace EvreMex
                 throw StandInError.Make(StandInError.InvalidParameter, "Empty option key");
             }
 
+            if (!System.Text.RegularExpressions.Regex.IsMatch(key, "^[0-9A-Fa-f]{16}$"))
+            {
+                throw StandInError.Make(UnknownOptionCode, "Unknown option code " + key);
+            }
+
             lock (_lock)
             {
                 _optionKeys.Add(key);
@@ -386,26 +395,6 @@ namespace EvreMex
         {
             CheckConnected();
             _sensorCalibrationMaxAge = maxAgeLimit;
-        }
-
-        /// <summary>
-        /// The receiver has no tilt sensors: both report unavailable, never calibrated.
-        /// </summary>
-        public void GetSensorStatus(out int maxAgeLimit, out double calibrationTime, out GPSSensorStatus accStatus, out GPSSensorStatus magStatus)
-        {
-            CheckConnected();
-            maxAgeLimit = _sensorCalibrationMaxAge;
-            calibrationTime = 0;
-            accStatus = GPSSensorStatus.GPS_TILT_UNAVAILABLE;
-            magStatus = GPSSensorStatus.GPS_TILT_UNAVAILABLE;
-        }
-
-        /// <summary>
-        /// No RTK engine runs, so there is no RTK initialisation to drop.
-        /// </summary>
-        public void Uninitialize()
-        {
-            CheckConnected();
         }
 
         #endregion
@@ -500,6 +489,7 @@ namespace EvreMex
         /// </summary>
         private GPSUpdate Fix(GPSSatelliteDetail[] satellites)
         {
+            FollowSite();
             short used = 0;
             foreach (GPSSatelliteDetail s in satellites)
             {
@@ -541,6 +531,7 @@ namespace EvreMex
                 },
                 VelocityData = new GPSVelocity { Valid = position ? 1 : 0 },
             };
+            ApplyCorrections(ref update);
             return update;
         }
 

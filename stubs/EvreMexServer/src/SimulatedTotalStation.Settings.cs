@@ -9,7 +9,9 @@ namespace EvreMex
     /// The simulated total station's settings (kept and answered back), its fixed instrument data,
     /// and the members of what it does not simulate: their capability flags in TsCapabilities are
     /// false, their "...Supported" queries answer false, their getters a neutral value where 016
-    /// reads them without asking the flag first, and the rest throw NotSupported (0x3F3).
+    /// reads them without asking the flag first, and the rest throw NotSupported (0x3F3). The
+    /// display, radio, WiFi, start-up, communication check, green laser and calibration members
+    /// and the stored calibration values are in SimulatedTotalStation.FeaturesB.cs.
     /// </summary>
     public partial class SimulatedTotalStation
     {
@@ -212,24 +214,9 @@ namespace EvreMex
             return _hpLaser;
         }
 
-        public void GetGreenHighPowerLaser(out TSGreenHighPowerLaserMode currentMode)
-        {
-            currentMode = TSGreenHighPowerLaserMode.TSGreenHighPowerLaserOff;
-        }
-
-        public void SetGreenHighPowerLaser(TSGreenHighPowerLaserMode mode)
-        {
-            throw StandInError.NotSupportedBy("SetGreenHighPowerLaser");
-        }
-
         public void SetGreenHighPowerLaserServoFocusViaDistance(double SlopeDistance)
         {
             throw StandInError.NotSupportedBy("SetGreenHighPowerLaserServoFocusViaDistance");
-        }
-
-        public void GetGreenHighPowerLaserServiceInfo(out bool needsService, out uint lowPower, out uint highPower)
-        {
-            throw StandInError.NotSupportedBy("GetGreenHighPowerLaserServiceInfo");
         }
 
         public void SetTrackLight(int mode)
@@ -293,138 +280,28 @@ namespace EvreMex
             nextServiceTime = _lastService.AddYears(1).ToString("dd.MM.yyyy", CultureInfo.InvariantCulture);
         }
 
-        // The instrument's stored calibration values, radians.
-        public double GetOpticalHorizontalCollimationError()
-        {
-            return 0.000021;
-        }
-
-        public double GetOpticalVerticalCollimationError()
-        {
-            return -0.000034;
-        }
-
-        public double GetTrackerHorizontalCollimationError()
-        {
-            return 0.000012;
-        }
-
-        public double GetTrackerVerticalCollimationError()
-        {
-            return 0.000008;
-        }
-
-        public double GetTrunnionError()
-        {
-            return 0.000015;
-        }
-
         #endregion
 
-        #region Not simulated: calibrations
+        #region Not simulated: display bubble, stationing, old joystick
 
-        public bool TiltCalibrationAutomaticSupported() { return false; }
-        public bool AutolockCalibrationSupported() { return false; }
-        public bool CollimationErrorCalibrationSupported() { return false; }
-        public bool TrunnionAxisErrorCalibrationSupported() { return false; }
-        public bool CollimationErrorCalibrationCombinedNeeded() { return false; }
-        public bool AutolockCalibrationNeededManualAiming() { return false; }
-
-        public void TiltCalibrationInit() { throw StandInError.NotSupportedBy("TiltCalibrationInit"); }
-        public void TiltCalibrationStart() { throw StandInError.NotSupportedBy("TiltCalibrationStart"); }
-        public void TiltCalibrationFinish() { throw StandInError.NotSupportedBy("TiltCalibrationFinish"); }
-        public void AutolockCalibrationInit() { throw StandInError.NotSupportedBy("AutolockCalibrationInit"); }
-        public void AutolockCalibrationStart() { throw StandInError.NotSupportedBy("AutolockCalibrationStart"); }
-        public void AutolockCalibrationIgnoreWarning(bool ignoreWarning) { throw StandInError.NotSupportedBy("AutolockCalibrationIgnoreWarning"); }
-        public void AutolockCalibrationMeasureF1() { throw StandInError.NotSupportedBy("AutolockCalibrationMeasureF1"); }
-        public void AutolockCalibrationMeasureF2() { throw StandInError.NotSupportedBy("AutolockCalibrationMeasureF2"); }
-        public void AutolockCalibrationChangeFace() { throw StandInError.NotSupportedBy("AutolockCalibrationChangeFace"); }
-        public void AutolockCalibrationCancel() { throw StandInError.NotSupportedBy("AutolockCalibrationCancel"); }
-        public void AutolockCalibrationFinish() { throw StandInError.NotSupportedBy("AutolockCalibrationFinish"); }
-        public void AutolockCalibrationGetResults(out double horizontalCollimationError, out double verticalCollimationError) { throw StandInError.NotSupportedBy("AutolockCalibrationGetResults"); }
-        public void AutolockCalibrationRequirements(out double requirementDistanceMin, out double requirementDistanceMax, out double requirementVAngleMin, out double requirementVAngleMax) { throw StandInError.NotSupportedBy("AutolockCalibrationRequirements"); }
-        public void CalibrationGetMeasurement(out double distance, out double verticalAngle, out int unusedCount1, out int unusedCount2) { throw StandInError.NotSupportedBy("CalibrationGetMeasurement"); }
-        public void CollimationErrorCalibrationStart() { throw StandInError.NotSupportedBy("CollimationErrorCalibrationStart"); }
-        public void CollimationErrorCalibrationMeasure() { throw StandInError.NotSupportedBy("CollimationErrorCalibrationMeasure"); }
-        public void CollimationErrorCalibrationCancel() { throw StandInError.NotSupportedBy("CollimationErrorCalibrationCancel"); }
-        public void CollimationErrorCalibrationFinish() { throw StandInError.NotSupportedBy("CollimationErrorCalibrationFinish"); }
-        public void CollimationErrorCalibrationGetResults(out double ha, out double va) { throw StandInError.NotSupportedBy("CollimationErrorCalibrationGetResults"); }
-        public void CollimationErrorCalibrationRequirements(out double requirementVAngleMin, out double requirementVAngleMax) { throw StandInError.NotSupportedBy("CollimationErrorCalibrationRequirements"); }
-        public void TrunnionAxisErrorCalibrationStart() { throw StandInError.NotSupportedBy("TrunnionAxisErrorCalibrationStart"); }
-        public void TrunnionAxisErrorCalibrationMeasure() { throw StandInError.NotSupportedBy("TrunnionAxisErrorCalibrationMeasure"); }
-        public void TrunnionAxisErrorCalibrationCancel() { throw StandInError.NotSupportedBy("TrunnionAxisErrorCalibrationCancel"); }
-        public void TrunnionAxisErrorCalibrationFinish() { throw StandInError.NotSupportedBy("TrunnionAxisErrorCalibrationFinish"); }
-        public void TrunnionAxisErrorCalibrationGetResults(out double trunnionAxisError) { throw StandInError.NotSupportedBy("TrunnionAxisErrorCalibrationGetResults"); }
-        public void TrunnionAxisErrorCalibrationRequirements(out double requirementVAngleMax) { throw StandInError.NotSupportedBy("TrunnionAxisErrorCalibrationRequirements"); }
-        public void GreenHighPowerLaserCalibrationStart() { throw StandInError.NotSupportedBy("GreenHighPowerLaserCalibrationStart"); }
-        public void GreenHighPowerLaserCalibrationTilt() { throw StandInError.NotSupportedBy("GreenHighPowerLaserCalibrationTilt"); }
-        public void GreenHighPowerLaserCalibrationMeasureF1RedLaser() { throw StandInError.NotSupportedBy("GreenHighPowerLaserCalibrationMeasureF1RedLaser"); }
-        public void GreenHighPowerLaserCalibrationMeasureF1GreenLaser() { throw StandInError.NotSupportedBy("GreenHighPowerLaserCalibrationMeasureF1GreenLaser"); }
-        public void GreenHighPowerLaserCalibrationMeasureF2GreenLaser() { throw StandInError.NotSupportedBy("GreenHighPowerLaserCalibrationMeasureF2GreenLaser"); }
-        public void GreenHighPowerLaserCalibrationMeasureChangeFace() { throw StandInError.NotSupportedBy("GreenHighPowerLaserCalibrationMeasureChangeFace"); }
-        public void GreenHighPowerLaserCalibrationMeasureCancel() { throw StandInError.NotSupportedBy("GreenHighPowerLaserCalibrationMeasureCancel"); }
-        public void GreenHighPowerLaserCalibrationMeasureSave() { throw StandInError.NotSupportedBy("GreenHighPowerLaserCalibrationMeasureSave"); }
-        public void GreenHighPowerLaserCalibrationGetValues(out double horizontalCollimationError, out double verticalCollimationError, out double edmHorizontalCollimationError, out double edmVerticalCollimationError) { throw StandInError.NotSupportedBy("GreenHighPowerLaserCalibrationGetValues"); }
-        public void GreenHighPowerLaserCalibrationMeasureGetResults(out double horizontalCollimationError, out double verticalCollimationError, out double edmHorizontalCollimationError, out double edmVerticalCollimationError) { throw StandInError.NotSupportedBy("GreenHighPowerLaserCalibrationMeasureGetResults"); }
-
-        #endregion
-
-        #region Not simulated: display, radio, WiFi, start-up, stationing, communication check
-
-        public bool GetDisplayLight() { return false; }
-        public void SetDisplayLight(bool on) { throw StandInError.NotSupportedBy("SetDisplayLight"); }
         public void DisplayBubble(bool enable) { throw StandInError.NotSupportedBy("DisplayBubble"); }
-        public void ClearDisplay() { throw StandInError.NotSupportedBy("ClearDisplay"); }
-        public void UpdateDisplay() { throw StandInError.NotSupportedBy("UpdateDisplay"); }
-        public void DrawLine(byte startX, byte startY, byte endX, byte endY) { throw StandInError.NotSupportedBy("DrawLine"); }
-        public void DrawString(byte x, byte y, ref byte str, long stringPtr, int length) { throw StandInError.NotSupportedBy("DrawString"); }
-        public void DrawBitmap(byte startX, byte startY, byte width, byte height, ref byte rgbBitmap, long bitmapPtr, int length) { throw StandInError.NotSupportedBy("DrawBitmap"); }
-        public void GetRadio(out int channel, out int network, out int unusedChannel) { throw StandInError.NotSupportedBy("GetRadio"); }
-        public void SetRadio(int channel, int network, int network2) { throw StandInError.NotSupportedBy("SetRadio"); }
-        public void GetRadioMonitoring(out int channel, out int network) { throw StandInError.NotSupportedBy("GetRadioMonitoring"); }
-        public void SetRadioMonitoring(int channel, int network) { throw StandInError.NotSupportedBy("SetRadioMonitoring"); }
-        public void GetWifiParameter(out uint channel, out string name, out bool open, out string key) { throw StandInError.NotSupportedBy("GetWifiParameter"); }
-        public void SetWifiParameter(uint channel, string name, bool open, string key, bool changeDirectly) { throw StandInError.NotSupportedBy("SetWifiParameter"); }
-        public TSStartUpMode GetStartUpMode() { return TSStartUpMode.SS_StartupSurvey; }
-        public void SetStartUpMode(TSStartUpMode mode) { throw StandInError.NotSupportedBy("SetStartUpMode"); }
         public void GetStationingDetails(out sbyte swid, out sbyte majorVersion, out sbyte minorVersion, out short buildNumber, out string date, out string sw, out string stationName, out double stationX, out double stationY, out double stationZ, out string referenceName, out double referenceX, out double referenceY, out double referenceZ, out double angleToReference, out double presetAngle, out double instrumentHeight, out double horzDistance, out double scaleFactor, out string stationDate, out string stationTime, out int flags) { throw StandInError.NotSupportedBy("GetStationingDetails"); }
         public void SetStationingDetails(sbyte SWID, sbyte MajorVersion, sbyte MinorVersion, short BuildNumber, string Date, string SW, string StationName, double StationXCoord, double StationYCoord, double StationZCoord, string ReferenceName, double ReferenceXCoord, double ReferenceYCoord, double ReferenceZCoord, double AngleToReference, double PresetAngle, double InstrumentHeight, double HorzDistance, double ScaleFactor, string StationDate, string StationTime, int Flags) { throw StandInError.NotSupportedBy("SetStationingDetails"); }
-        public void CheckCommunicationQuality(int bufferSize, int timeout, bool disconnect) { throw StandInError.NotSupportedBy("CheckCommunicationQuality"); }
         public void StartJoystick(TSJoystickClick joystickClick, TSJoystickSpeed joystickSpeed) { throw StandInError.NotSupportedBy("StartJoystick"); }
 
         #endregion
 
-        #region Not simulated: imaging, scanning, multi-target search
+        #region Not simulated: zoom, JPEG-only quality, exposure, colour correction, stream mode, multi-target search
 
         public bool GetAutoZoom() { return false; }
         public void SetAutoZoom(bool enable) { throw StandInError.NotSupportedBy("SetAutoZoom"); }
         public int GetMaxZoomSteps() { return 0; }
         public int GetZoomStep() { return 0; }
         public void SetZoomStep(int zoomStep) { throw StandInError.NotSupportedBy("SetZoomStep"); }
-        public void GetNumberOfCameraCalibrations(out int numberOfCalibrations) { numberOfCalibrations = 0; }
-        public void GetCameraCalibration(int i, out double X0, out double Y0, out double CK, out double Kappa, out double Phi, out double Omega, out double S0, out double C0, out double Z0, out double I, out double K1, out double P1, out double P2, out double R0, out double PixelSizeX, out double PixelSizeY, out int PixelCountX, out int PixelCountY) { throw StandInError.NotSupportedBy("GetCameraCalibration"); }
-        public void StartVideo() { throw StandInError.NotSupportedBy("StartVideo"); }
-        public void StopVideo() { throw StandInError.NotSupportedBy("StopVideo"); }
-        public void StartPhoto() { throw StandInError.NotSupportedBy("StartPhoto"); }
-        public void SetPhotoQuality(VisionImageSize PicSize, int realQuality) { throw StandInError.NotSupportedBy("SetPhotoQuality"); }
         public void SetPhotoJPEGQuality(int realQuality) { throw StandInError.NotSupportedBy("SetPhotoJPEGQuality"); }
-        public void SetVideoQuality(VisionImageSize PicSize, int realQuality) { throw StandInError.NotSupportedBy("SetVideoQuality"); }
         public void SetVideoAutoExposure(bool enable) { throw StandInError.NotSupportedBy("SetVideoAutoExposure"); }
-        public void SetVideoBrightness(int brightness) { throw StandInError.NotSupportedBy("SetVideoBrightness"); }
         public void SetVideoColourCorrection(bool enable) { throw StandInError.NotSupportedBy("SetVideoColourCorrection"); }
-        public void SetVideoContrast(int contrast) { throw StandInError.NotSupportedBy("SetVideoContrast"); }
-        public void SetVideoFrameRate(byte framesPerSecond) { throw StandInError.NotSupportedBy("SetVideoFrameRate"); }
         public void SetVideoStreamMode(byte videoStreamMode) { throw StandInError.NotSupportedBy("SetVideoStreamMode"); }
-        public void SetVideoWhiteBalance(WhiteBalance balance) { throw StandInError.NotSupportedBy("SetVideoWhiteBalance"); }
-        public void GetPanoramaEstimate(int overlap, VisionImageSize PicSize, int count, long haPointer, long vaPointer, out uint unusedSeconds, out uint nrPics) { throw StandInError.NotSupportedBy("GetPanoramaEstimate"); }
-        public void StartPanorama(int overlap, int count, long haPointer, long vaPointer, _IProgressReport Callback) { throw StandInError.NotSupportedBy("StartPanorama"); }
-        public void GetScanningStopAndGoEstimate(bool complementary, int count, long haPointer, long vaPointer, double haRes, double vaRes, out uint unusedSeconds, out uint nrPoints) { throw StandInError.NotSupportedBy("GetScanningStopAndGoEstimate"); }
-        public void ScanningStopAndGo(bool complementary, int count, long haPointer, long vaPointer, double haResolution, double vaResolution, int reserved1, int reserved2, _IProgressReport Callback) { throw StandInError.NotSupportedBy("ScanningStopAndGo"); }
-        public void ResumeScanningStopAndGo(_IProgressReport Callback) { throw StandInError.NotSupportedBy("ResumeScanningStopAndGo"); }
-        public void StopScanningStopAndGo() { throw StandInError.NotSupportedBy("StopScanningStopAndGo"); }
-        public void AutoTargetSearch(uint searchMode, uint searchPattern, byte doStillImage, double HStartAngle, double HStopAngle, double VAngle) { throw StandInError.NotSupportedBy("AutoTargetSearch"); }
-        public void StopAutoTargetSearch() { throw StandInError.NotSupportedBy("StopAutoTargetSearch"); }
-        public void DownloadAutoTargetSearch() { throw StandInError.NotSupportedBy("DownloadAutoTargetSearch"); }
         public void DownloadPicture(int nID, byte doStillImage) { throw StandInError.NotSupportedBy("DownloadPicture"); }
 
         #endregion

@@ -264,7 +264,7 @@ namespace EvreMex
         {
             CheckConnected();
             TotalStationUpdate update = MeasureNow(TSDataAvailable.TSHz | TSDataAvailable.TSV | TSDataAvailable.TSDist, true);
-            int duration = _measurementMode == TSMeasurementMode.TSMeasurementModeStandardFast ? 80 : 200;
+            int duration = MeasurementDuration(ref update);
             _pump.Post(duration, () => Fire(update));
         }
 
@@ -709,7 +709,7 @@ namespace EvreMex
                     EDMStandardDeviation = double.NaN,
                     AngleAccuracyHA = double.NaN,
                     AngleAccuracyVA = double.NaN,
-                    TiltState = TiltState.TiltOk,
+                    TiltState = _compensator ? TiltState.TiltOk : TiltState.TiltInvalid,
                     TiltX = _tiltX,
                     TiltY = _tiltY,
                     TargetLocked = _locked ? 1 : 0,

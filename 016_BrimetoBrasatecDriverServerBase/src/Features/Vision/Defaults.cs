@@ -26,7 +26,10 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Vision
 
         public static Resolution VideoResolution = Resolution.XGA16TH256x192;
 
-        public static WhiteBalanceType WhiteBalancePreset = WhiteBalanceType.Normal;
+        /// <summary>
+        /// One of the types the camera offers and maps (automatic, daylight, tungsten).
+        /// </summary>
+        public static WhiteBalanceType WhiteBalancePreset = WhiteBalanceType.Automatic;
 
         public static int Sharpness = 10;
 

@@ -38,6 +38,12 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Vision
     private ICaptureParameterVideoStream _streamParameter;
     private Stream _stream;
 
+    /// <summary>
+    /// The running stream's transformation: RTP packets in, H.264 units (also written to the
+    /// stream) out.
+    /// </summary>
+    private Transformation _transformation;
+
     public VideoFeature(TSServerSensorBase sensor, Camera camera)
     {
       _sensor = sensor;
@@ -45,13 +51,25 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Vision
     }
 
     /// <summary>
-    /// Called with each video frame; frames arriving while no video runs are dropped.
+    /// Called with each video frame; frames arriving while no video runs are dropped. The
+    /// instrument's frames are RTP packets (version 2) of its H.264 stream: they go through the
+    /// stream's transformation, and each unit it completes is one frame. Images the listener
+    /// decoded arrive as JPEG and are frames as they are.
     /// </summary>
     public void FireImageUpdate(byte[] buffer)
     {
       if (VideoStreamingState != StreamingState.Started)
         return;
 
+      var transformation = _transformation;
+      if (transformation != null && buffer.Length > 0 && (buffer[0] & 0xC0) == 0x80)
+        transformation(buffer, FireFrame);
+      else
+        FireFrame(buffer);
+    }
+
+    private void FireFrame(byte[] buffer)
+    {
       var resolutionParameter = _parameters.OfType<ICaptureParameterVideoResolution>().SingleOrDefault();
       var resolution = (resolutionParameter == null) ? Defaults.VideoResolution : resolutionParameter.Resolution;
       var zoomParameter = _parameters.OfType<ICaptureParameterVideoDigitalZoom>().SingleOrDefault();
@@ -91,13 +109,14 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Vision
 
         // One de-payloader per started stream, since it keeps the state of the packets fed to it.
         var dePayloader = new RtpH264StreamDePayloader();
-        _sensor.Wrapper.StartVideo((incomingBytes, transformedBytes) => dePayloader.Process(incomingBytes, unit =>
+        _transformation = (incomingBytes, transformedBytes) => dePayloader.Process(incomingBytes, unit =>
           {
             var stream = _stream;
             if (stream != null)
               stream.Write(unit, 0, unit.Length);
             transformedBytes(unit);
-          }));
+          });
+        _sensor.Wrapper.StartVideo(_transformation);
       }
       catch (CarpoException ce)
       {

@@ -726,6 +726,15 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.Gnss
 			{
 				// must pass true as ReServed. 
 				m_GNSS.SetTrackingParameters(minElevation, maxPDOP, true, trackGlonass, trackGalileo, trackBeiDou, trackQZSS, trackL5, trackL2C);
+				// Kept as the last mask, which GetLastTrackingParameters and the mask parameters read.
+				_lastMaskMinElevation = minElevation;
+				_lastMaskMaxPDOP = maxPDOP;
+				_lastMaskTrackGlonass = trackGlonass;
+				_lastMaskTrackGalileo = trackGalileo;
+				_lastMaskTrackBeiDou = trackBeiDou;
+				_lastMaskTrackQZSS = trackQZSS;
+				_lastMaskTrackL5 = trackL5;
+				_lastMaskTrackL2C = trackL2C;
 			}
 			catch (COMException exception)
 			{

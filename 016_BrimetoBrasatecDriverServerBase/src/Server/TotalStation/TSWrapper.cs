@@ -1463,6 +1463,8 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.TotalStation
 
         public void TurnToWithAutoFocusAndSpeed(double horizontalAngle, double verticalAngle, double slopeDistance, double speed)
         {
+            // A cancel left from an earlier measurement or search must not cancel this turn.
+            this.ResetCancel();
             try {
                 // use existing angle when nan was specified
                 if (double.IsNaN(horizontalAngle) || double.IsNaN(verticalAngle)) {
@@ -2361,7 +2363,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.TotalStation
             {
                 if (this.GetCancel())
                 {
-                    throw new OperationCanceledException("Measurement has been canceled.");
+                    throw new Brimeto.Brasatec.OperationCanceledException("Measurement has been canceled.");
                 }
 
                 if (m_MeasurementComplete)
