@@ -61,6 +61,8 @@ namespace Brimeto.Drivers.Tests
 
                     Assert.Equal(ConnectionState.Disconnected, sensor.ConnectionState);
                 }
+
+                Assert.Throws<ArgumentException>(() => sensor.CreateConnectionParameter(ConnectionParameterType.Puk));
             }
         }
 
