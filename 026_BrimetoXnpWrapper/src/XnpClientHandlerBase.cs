@@ -136,6 +136,12 @@ namespace Brimeto.Xnp.Wrapper
     private BinaryWriter _clientTrafficTraceFileBinaryWriter;
 
     /// <summary>
+    /// Serialises the writes to the traffic trace: events are logged on the native event thread,
+    /// requests and responses on the sending thread.
+    /// </summary>
+    private readonly object _clientTrafficTraceLock = new object();
+
+    /// <summary>
     /// True if all transmitted and received data must be logged
     /// </summary>
     private bool _logAllTraffic;
@@ -1832,8 +1838,11 @@ namespace Brimeto.Xnp.Wrapper
         new TBlob(trafficStream.ToArray()));
       try
       {
-        traceEvent.ToBinaryStream(_clientTrafficTraceFileBinaryWriter);
-        _clientTrafficTraceFileBinaryWriter.Flush();
+        lock (_clientTrafficTraceLock)
+        {
+          traceEvent.ToBinaryStream(_clientTrafficTraceFileBinaryWriter);
+          _clientTrafficTraceFileBinaryWriter.Flush();
+        }
       }
       catch (Exception e)
       {

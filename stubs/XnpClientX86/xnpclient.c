@@ -318,7 +318,16 @@ static int connect_with_timeout(const char *host, const char *port, int timeout_
         if (fd < 0) continue;
         struct timeval tv = { timeout_ms / 1000, (timeout_ms % 1000) * 1000 };
         setsockopt(fd, SOL_SOCKET, SO_SNDTIMEO, &tv, sizeof tv);
-        if (connect(fd, ai->ai_addr, ai->ai_addrlen) != 0) { close(fd); fd = -1; continue; }
+        int rc = connect(fd, ai->ai_addr, ai->ai_addrlen);
+        if (rc != 0 && errno == EINTR) {
+            /* interrupted by a signal (Mono's GC), the connect goes on: wait for it and read its result */
+            struct pollfd pfd = { fd, POLLOUT, 0 };
+            int err = 0;
+            socklen_t len = sizeof err;
+            while ((rc = poll(&pfd, 1, timeout_ms)) < 0 && errno == EINTR) {}
+            rc = rc == 1 && getsockopt(fd, SOL_SOCKET, SO_ERROR, &err, &len) == 0 && err == 0 ? 0 : -1;
+        }
+        if (rc != 0) { close(fd); fd = -1; continue; }
         struct timeval none = { 0, 0 };
         setsockopt(fd, SOL_SOCKET, SO_SNDTIMEO, &none, sizeof none);
         int one = 1;
@@ -343,8 +352,14 @@ int XnpActivateLink(uint32_t linkHandle, uint32_t timeout, uint32_t *clientAddre
     uint8_t kind = 0;
     uint16_t to = 0, from = 0;
     struct pollfd pfd = { l->fd, POLLIN, 0 };
-    int ok = body && send_frame(l, K_HELLO, 0, NULL, 0) == 0 && poll(&pfd, 1, (int)timeout) == 1 &&
-             read_frame(l->fd, &kind, &to, &from, body) >= 0 && kind == K_WELCOME && to != 0;
+    int ok = body && send_frame(l, K_HELLO, 0, NULL, 0) == 0, polled = -1;
+    /* frames sent before the WELCOME (events the device broadcast meanwhile) are skipped; a signal
+       (Mono suspends managed threads with one for its GC) interrupts poll: wait again */
+    while (ok && kind != K_WELCOME) {
+        while ((polled = poll(&pfd, 1, (int)timeout)) < 0 && errno == EINTR) {}
+        ok = polled == 1 && read_frame(l->fd, &kind, &to, &from, body) >= 0;
+    }
+    ok = ok && to != 0;
     free(body);
     if (!ok) { close(l->fd); l->fd = -1; return XR_NOT_CONNECTED; }
 
