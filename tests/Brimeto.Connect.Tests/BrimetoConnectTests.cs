@@ -42,9 +42,6 @@ namespace Brimeto.Connect.Tests
 
         public static FieldInfo Field(string name) => typeof(BrimetoConnect).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
 
-        public static ConnectionSettings Settings(ISensor sensor, ConnectionType type) =>
-            new ConnectionSettings(type, sensor.ListSupportedConnectionParameterTypes(type).Select(sensor.CreateConnectionParameter).ToArray());
-
         // WinForms wants an STA thread; a dialog that never closes fails the test instead of hanging it.
         public static void Sta(Action action)
         {
@@ -65,7 +62,7 @@ namespace Brimeto.Connect.Tests
 
         public ConnectedFixture()
         {
-            Sensor.Connect(Host.Settings(Sensor, ConnectionType.Serial));
+            Sensor.Connect(LicensedDriver.Settings(Sensor, ConnectionType.Serial));
             Connect = Host.With(Sensor);
         }
 
@@ -137,7 +134,7 @@ namespace Brimeto.Connect.Tests
             // reports the cancelled measurement's result later, which must reach no other test.
             using (ISensor sensor = Host.CreateSensor())
             {
-                sensor.Connect(Host.Settings(sensor, ConnectionType.Radio));
+                sensor.Connect(LicensedDriver.Settings(sensor, ConnectionType.Radio));
                 try
                 {
                     var connect = Host.With(sensor);

@@ -21,11 +21,6 @@ namespace Brimeto.Drivers.Tests
             return LicensedDriver.Create(Assembly.Load("Brimeto.Brasatec.Driver." + driver)).CreateSensor();
         }
 
-        internal static ConnectionSettings Settings(ISensor sensor, ConnectionType type)
-        {
-            return new ConnectionSettings(type, sensor.ListSupportedConnectionParameterTypes(type).Select(sensor.CreateConnectionParameter).ToArray());
-        }
-
         [Theory]
         [InlineData("Model5600", "5600")]
         [InlineData("Focus30", "Focus 30")]
@@ -41,7 +36,7 @@ namespace Brimeto.Drivers.Tests
 
                 foreach (ConnectionType type in types)
                 {
-                    ConnectionSettings settings = Settings(sensor, type);
+                    ConnectionSettings settings = LicensedDriver.Settings(sensor, type);
                     Assert.All(settings.ConnectionParameters.Select(p => p.Type), t => Assert.True(sensor.IsSupported(type, t)));
 
                     sensor.Connect(settings);
@@ -73,10 +68,10 @@ namespace Brimeto.Drivers.Tests
             using (ISensor second = CreateSensor("SSeries"))
             {
                 ConnectionType type = first.ListSupportedConnectionTypes().First();
-                first.Connect(Settings(first, type));
+                first.Connect(LicensedDriver.Settings(first, type));
                 try
                 {
-                    var refused = Assert.Throws<ConnectionException>(() => second.Connect(Settings(second, type)));
+                    var refused = Assert.Throws<ConnectionException>(() => second.Connect(LicensedDriver.Settings(second, type)));
                     Assert.EndsWith("(1035)", refused.Message);
                     Assert.Equal(ConnectionState.Disconnected, second.ConnectionState);
                 }
@@ -86,7 +81,7 @@ namespace Brimeto.Drivers.Tests
                 }
 
                 // Once the link is free the second device connects.
-                second.Connect(Settings(second, type));
+                second.Connect(LicensedDriver.Settings(second, type));
                 second.Disconnect();
             }
         }
@@ -96,7 +91,7 @@ namespace Brimeto.Drivers.Tests
         {
             using (ISensor sensor = CreateSensor("SSeries"))
             {
-                ConnectionSettings settings = Settings(sensor, sensor.ListSupportedConnectionTypes().First());
+                ConnectionSettings settings = LicensedDriver.Settings(sensor, sensor.ListSupportedConnectionTypes().First());
                 IAsyncResult pending = sensor.BeginConnect(settings, null);
                 DateTime deadline = DateTime.UtcNow.AddSeconds(5);
                 while (sensor.ConnectionState != ConnectionState.Connecting && !pending.IsCompleted && DateTime.UtcNow < deadline)

@@ -14,6 +14,7 @@ using Brimeto.Brasatec.Interfaces.TotalStation.Observations;
 using Brimeto.Brasatec.Interfaces.TotalStation.Search;
 using Brimeto.Brasatec.Interfaces.TotalStation.TargetAiming;
 using Brimeto.Brasatec.Interfaces.TotalStation.Targets;
+using Brimeto.Tests.Shared;
 using Xunit;
 using OperationCanceledException = Brimeto.Brasatec.OperationCanceledException;
 using TiltState = Brimeto.Brasatec.Interfaces.Tilt.TiltState;
@@ -29,7 +30,7 @@ namespace Brimeto.Drivers.Tests
 
         public SSeriesFixture()
         {
-            Sensor.Connect(DriverConnectionTests.Settings(Sensor, Sensor.ListSupportedConnectionTypes().First()));
+            Sensor.Connect(LicensedDriver.Settings(Sensor, Sensor.ListSupportedConnectionTypes().First()));
         }
 
         public void Dispose()
@@ -344,7 +345,7 @@ namespace Brimeto.Drivers.Tests
         private static ISensor Connect(string driver)
         {
             ISensor sensor = DriverConnectionTests.CreateSensor(driver);
-            sensor.Connect(DriverConnectionTests.Settings(sensor, sensor.ListSupportedConnectionTypes().First()));
+            sensor.Connect(LicensedDriver.Settings(sensor, sensor.ListSupportedConnectionTypes().First()));
             return sensor;
         }
 

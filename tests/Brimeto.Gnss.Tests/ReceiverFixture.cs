@@ -37,11 +37,11 @@ namespace Brimeto.Gnss.Tests
         public static ISensor Connect(IDriver driver, int port)
         {
             ISensor sensor = driver.CreateSensor();
-            var parameters = sensor.ListSupportedConnectionParameterTypes(ConnectionType.TCPIP).Select(sensor.CreateConnectionParameter).ToArray();
-            var ip = parameters.OfType<IConnectionParameterIPSettings>().Single();
+            ConnectionSettings settings = LicensedDriver.Settings(sensor, ConnectionType.TCPIP);
+            var ip = settings.GetParameter<IConnectionParameterIPSettings>();
             ip.Host = "127.0.0.1";
             ip.Port = port;
-            sensor.Connect(new ConnectionSettings(ConnectionType.TCPIP, parameters));
+            sensor.Connect(settings);
             return sensor;
         }
 

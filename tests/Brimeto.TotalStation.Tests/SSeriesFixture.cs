@@ -35,7 +35,7 @@ namespace Brimeto.TotalStation.Tests
         public static ISensor Connect(IDriver driver, ConnectionType type)
         {
             ISensor sensor = driver.CreateSensor();
-            sensor.Connect(new ConnectionSettings(type, sensor.ListSupportedConnectionParameterTypes(type).Select(sensor.CreateConnectionParameter).ToArray()));
+            sensor.Connect(LicensedDriver.Settings(sensor, type));
             return sensor;
         }
 

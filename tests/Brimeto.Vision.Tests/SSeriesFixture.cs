@@ -33,7 +33,7 @@ namespace Brimeto.Vision.Tests
         private static ISensor Connect(IDriver driver, ConnectionType type)
         {
             ISensor sensor = driver.CreateSensor();
-            sensor.Connect(new ConnectionSettings(type, sensor.ListSupportedConnectionParameterTypes(type).Select(sensor.CreateConnectionParameter).ToArray()));
+            sensor.Connect(LicensedDriver.Settings(sensor, type));
             return sensor;
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using Brimeto.Brasatec;
+using Brimeto.Brasatec.Connection;
 using Brimeto.Licensing.Internal;
 
 namespace Brimeto.Tests.Shared
@@ -29,6 +30,14 @@ namespace Brimeto.Tests.Shared
             Type driverType = driverAssembly.GetTypes().Single(t => t.GetCustomAttributes(typeof(SensorDriverAttribute), false).Any());
             ConstructorInfo constructor = driverType.GetConstructor(BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(AppLicense) }, null);
             return (IDriver)constructor.Invoke(new object[] { License() });
+        }
+
+        /// <summary>
+        /// Settings for a connection type with a parameter of each type the sensor lists for it.
+        /// </summary>
+        public static ConnectionSettings Settings(ISensor sensor, ConnectionType type)
+        {
+            return new ConnectionSettings(type, sensor.ListSupportedConnectionParameterTypes(type).Select(sensor.CreateConnectionParameter).ToArray());
         }
     }
 }
