@@ -25,11 +25,11 @@ namespace Brimeto.Tests.Shared
             return new AppLicense(new LicenseFile(new TALicenseVerifier(() => Xml, () => Serial)), ApplicationId, Serial);
         }
 
-        public static IDriver Create(Assembly driverAssembly)
+        public static IDriver Create(Assembly driverAssembly, IApplicationLicense license = null)
         {
             Type driverType = driverAssembly.GetTypes().Single(t => t.GetCustomAttributes(typeof(SensorDriverAttribute), false).Any());
-            ConstructorInfo constructor = driverType.GetConstructor(BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(AppLicense) }, null);
-            return (IDriver)constructor.Invoke(new object[] { License() });
+            ConstructorInfo constructor = driverType.GetConstructor(BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(IApplicationLicense) }, null);
+            return (IDriver)constructor.Invoke(new object[] { license ?? License() });
         }
 
         /// <summary>
@@ -39,5 +39,26 @@ namespace Brimeto.Tests.Shared
         {
             return new ConnectionSettings(type, sensor.ListSupportedConnectionParameterTypes(type).Select(sensor.CreateConnectionParameter).ToArray());
         }
+    }
+
+    /// <summary>
+    /// The test's own licence that holds the advanced products: it answers true to the two advanced
+    /// questions and hands the rest to the shared test licence. Only tests build a driver with it.
+    /// </summary>
+    internal sealed class AdvancedLicense : IApplicationLicense
+    {
+        private readonly IApplicationLicense _license = LicensedDriver.License();
+
+        public LicenseType Type => _license.Type;
+
+        public string ApplicationId => _license.ApplicationId;
+
+        public string HostSerialNumber => _license.HostSerialNumber;
+
+        public bool IsSensorDriverAllowed(string sensorModel) => _license.IsSensorDriverAllowed(sensorModel);
+
+        public bool IsGNSSAdvancedAllowed() => true;
+
+        public bool IsTotalStationAdvancedAllowed() => true;
     }
 }
