@@ -26,12 +26,7 @@ namespace Brimeto.Drivers.Tests
     /// <summary>An S series sensor (017) connected to the stand-in once for the test class.</summary>
     public sealed class SSeriesFixture : IDisposable
     {
-        public readonly ISensor Sensor = DriverConnectionTests.CreateSensor("SSeries");
-
-        public SSeriesFixture()
-        {
-            Sensor.Connect(LicensedDriver.Settings(Sensor, Sensor.ListSupportedConnectionTypes().First()));
-        }
+        public readonly ISensor Sensor = TotalStationErrorTests.Connect("SSeries");
 
         public void Dispose()
         {
@@ -342,7 +337,7 @@ namespace Brimeto.Drivers.Tests
     /// <summary>Error paths, each on its own connection so that late reports cannot reach other tests.</summary>
     public class TotalStationErrorTests
     {
-        private static ISensor Connect(string driver)
+        internal static ISensor Connect(string driver)
         {
             ISensor sensor = DriverConnectionTests.CreateSensor(driver);
             sensor.Connect(LicensedDriver.Settings(sensor, sensor.ListSupportedConnectionTypes().First()));

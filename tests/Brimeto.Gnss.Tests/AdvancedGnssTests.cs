@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using Brimeto.Brasatec;
 using Brimeto.Brasatec.Interfaces;
 using Brimeto.Brasatec.Interfaces.Calibration;
@@ -19,30 +18,10 @@ namespace Brimeto.Gnss.Tests
     /// its own receiver on another port beside the shared one (the licence belongs to the driver,
     /// so the shared fixture's driver can't hand out an advanced sensor).
     /// </summary>
-    public sealed class AdvancedReceiverFixture : IDisposable
+    public sealed class AdvancedReceiverFixture : ReceiverFixture
     {
-        public const int Port = 5019;
-
-        private readonly IDriver _driver;
-
-        public AdvancedReceiverFixture()
+        public AdvancedReceiverFixture() : base(new AdvancedLicense(), 5019)
         {
-            _driver = LicensedDriver.Create(Assembly.Load("Brimeto.Brasatec.Driver.RSeries"), new AdvancedLicense());
-            Sensor = ReceiverFixture.Connect(_driver, Port);
-        }
-
-        public ISensor Sensor { get; private set; }
-
-        public T Get<T>() where T : class, IBrasatecInterface
-        {
-            return Sensor.GetInterface<T>();
-        }
-
-        public void Dispose()
-        {
-            Sensor.Disconnect();
-            Sensor.Dispose();
-            _driver.Dispose();
         }
     }
 
@@ -155,14 +134,7 @@ namespace Brimeto.Gnss.Tests
             foreach (CalibrationType type in new CalibrationType[] { CalibrationType.TiltSensorCalibration, CalibrationType.MagnetometerCalibration })
             {
                 CalibrationContainer container = calibration.GetCalibration(type);
-                var step = container.Steps.Single();
-                step.StateChanged += (s, e) =>
-                {
-                    if (e.State == CalibrationState.Confirmation)
-                    {
-                        step.Confirm();
-                    }
-                };
+                ReceiverTests.Confirm(container, cancelOnProgress: false);
                 container.RunCalibrationBlocking(new ICalibrationParameter[0]);
             }
 

@@ -14,17 +14,21 @@ namespace Brimeto.Gnss.Tests
     /// The RSeries driver, built behind the licence check, with one sensor connected over TCP/IP
     /// to the stand-in receiver, which stands at Site.
     /// </summary>
-    public sealed class ReceiverFixture : IDisposable
+    public class ReceiverFixture : IDisposable
     {
         public static readonly double[] Site = { 46.51234, 6.63321, 512.75 };
 
         private readonly IDriver _driver;
 
-        public ReceiverFixture()
+        public ReceiverFixture() : this(null, 5017)
+        {
+        }
+
+        protected ReceiverFixture(IApplicationLicense license, int port)
         {
             SimulatedGnssReceiver.PlaceAntenna(Site[0], Site[1], Site[2]);
-            _driver = LicensedDriver.Create(Assembly.Load("Brimeto.Brasatec.Driver.RSeries"));
-            Sensor = Connect(_driver, 5017);
+            _driver = LicensedDriver.Create(Assembly.Load("Brimeto.Brasatec.Driver.RSeries"), license);
+            Sensor = Connect(_driver, port);
         }
 
         public ISensor Sensor { get; private set; }

@@ -108,7 +108,7 @@ namespace Brimeto.Gnss.Tests
             }
         }
 
-        private static void Confirm(CalibrationContainer container, bool cancelOnProgress)
+        internal static void Confirm(CalibrationContainer container, bool cancelOnProgress)
         {
             var step = container.Steps.Single();
             step.StateChanged += (s, e) =>

@@ -17,8 +17,7 @@ namespace Brimeto.Vision.Tests
     {
         public AdvancedSSeriesFixture()
         {
-            Sensor = LicensedDriver.Create(Assembly.Load("Brimeto.Brasatec.Driver.SSeries"), new AdvancedLicense()).CreateSensor();
-            Sensor.Connect(LicensedDriver.Settings(Sensor, ConnectionType.DeviceRS232));
+            Sensor = SSeriesFixture.Connect(LicensedDriver.Create(Assembly.Load("Brimeto.Brasatec.Driver.SSeries"), new AdvancedLicense()), ConnectionType.DeviceRS232);
         }
 
         public ISensor Sensor { get; private set; }
@@ -30,14 +29,7 @@ namespace Brimeto.Vision.Tests
 
         public void Dispose()
         {
-            try
-            {
-                Sensor.Disconnect();
-            }
-            finally
-            {
-                (Sensor as IDisposable)?.Dispose();
-            }
+            SSeriesFixture.Release(Sensor);
         }
     }
 

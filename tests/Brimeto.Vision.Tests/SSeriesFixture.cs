@@ -30,14 +30,14 @@ namespace Brimeto.Vision.Tests
             return Sensor.GetInterface<T>();
         }
 
-        private static ISensor Connect(IDriver driver, ConnectionType type)
+        internal static ISensor Connect(IDriver driver, ConnectionType type)
         {
             ISensor sensor = driver.CreateSensor();
             sensor.Connect(LicensedDriver.Settings(sensor, type));
             return sensor;
         }
 
-        private static void Release(ISensor sensor)
+        internal static void Release(ISensor sensor)
         {
             try
             {

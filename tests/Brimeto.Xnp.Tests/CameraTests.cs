@@ -61,13 +61,6 @@ namespace Brimeto.Xnp.Tests
             _inst.Dispose();
         }
 
-        static void WaitFor(Func<bool> condition)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!condition() && watch.ElapsedMilliseconds < Wait) Thread.Sleep(20);
-            Assert.True(condition());
-        }
-
         static bool IsRed(Color c) { return c.R > 200 && c.G < 60 && c.B < 60; }
         static bool IsBlue(Color c) { return c.B > 200 && c.R < 60 && c.G < 60; }
 
@@ -154,7 +147,7 @@ namespace Brimeto.Xnp.Tests
                 Assert.Equal(2u, _inst.VideoZoom);
 
                 // More than the stream's five frames: the stand-in starts over at the IDR frame.
-                WaitFor(() => { lock (bitmaps) return bitmaps.Count >= 7; });
+                ClientTests.WaitFor(() => { lock (bitmaps) return bitmaps.Count >= 7; }, Wait);
 
                 info = _cam.StopVideo(CameraId.PanoramaCamera);
                 Assert.True(info.IsOk, info.ToString());

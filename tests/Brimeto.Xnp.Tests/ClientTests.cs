@@ -74,10 +74,10 @@ namespace Brimeto.Xnp.Tests
             return h;
         }
 
-        static void WaitFor(Func<bool> condition)
+        internal static void WaitFor(Func<bool> condition, int timeout = Wait)
         {
             var watch = Stopwatch.StartNew();
-            while (!condition() && watch.ElapsedMilliseconds < Wait) Thread.Sleep(20);
+            while (!condition() && watch.ElapsedMilliseconds < timeout) Thread.Sleep(20);
             Assert.True(condition());
         }
 
