@@ -39,11 +39,6 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server
         private bool _connectedOnce;
         private bool _reconnection;
         private string _logFilePath = "";
-        private string _application;
-        private string _accountId;
-        private string _hostSerialNumber;
-        private string _applicationId;
-        private string _licenseName;
 
         protected CarpoWrapper()
         {
@@ -208,17 +203,13 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server
             return _cancel;
         }
 
+        // The server interface (004) takes no account or licence details, so these two keep none.
         public void SetAccount(string application, string accountId)
         {
-            _application = application;
-            _accountId = accountId;
         }
 
         public void SetLicenseDetails(string hostSerialNumber, string applicationId, string licenseName)
         {
-            _hostSerialNumber = hostSerialNumber;
-            _applicationId = applicationId;
-            _licenseName = licenseName;
         }
 
         /// <summary>
@@ -285,7 +276,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server
             _device = null;
         }
 
-        private static void ReleaseComObject(object comObject)
+        protected static void ReleaseComObject(object comObject)
         {
             if (comObject != null && Marshal.IsComObject(comObject))
             {

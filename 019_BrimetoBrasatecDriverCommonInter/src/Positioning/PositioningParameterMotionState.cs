@@ -28,9 +28,6 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Positioning
         }
 
         /// <summary>
-        /// Virtual so a driver can react when the state is set.
-        /// </summary>
-        /// <summary>
         /// Every motion state can be set.
         /// </summary>
         public virtual IEnumerable<MotionState> ListSupportedMotionStates()
@@ -38,6 +35,9 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Positioning
             return Enum.GetValues(typeof(MotionState)).Cast<MotionState>();
         }
 
+        /// <summary>
+        /// Virtual so a driver can react when the state is set.
+        /// </summary>
         public virtual MotionState State
         {
             get

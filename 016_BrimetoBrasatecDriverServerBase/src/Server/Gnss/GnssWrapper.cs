@@ -201,16 +201,14 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.Gnss
 				// Event sink unregistration comes before the COM object is released, so no event
 				// arrives on a released interface.
 				_eventSink.Unregister();
-				if (Marshal.IsComObject(m_GNSS))
-					Marshal.ReleaseComObject(m_GNSS);
+				ReleaseComObject(m_GNSS);
 				m_GNSS = null;
 			}
 			// Capabilities are released and set to null here, so Capabilities throws
 			// NotConnectedException until the next OnConnected.
 			if (m_Capabilities != null)
 			{
-				if (Marshal.IsComObject(m_Capabilities))
-					Marshal.ReleaseComObject(m_Capabilities);
+				ReleaseComObject(m_Capabilities);
 				m_Capabilities = null;
 			}
 		}

@@ -225,19 +225,13 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.TotalStation
             if (m_TotalStation != null)
             {
                 _eventSink.Unregister();
-                if (Marshal.IsComObject(m_TotalStation))
-                {
-                    Marshal.ReleaseComObject(m_TotalStation);
-                }
+                ReleaseComObject(m_TotalStation);
                 m_TotalStation = null;
             }
 
             if (m_Capabilities != null)
             {
-                if (Marshal.IsComObject(m_Capabilities))
-                {
-                    Marshal.ReleaseComObject(m_Capabilities);
-                }
+                ReleaseComObject(m_Capabilities);
                 m_Capabilities = null;
             }
         }
