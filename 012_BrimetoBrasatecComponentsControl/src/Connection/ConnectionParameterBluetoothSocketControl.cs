@@ -29,7 +29,7 @@ namespace Brimeto.Brasatec.Components.Controls.Connection
                 string addr = _txtBthAddr.Text;
             // The cast requires the sensor's BluetoothSocket parameter to implement the Bluetooth
             // socket settings.
-            var cp = (IConnectionParameterBluetoothSocketSettings) Sensor.CreateConnectionParameter(ConnectionParameterType.BluetoothSocketSettings);
+            var cp = (IConnectionParameterBluetoothSocketSettings) Sensor.CreateConnectionParameter(ConnectionParameterType.BluetoothSocket);
                 cp.Address = addr;
 
                 return cp;
