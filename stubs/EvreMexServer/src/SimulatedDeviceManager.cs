@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using System.Threading;
 
 namespace EvreMex
 {
@@ -55,6 +56,24 @@ namespace EvreMex
                 {
                     OpenLinks.Remove(key);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Opening the link and waking the device take a moment, reported 0..100 in steps of 25;
+        /// the caller may cancel, which closes the link again and throws Cancelled.
+        /// </summary>
+        internal static void WakeLink(string key, object device, _IProgressReport callback)
+        {
+            for (int progress = 0; progress <= 100; progress += 25)
+            {
+                if (callback != null && !callback.OnProgressReport(progress))
+                {
+                    CloseLink(key, device);
+                    throw StandInError.Make(StandInError.Cancelled, "Connect cancelled");
+                }
+
+                Thread.Sleep(40);
             }
         }
 

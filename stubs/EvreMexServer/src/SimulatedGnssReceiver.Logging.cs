@@ -422,12 +422,7 @@ namespace EvreMex
             else if (_occupationStart > 0)
             {
                 // Occupation time needed with the satellites in use now.
-                int inUse = 0;
-                foreach (GPSSatelliteDetail s in Sky.Now(InUse))
-                {
-                    inUse += s.InUse == SatelliteUsage.SV_USAGE_USED ? 1 : 0;
-                }
-
+                int inUse = Sky.CountInUse(Sky.Now(InUse));
                 uint needed = inUse >= 6 ? _sv6 : inUse == 5 ? _sv5 : _sv4;
                 timeToGo = (int)Math.Max(0, needed - (now - _occupationStart));
             }

@@ -547,7 +547,7 @@ namespace EvreMex
                 }));
             }
 
-            EpochSensors(update);
+            EpochSensors();
             EpochLogging();
         }
 

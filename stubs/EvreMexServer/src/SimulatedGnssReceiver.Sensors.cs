@@ -79,7 +79,7 @@ namespace EvreMex
         /// <summary>
         /// Posts this epoch's tilt data. Call under _lock.
         /// </summary>
-        private void EpochSensors(GPSUpdate update)
+        private void EpochSensors()
         {
             double x, y;
             Lean(out x, out y);

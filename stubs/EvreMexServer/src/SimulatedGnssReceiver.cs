@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
-using System.Threading;
 
 namespace EvreMex
 {
@@ -105,16 +104,7 @@ namespace EvreMex
                 }
             }
 
-            for (int progress = 0; progress <= 100; progress += 25)
-            {
-                if (Callback != null && !Callback.OnProgressReport(progress))
-                {
-                    SimulatedDeviceManager.CloseLink(_linkKey, this);
-                    throw StandInError.Make(StandInError.Cancelled, "Connect cancelled");
-                }
-
-                Thread.Sleep(40);
-            }
+            SimulatedDeviceManager.WakeLink(_linkKey, this, Callback);
 
             lock (_lock)
             {
@@ -312,7 +302,7 @@ namespace EvreMex
             CheckConnected();
             lock (_lock)
             {
-                string key = SatelliteSystem + "/" + SatelliteNumber;
+                string key = SatelliteKey(SatelliteSystem, SatelliteNumber);
                 if (On)
                 {
                     _disabledSatellites.Remove(key);
@@ -430,9 +420,17 @@ namespace EvreMex
             return Math.Max(0.0, _batteryAtConnect - minutes / 6.0);
         }
 
+        /// <summary>
+        /// The key of a satellite in the set of disabled ones.
+        /// </summary>
+        private static string SatelliteKey(SatelliteSystem system, int number)
+        {
+            return system + "/" + number;
+        }
+
         private bool InUse(GPSSatelliteDetail detail)
         {
-            if (detail.Elevation < _minElevation || _disabledSatellites.Contains(detail.SVSystem + "/" + detail.SVNumber))
+            if (detail.Elevation < _minElevation || _disabledSatellites.Contains(SatelliteKey(detail.SVSystem, detail.SVNumber)))
             {
                 return false;
             }
@@ -490,18 +488,11 @@ namespace EvreMex
         private GPSUpdate Fix(GPSSatelliteDetail[] satellites)
         {
             FollowSite();
-            short used = 0;
-            foreach (GPSSatelliteDetail s in satellites)
-            {
-                if (s.InUse == SatelliteUsage.SV_USAGE_USED)
-                {
-                    used++;
-                }
-            }
+            short used = (short)Sky.CountInUse(satellites);
 
             double gdop, pdop, hdop, vdop;
             bool position = Sky.Dops(satellites, out gdop, out pdop, out hdop, out vdop) && pdop <= _maxPdop;
-            double gpsTime = (DateTime.UtcNow - GpsEpoch).TotalSeconds + GpsLeapSeconds;
+            double gpsTime = GpsNow();
             var update = new GPSUpdate
             {
                 Available = PositionAvailable,

@@ -101,6 +101,18 @@ namespace EvreMex
             get { return _type == TSType.TTT_S_TYPE; }
         }
 
+        /// <summary>
+        /// Refuses what on an instrument that is not connected, or not of the S series.
+        /// </summary>
+        private void CheckSSeries(string what)
+        {
+            CheckConnected();
+            if (!IsSSeries)
+            {
+                throw StandInError.NotSupportedBy(what);
+            }
+        }
+
         private static void Refuse(bool condition, string message)
         {
             if (condition)
@@ -210,11 +222,7 @@ namespace EvreMex
 
         private void CheckDisplay()
         {
-            CheckConnected();
-            if (!IsSSeries)
-            {
-                throw StandInError.NotSupportedBy("The second face display");
-            }
+            CheckSSeries("The second face display");
         }
 
         #endregion
@@ -275,11 +283,7 @@ namespace EvreMex
 
         private void CheckRadio()
         {
-            CheckConnected();
-            if (!IsSSeries)
-            {
-                throw StandInError.NotSupportedBy("The internal radio");
-            }
+            CheckSSeries("The internal radio");
         }
 
         /// <summary>
@@ -309,11 +313,7 @@ namespace EvreMex
 
         private void CheckWifi()
         {
-            CheckConnected();
-            if (!IsSSeries)
-            {
-                throw StandInError.NotSupportedBy("WiFi");
-            }
+            CheckSSeries("WiFi");
         }
 
         /// <summary>
@@ -399,11 +399,7 @@ namespace EvreMex
 
         private void CheckGpl()
         {
-            CheckConnected();
-            if (!IsSSeries)
-            {
-                throw StandInError.NotSupportedBy("The green high power laser");
-            }
+            CheckSSeries("The green high power laser");
         }
 
         #endregion
@@ -459,12 +455,7 @@ namespace EvreMex
         /// </summary>
         private void Open(string name)
         {
-            CheckConnected();
-            if (!IsSSeries)
-            {
-                throw StandInError.NotSupportedBy("Calibration " + name);
-            }
-
+            CheckSSeries("Calibration " + name);
             _calibration = name;
             _calibrationStep = 0;
         }
@@ -523,10 +514,14 @@ namespace EvreMex
             return rawV > Math.PI ? Angles.FullCircle - rawV : rawV;
         }
 
-        private void CheckSightV(double v, double min, double max)
+        /// <summary>
+        /// Refuses a vertical angle v outside min..max, putting the calibration back at restoreStep.
+        /// </summary>
+        private void CheckSightV(double v, double min, double max, int restoreStep)
         {
             if (v < min || v > max)
             {
+                _calibrationStep = restoreStep;
                 throw StandInError.Make(CalibrationWrongVA, "The vertical angle is outside the calibration range");
             }
         }
@@ -568,15 +563,7 @@ namespace EvreMex
             Advance("Collimation", 0);
             double distance;
             double v = CalibrationSight(out distance);
-            try
-            {
-                CheckSightV(v, CalibrationVMin, CalibrationVMax);
-            }
-            catch
-            {
-                _calibrationStep = 0;
-                throw;
-            }
+            CheckSightV(v, CalibrationVMin, CalibrationVMax, 0);
         }
 
         public void CollimationErrorCalibrationGetResults(out double ha, out double va)
@@ -609,15 +596,7 @@ namespace EvreMex
             Advance("Trunnion", 0);
             double distance;
             double v = CalibrationSight(out distance);
-            try
-            {
-                CheckSightV(v, 0, TrunnionVMax);
-            }
-            catch
-            {
-                _calibrationStep = 0;
-                throw;
-            }
+            CheckSightV(v, 0, TrunnionVMax, 0);
         }
 
         public void TrunnionAxisErrorCalibrationGetResults(out double trunnionAxisError)
@@ -684,15 +663,7 @@ namespace EvreMex
                 throw StandInError.Make(CalibrationWrongSD, "The prism distance is outside the calibration range");
             }
 
-            try
-            {
-                CheckSightV(v, CalibrationVMin, CalibrationVMax);
-            }
-            catch
-            {
-                _calibrationStep = step;
-                throw;
-            }
+            CheckSightV(v, CalibrationVMin, CalibrationVMax, step);
         }
 
         public void AutolockCalibrationGetResults(out double horizontalCollimationError, out double verticalCollimationError)

@@ -103,7 +103,7 @@ namespace EvreMex
                             HAngle = hz,
                             VAngle = v,
                             Distance = double.IsNaN(sd) ? 0 : sd,
-                            Luminance = Luminance(rawHz, v),
+                            Luminance = Luminance(rawHz, v, sd),
                             Status = double.IsNaN(sd) ? 1 : 0,
                         };
                     }
@@ -124,15 +124,15 @@ namespace EvreMex
 
         /// <summary>
         /// The prism returns brightest, the wall less, the ground least; nothing where no surface is hit.
+        /// sd is the scene's SurfaceDistance along rawHz, v.
         /// </summary>
-        private int Luminance(double rawHz, double v)
+        private int Luminance(double rawHz, double v, double sd)
         {
             if (_scene.HitsPrism(rawHz, v))
             {
                 return 250;
             }
 
-            double sd = _scene.SurfaceDistance(rawHz, v);
             if (double.IsNaN(sd))
             {
                 return 0;

@@ -200,12 +200,7 @@ namespace EvreMex
 
         public void SetHPLaser(bool enable)
         {
-            CheckConnected();
-            if (_type != TSType.TTT_S_TYPE)
-            {
-                throw StandInError.NotSupportedBy("SetHPLaser");
-            }
-
+            CheckSSeries("SetHPLaser");
             _hpLaser = enable;
         }
 

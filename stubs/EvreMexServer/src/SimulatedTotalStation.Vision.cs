@@ -263,18 +263,24 @@ namespace EvreMex
         private void SendVideo(int generation)
         {
             List<List<byte[]>> accessUnits = VideoAccessUnits();
-            ushort sequence = 0;
-            uint timestamp = 0;
-            for (int frame = 0; ; frame++)
+            List<List<byte[]>> framePackets = new List<List<byte[]>>();
+            foreach (List<byte[]> units in accessUnits)
             {
-                DateTime due = DateTime.UtcNow.AddMilliseconds(1000.0 / _videoFrameRate);
-                List<byte[]> units = accessUnits[frame % accessUnits.Count];
                 List<byte[]> packets = new List<byte[]>();
                 foreach (byte[] unit in units)
                 {
                     packets.AddRange(Packetize(unit));
                 }
 
+                framePackets.Add(packets);
+            }
+
+            ushort sequence = 0;
+            uint timestamp = 0;
+            for (int frame = 0; ; frame++)
+            {
+                DateTime due = DateTime.UtcNow.AddMilliseconds(1000.0 / _videoFrameRate);
+                List<byte[]> packets = framePackets[frame % framePackets.Count];
                 for (int i = 0; i < packets.Count; i++)
                 {
                     if (generation != _videoGeneration || !_connected)

@@ -150,17 +150,7 @@ namespace EvreMex
                 }
             }
 
-            // Opening the link and waking the instrument take a moment; the caller may cancel.
-            for (int progress = 0; progress <= 100; progress += 25)
-            {
-                if (Callback != null && !Callback.OnProgressReport(progress))
-                {
-                    SimulatedDeviceManager.CloseLink(_linkKey, this);
-                    throw StandInError.Make(StandInError.Cancelled, "Connect cancelled");
-                }
-
-                Thread.Sleep(40);
-            }
+            SimulatedDeviceManager.WakeLink(_linkKey, this, Callback);
 
             lock (_lock)
             {
@@ -653,13 +643,11 @@ namespace EvreMex
         /// </summary>
         private void StopJoystickMotion()
         {
-            if (_joystickHz != 0 || _joystickV != 0)
-            {
-                double seconds = (DateTime.UtcNow - _joystickSince).TotalSeconds;
-                _rawHz = Angles.Normalize(_rawHz + _joystickHz * seconds);
-                _rawV = Math.Max(0.0, Math.Min(Angles.FullCircle, _rawV + _joystickV * seconds));
-                _joystickHz = _joystickV = 0;
-            }
+            double hz, v;
+            CurrentPointing(out hz, out v);
+            _rawHz = hz;
+            _rawV = v;
+            _joystickHz = _joystickV = 0;
         }
 
         private void CurrentPointing(out double rawHz, out double rawV)
@@ -715,7 +703,7 @@ namespace EvreMex
                     TargetLocked = _locked ? 1 : 0,
                     BatteryLevel = BatteryLevel(),
                     PowerSource = PowerSourceInstrument.PSI_INTERNAL_BATTERY,
-                    Pressure = _type == TSType.TTT_S_TYPE ? 1013.25 : 0.0,
+                    Pressure = IsSSeries ? 1013.25 : 0.0,
                     Camera = 0,
                     Action = TSCurrentAction.TS_ACTION_NONE,
                 };

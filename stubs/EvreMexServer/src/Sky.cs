@@ -56,6 +56,23 @@ namespace EvreMex
         }
 
         /// <summary>
+        /// How many of details are in use.
+        /// </summary>
+        public static int CountInUse(GPSSatelliteDetail[] details)
+        {
+            int used = 0;
+            foreach (GPSSatelliteDetail d in details)
+            {
+                if (d.InUse == SatelliteUsage.SV_USAGE_USED)
+                {
+                    used++;
+                }
+            }
+
+            return used;
+        }
+
+        /// <summary>
         /// GDOP, PDOP, HDOP and VDOP of the satellites in use (one clock per fix); false with
         /// fewer than four.
         /// </summary>
