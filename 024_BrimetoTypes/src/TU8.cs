@@ -27,6 +27,16 @@ namespace Brimeto.Types
         }
 
         /// <summary>
+        /// Without it an int literal, as in new TU8( 0 ), is ambiguous between TU8( Byte ) and
+        /// TU8( TU8 ). Stores ( Byte ) data, as the implicit conversion from int does.
+        /// </summary>
+        public TU8( int data )
+            : base( 1 )
+        {
+            this.m_value = ( Byte ) data;
+        }
+
+        /// <summary>
         /// A null argument throws when the copy constructor reads n.TypeSize.
         /// </summary>
         public TU8( TU8 n )

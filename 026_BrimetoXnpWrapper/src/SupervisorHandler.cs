@@ -30,12 +30,9 @@ namespace Brimeto.Xnp.Wrapper
         /// </summary>
         public const int DefaultStateTimeoutMs = 5000;
 
-        private readonly IXnpClientInternal _client;
-
         public SupervisorHandler(IXnpClientInternal xnpClient)
             : base(xnpClient, (byte)Brimeto.Core.Core.DeviceType.Supervisor, SupervisorAddress, 0, "Supervisor")
         {
-            _client = xnpClient;
             FiEvent += OnSupervisorFiEvent;
         }
 
@@ -74,9 +71,9 @@ namespace Brimeto.Xnp.Wrapper
             var handler = deviceHandler as DeviceHandlerBase;
             if (handler != null)
             {
-                handler.Initialize(_client, deviceActorType, (ushort)response.TargetDeviceAddress, (uint)response.TargetDeviceSerial, (string)response.TargetDeviceName);
+                handler.Initialize(_xnpClient, deviceActorType, (ushort)response.TargetDeviceAddress, (uint)response.TargetDeviceSerial, (string)response.TargetDeviceName);
             }
-            return _client.SetupConnectionToDevice((ushort)response.TargetDeviceAddress);
+            return _xnpClient.SetupConnectionToDevice((ushort)response.TargetDeviceAddress);
         }
 
         public IRequestInfo RegisterClientToDevice(byte deviceActorType, UInt16 deviceAddress, UInt32 deviceSerialNumber,
@@ -96,7 +93,7 @@ namespace Brimeto.Xnp.Wrapper
             {
                 return info;
             }
-            return _client.RemoveConnectionToDevice(deviceHandler.Address);
+            return _xnpClient.RemoveConnectionToDevice(deviceHandler.Address);
         }
 
         public IRequestInfo SetState(StateId stateId)

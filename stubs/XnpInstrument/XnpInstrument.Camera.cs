@@ -26,16 +26,16 @@ namespace Brimeto.Stubs.XnpInstrument
         public const byte CameraType = 23;
         public const uint CameraSerial = 3000003;
 
-        private static readonly byte[] VideoStream = LoadVideoStream();
+        private static readonly Tuple<byte[], byte[][]> VideoParts = SplitVideo(LoadVideoStream());
         private bool _cameraListening;
         private int _nextVideoFrame;
         private uint _videoFrameNumber;
         private int _imageCount;
 
         /// <summary>The SPS and PPS of CameraData/video.h264 (Annex-B), sent in StartVideo2_Response.</summary>
-        public static byte[] VideoHeader { get; } = SplitVideo(VideoStream).Item1;
+        public static byte[] VideoHeader { get; } = VideoParts.Item1;
         /// <summary>The frames of CameraData/video.h264 (Annex-B access units; the first is the IDR frame).</summary>
-        public static byte[][] VideoFrames { get; } = SplitVideo(VideoStream).Item2;
+        public static byte[][] VideoFrames { get; } = VideoParts.Item2;
 
         /// <summary>Size of the captured bitmap; pixel (x, y) is R = 8x, G = 8y, B = 128.</summary>
         public int ImageWidth { get; set; } = 32;

@@ -55,19 +55,24 @@ namespace Brimeto.Stubs.XnpInstrument
         private readonly TcpListener _listener;
         private readonly Thread _acceptThread;
         private readonly List<Connection> _connections = new List<Connection>();
-        private readonly Dictionary<int, Type> _requestTypes = new Dictionary<int, Type>();
-        private readonly Dictionary<int, Type> _clientEventTypes = new Dictionary<int, Type>();
-        private readonly Dictionary<ushort, ushort> _variableCategories = new Dictionary<ushort, ushort>();
+        // Filled once by the static constructor and only read after it.
+        private static readonly Dictionary<int, Type> _requestTypes = new Dictionary<int, Type>();
+        private static readonly Dictionary<int, Type> _clientEventTypes = new Dictionary<int, Type>();
+        private static readonly Dictionary<ushort, ushort> _variableCategories = new Dictionary<ushort, ushort>();
         private readonly object _stateLock = new object();
         private ushort _nextClientAddress = 0x100;
         private volatile bool _stopped;
 
-        public XnpInstrument(int port)
+        static XnpInstrument()
         {
             foreach (var assembly in new[] { typeof(Subscribe_Request).Assembly, typeof(Measure_Request).Assembly })
             {
                 IndexMessages(assembly);
             }
+        }
+
+        public XnpInstrument(int port)
+        {
             _listener = new TcpListener(IPAddress.Loopback, port);
             _listener.Start();
             Port = ((IPEndPoint)_listener.LocalEndpoint).Port;
@@ -131,24 +136,28 @@ namespace Brimeto.Stubs.XnpInstrument
             DropClients();
         }
 
-        private void IndexMessages(Assembly assembly)
+        private static void IndexMessages(Assembly assembly)
         {
             foreach (var type in assembly.GetTypes())
             {
-                if (type.IsAbstract || !type.IsSubclassOf(typeof(DeviceFuncBase)) || type.GetConstructor(Type.EmptyTypes) == null) continue;
-                bool request = type.IsDefined(typeof(RequestAttribute), false);
-                bool clientEvent = type.IsDefined(typeof(ClientEventAttribute), false);
-                if (!request && !clientEvent) continue;
-                var func = (DeviceFuncBase)Activator.CreateInstance(type);
-                var key = Key(func.Func_InterfaceId, func.Func_Id);
-                var map = request ? _requestTypes : _clientEventTypes;
-                if (!map.ContainsKey(key)) map.Add(key, type);
-            }
-            foreach (var type in assembly.GetTypes())
-            {
-                if (type.IsAbstract || type.BaseType != typeof(VariableType) || type.GetConstructor(Type.EmptyTypes) == null) continue;
-                var variable = (VariableType)Activator.CreateInstance(type);
-                if (!_variableCategories.ContainsKey(variable.Variable_Id)) _variableCategories.Add(variable.Variable_Id, variable.Category);
+                if (type.IsAbstract || type.GetConstructor(Type.EmptyTypes) == null) continue;
+                if (type.IsSubclassOf(typeof(DeviceFuncBase)))
+                {
+                    bool request = type.IsDefined(typeof(RequestAttribute), false);
+                    bool clientEvent = type.IsDefined(typeof(ClientEventAttribute), false);
+                    if (request || clientEvent)
+                    {
+                        var func = (DeviceFuncBase)Activator.CreateInstance(type);
+                        var key = Key(func.Func_InterfaceId, func.Func_Id);
+                        var map = request ? _requestTypes : _clientEventTypes;
+                        if (!map.ContainsKey(key)) map.Add(key, type);
+                    }
+                }
+                if (type.BaseType == typeof(VariableType))
+                {
+                    var variable = (VariableType)Activator.CreateInstance(type);
+                    if (!_variableCategories.ContainsKey(variable.Variable_Id)) _variableCategories.Add(variable.Variable_Id, variable.Category);
+                }
             }
         }
 

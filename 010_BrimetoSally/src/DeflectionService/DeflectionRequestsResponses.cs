@@ -624,7 +624,7 @@ namespace Brimeto.Sally.DeflectionService
             {
 				// The enum is read before the reference, matching the write order in
 				// ToBinaryStream; swapping either side shifts every byte after the first field.
-				controlType = (DynamicControlType)CalrivoSerializeRoot.ReadEnum<DynamicControlType>(reader);				Globals.UnPack(reader, out this.reference);
+				controlType = CalrivoSerializeRoot.ReadEnum<DynamicControlType>(reader);				Globals.UnPack(reader, out this.reference);
 				this.Parsed = ParsedStatus.Successful;
             }
             catch(Exception ex)
@@ -965,7 +965,7 @@ namespace Brimeto.Sally.DeflectionService
             {
 				// The command is the whole payload, so a change to how WriteEnum sizes the value
 				// must be matched here.
-				cpldCommand = (CpldCommandType)CalrivoSerializeRoot.ReadEnum<CpldCommandType>(reader);				this.Parsed = ParsedStatus.Successful;
+				cpldCommand = CalrivoSerializeRoot.ReadEnum<CpldCommandType>(reader);				this.Parsed = ParsedStatus.Successful;
             }
             catch(Exception ex)
             {
@@ -1297,7 +1297,7 @@ namespace Brimeto.Sally.DeflectionService
 				// Reads pin then state, mirroring ToBinaryStream. The count argument is not
 				// checked, so a short payload fails in the reader and is reported as
 				// UnsuccessfulWithException.
-				pin = (CpldPin)CalrivoSerializeRoot.ReadEnum<CpldPin>(reader);				Globals.UnPack(reader, out this.state);
+				pin = CalrivoSerializeRoot.ReadEnum<CpldPin>(reader);				Globals.UnPack(reader, out this.state);
 				this.Parsed = ParsedStatus.Successful;
             }
             catch(Exception ex)
@@ -1477,7 +1477,7 @@ namespace Brimeto.Sally.DeflectionService
             try
             {
 				// Reads pin then polarity, the same order ToBinaryStream writes them.
-				pin = (CpldPin)CalrivoSerializeRoot.ReadEnum<CpldPin>(reader);				Globals.UnPack(reader, out this.polarity);
+				pin = CalrivoSerializeRoot.ReadEnum<CpldPin>(reader);				Globals.UnPack(reader, out this.polarity);
 				this.Parsed = ParsedStatus.Successful;
             }
             catch(Exception ex)

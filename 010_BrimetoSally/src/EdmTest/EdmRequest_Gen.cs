@@ -1234,7 +1234,7 @@ namespace Brimeto.Sally.EdmTest
         /// Both addresses start at 0, so an unset request spans address 0 to address 0.
         /// </summary>
         public RfeEepromRead_Request() : base()
-            { startAddress = new TU8((byte)0); endAddress = new TU8((byte)0); }
+            { startAddress = new TU8(0); endAddress = new TU8(0); }
 
         /// <summary>
         /// No ordering check is made between startAddress and endAddress.

@@ -29,8 +29,8 @@ namespace Brimeto.Sally.EdmTest
         /// </summary>
         public RfeEepromWrite_Request()
         {
-            address = new TU8((byte)0);
-            data = new TU8((byte)0);
+            address = new TU8(0);
+            data = new TU8(0);
         }
         
         /// <summary>

@@ -36,8 +36,8 @@ namespace Brimeto.Sally.EdmTest
 			dac = RfeFpgaDac.Dac1;
 			startValue = new TU16(0);
 			endValue = new TU16(1023);
-			numberOfTables = new TU8((byte)1);
-			tableIndex = new TU8((byte)0);
+			numberOfTables = new TU8(1);
+			tableIndex = new TU8(0);
 		}
 		
 		/// <param name="dac">

@@ -83,7 +83,7 @@ namespace Brimeto.Sally.InstrumentManager
       try
       {
         // Must read in the same order ToBinaryStream writes, since the fields carry no tags.
-        this.status = (ImMeasureStatus)CalrivoSerializeRoot.ReadEnum<ImMeasureStatus>(reader);
+        this.status = CalrivoSerializeRoot.ReadEnum<ImMeasureStatus>(reader);
         Globals.UnPack<TS16>(reader, out this.temperature);
         Globals.UnPack<TU16>(reader, out this.airPressure);
         // Reached only when all three fields were read without an exception.

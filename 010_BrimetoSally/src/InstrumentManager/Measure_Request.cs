@@ -72,7 +72,7 @@ namespace Brimeto.Sally.InstrumentManager
     {
       try
       {
-        this.mode = (MeasureMode)CalrivoSerializeRoot.ReadEnum<MeasureMode>(reader);
+        this.mode = CalrivoSerializeRoot.ReadEnum<MeasureMode>(reader);
         // StdDev's byte size comes from its own type, so nothing here checks it against count.
         Globals.UnPack<StdDev>(reader, out this.stdDev);
         // Reached only after both fields parse without an exception.

@@ -102,7 +102,7 @@ namespace Brimeto.Sally.InstrumentManager
         Globals.UnPack<TU32>(reader, out this.imageNumber);
         Globals.UnPack<TU32>(reader, out this.imageCount);
         Globals.UnPack<TStringA>(reader, out this.imageFileName);
-        this.fileArea = (FileArea)CalrivoSerializeRoot.ReadEnum<FileArea>(reader);
+        this.fileArea = CalrivoSerializeRoot.ReadEnum<FileArea>(reader);
         // Parsed is set to Ok only after every field has been read, so a short or malformed stream
         // leaves NotParsed and rethrows.
         this.Parsed = ParsedStatus.Ok;

@@ -89,7 +89,7 @@ namespace Brimeto.Sally.InstrumentManager
         // Reads count, angles, then status, mirroring the writer exactly.
         Globals.UnPack<TU32>(reader, out this.fileCount);
         Globals.UnPack<TiltAngles>(reader, out this.tiltAnglesDifference);
-        this.tiltAnglesDifferenceStatus = (TiltAnglesDifferenceStatus)CalrivoSerializeRoot.ReadEnum<TiltAnglesDifferenceStatus>(reader);
+        this.tiltAnglesDifferenceStatus = CalrivoSerializeRoot.ReadEnum<TiltAnglesDifferenceStatus>(reader);
         // Ok is set only once all three reads succeed; any exception sets NotParsed and rethrows.
         this.Parsed = ParsedStatus.Ok;
       }

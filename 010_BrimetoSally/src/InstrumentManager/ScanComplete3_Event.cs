@@ -102,8 +102,8 @@ namespace Brimeto.Sally.InstrumentManager
         // throws here and leaves NotParsed.
         Globals.UnPack<TU32>(reader, out this.fileCount);
         Globals.UnPack<TiltAngles>(reader, out this.tiltAnglesDifference);
-        this.tiltAnglesDifferenceStatus = (TiltAnglesDifferenceStatus)CalrivoSerializeRoot.ReadEnum<TiltAnglesDifferenceStatus>(reader);
-        this.scanCompletionStatus = (CompletionStatus)CalrivoSerializeRoot.ReadEnum<CompletionStatus>(reader);
+        this.tiltAnglesDifferenceStatus = CalrivoSerializeRoot.ReadEnum<TiltAnglesDifferenceStatus>(reader);
+        this.scanCompletionStatus = CalrivoSerializeRoot.ReadEnum<CompletionStatus>(reader);
         // Set only after the completion status has been read.
         this.Parsed = ParsedStatus.Ok;
       }

@@ -88,7 +88,7 @@ namespace Brimeto.Sally.InstrumentManager
         Globals.UnPack<TU32>(reader, out this.fileCount);
         Globals.UnPack<TiltAngles>(reader, out this.tiltAnglesDifference);
         // Reading a tilt status here would misalign the stream, because this layout has none.
-        this.scanCompletionStatus = (CompletionStatus)CalrivoSerializeRoot.ReadEnum<CompletionStatus>(reader);
+        this.scanCompletionStatus = CalrivoSerializeRoot.ReadEnum<CompletionStatus>(reader);
         // Ok is set only after all three fields parse; a failure marks NotParsed and rethrows.
         this.Parsed = ParsedStatus.Ok;
       }

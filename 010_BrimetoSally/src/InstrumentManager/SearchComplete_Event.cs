@@ -59,7 +59,7 @@ namespace Brimeto.Sally.InstrumentManager
       try
       {
         // If this read fails, Parsed stays NotParsed and the exception propagates to the caller.
-        this.result = (SearchResult)CalrivoSerializeRoot.ReadEnum<SearchResult>(reader);
+        this.result = CalrivoSerializeRoot.ReadEnum<SearchResult>(reader);
         this.Parsed = ParsedStatus.Ok;
       }
       catch (Exception)

@@ -58,7 +58,7 @@ namespace Brimeto.Sally.InstrumentManager
       try
       {
         // If this read fails, Parsed is set to NotParsed and the exception is rethrown.
-        this.state = (State)CalrivoSerializeRoot.ReadEnum<State>(reader);
+        this.state = CalrivoSerializeRoot.ReadEnum<State>(reader);
         this.Parsed = ParsedStatus.Ok;
       }
       catch (Exception)

@@ -75,8 +75,8 @@ namespace Brimeto.Sally.InstrumentManager
     {
       try
       {
-        this.outputRate = (TrackingRate)CalrivoSerializeRoot.ReadEnum<TrackingRate>(reader);
-        this.mode = (TrackingMode)CalrivoSerializeRoot.ReadEnum<TrackingMode>(reader);
+        this.outputRate = CalrivoSerializeRoot.ReadEnum<TrackingRate>(reader);
+        this.mode = CalrivoSerializeRoot.ReadEnum<TrackingMode>(reader);
         // Set only after both enums are read; failures leave NotParsed and rethrow.
         this.Parsed = ParsedStatus.Ok;
       }

@@ -221,7 +221,7 @@ public override void ParseBinaryStream(BinaryReader reader, int count) {
 	Globals.UnPack<TU32>(reader , out prio );
 	Globals.UnPack<TS32>(reader , out queue );
 	Globals.UnPack<TS32>(reader , out owned );
-	status = (OseProcessStatus)CalrivoSerializeRoot.ReadEnum<OseProcessStatus> (reader);
+	status = CalrivoSerializeRoot.ReadEnum<OseProcessStatus> (reader);
 	Globals.UnPack<TStringA>(reader , out name );
 	Globals.UnPack<TBool>(reader , out stopped );
 	Parsed = ParsedStatus.Full;
@@ -357,7 +357,7 @@ public override void ToBinaryStream(BinaryWriter writer) {
 }
 public override void ParseBinaryStream(BinaryReader reader, int count) {
 	try {
-	status = (OseSignalStatus)CalrivoSerializeRoot.ReadEnum<OseSignalStatus> (reader);
+	status = CalrivoSerializeRoot.ReadEnum<OseSignalStatus> (reader);
 	Globals.UnPack<TU32>(reader , out number );
 	Globals.UnPack<TS32>(reader , out size );
 	Globals.UnPack<TU32>(reader , out address );

@@ -39,8 +39,8 @@ namespace Brimeto.Sally.Mx35Test
 		public I2cRead_Request()
 		{
             bus = I2cBus.I2cOnBoard;
-            addr = new TU8((byte)00);
-            length = new TU8((byte)00);
+            addr = new TU8(00);
+            length = new TU8(00);
             withRestart = new TBool(false);
  
 		}
@@ -214,8 +214,8 @@ namespace Brimeto.Sally.Mx35Test
 		public I2cRead_Response()
 		{
             bus = I2cBus.I2cOnBoard;
-            addr = new TU8((byte)00);
-            length = new TU8((byte)00);
+            addr = new TU8(00);
+            length = new TU8(00);
             status = new TS32(0);
             data = new TArray<TU8>();
  

@@ -38,7 +38,7 @@ namespace Brimeto.Sally.Mx35Test
 		public I2cWrite_Request()
 		{
             bus = I2cBus.I2cOnBoard;
-            addr = new TU8((byte)00);
+            addr = new TU8(00);
             data = new TArray<TU8>();
             noStop = new TBool(false);
  
@@ -217,8 +217,8 @@ namespace Brimeto.Sally.Mx35Test
 		public I2cWrite_Response()
 		{
             bus = I2cBus.I2cOnBoard;
-            addr = new TU8((byte)00);
-            length = new TU8((byte)00);
+            addr = new TU8(00);
+            length = new TU8(00);
             status = new TS32(0);
  
 		}

@@ -19,7 +19,7 @@ namespace Brimeto.Sally.Mx35Test {
         /// unset request sends 9.
         /// </summary>
         public SetTemperatureConfig_Request() {
-            resolution = new Brimeto.Types.TU8((byte)9);
+            resolution = new Brimeto.Types.TU8(9);
         }
         /// <summary>
         /// The given value is stored as is, with no range check.

@@ -214,7 +214,7 @@ namespace Brimeto.Sally.Pcs
                 Globals.UnPack(reader, out valid);
                 // Movement status is the last field in the message and is read through the enum
                 // helper, matching WriteEnum in ToBinaryStream.
-                movementStatus = (Brimeto.Sally.InstrumentManager.MovementStatus)CalrivoSerializeRoot.ReadEnum<Brimeto.Sally.InstrumentManager.MovementStatus>(reader);
+                movementStatus = CalrivoSerializeRoot.ReadEnum<Brimeto.Sally.InstrumentManager.MovementStatus>(reader);
                 // Reached only when all eight fields were read.
                 Parsed = ParsedStatus.Success;
             }

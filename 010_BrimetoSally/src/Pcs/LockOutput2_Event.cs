@@ -177,7 +177,7 @@ namespace Brimeto.Sally.Pcs
                 Globals.UnPack(reader, out measureTime);
                 Globals.UnPack(reader, out trackerHorAngle);
                 Globals.UnPack(reader, out trackerVerAngle);
-                lockStatus = (Brimeto.Sally.SurveyingCommon.LockStatus)CalrivoSerializeRoot.ReadEnum<Brimeto.Sally.SurveyingCommon.LockStatus>(reader);
+                lockStatus = CalrivoSerializeRoot.ReadEnum<Brimeto.Sally.SurveyingCommon.LockStatus>(reader);
                 Globals.UnPack(reader, out valid);
                 // this.count is needed because the count parameter hides the field of the same
                 // name.

@@ -168,7 +168,7 @@ namespace Brimeto.Sally.Pcs
                 Globals.UnPack(reader, out measureTime);
                 Globals.UnPack(reader, out trackerHorAngle);
                 Globals.UnPack(reader, out trackerVerAngle);
-                lockStatus = (Brimeto.Sally.SurveyingCommon.LockStatus)CalrivoSerializeRoot.ReadEnum<Brimeto.Sally.SurveyingCommon.LockStatus>(reader);
+                lockStatus = CalrivoSerializeRoot.ReadEnum<Brimeto.Sally.SurveyingCommon.LockStatus>(reader);
                 Globals.UnPack(reader, out valid);
                 // Set only after every field was read; on any exception the status becomes Failure
                 // and the exception is passed on.

@@ -86,7 +86,7 @@ namespace Brimeto.Sally.Pcs
             try
             {
                 // Must match WriteEnum's width; a failure sets the status to Failure and throws.
-                searchResult = (SearchStatus)CalrivoSerializeRoot.ReadEnum<SearchStatus>(reader);
+                searchResult = CalrivoSerializeRoot.ReadEnum<SearchStatus>(reader);
                 Parsed = ParsedStatus.Success;
             }
             catch (Exception)

@@ -17,7 +17,7 @@ public class PeakThreshold : VariableType {
    private TU8         value;
      
    public PeakThreshold () {
-   value  = new TU8 ((byte)100);
+   value  = new TU8 (100);
    }
 
    public PeakThreshold (

@@ -24,7 +24,7 @@ namespace Brimeto.Sally.PcsTest
 		public PwmSet_Request()
 		{
 			frequency = new TU16(200);
-			amplitude = new TU8((byte)95);
+			amplitude = new TU8(95);
 		}
 
 		public PwmSet_Request(TU16 frequency, TU8 amplitude)

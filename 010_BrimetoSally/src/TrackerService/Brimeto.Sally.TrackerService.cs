@@ -680,7 +680,7 @@ namespace Brimeto.Sally.TrackerService
             {
                 // ReadEnum returns the value, which is assigned directly instead of through an out
                 // parameter as UnPack does.
-                currentPosition = (StepperMotorTarget)CalrivoSerializeRoot.ReadEnum<StepperMotorTarget>(reader);
+                currentPosition = CalrivoSerializeRoot.ReadEnum<StepperMotorTarget>(reader);
                 // OperationOk follows the enum, matching the write order.
                 Globals.UnPack<TBool>(reader, out operationOk);
 				Parsed = ParsedStatus.Parsed;
@@ -1201,7 +1201,7 @@ namespace Brimeto.Sally.TrackerService
             {
                 // ReadEnum must use the same enum type as WriteEnum, or the bytes consumed will
                 // not match.
-                operatingMode = (TrackerOperatingMode)CalrivoSerializeRoot.ReadEnum<TrackerOperatingMode>(reader);
+                operatingMode = CalrivoSerializeRoot.ReadEnum<TrackerOperatingMode>(reader);
 				Parsed = ParsedStatus.Parsed;
             }
             catch (Exception)
@@ -1628,7 +1628,7 @@ namespace Brimeto.Sally.TrackerService
             try
             {
                 // The read order must be frame type, then MaxBlockSize, then BlockRate.
-                frameType = (RequestFrameType)CalrivoSerializeRoot.ReadEnum<RequestFrameType>(reader);
+                frameType = CalrivoSerializeRoot.ReadEnum<RequestFrameType>(reader);
                 Globals.UnPack<TU16>(reader, out maxBlockSize);
                 Globals.UnPack<TU16>(reader, out blockRate);
 				// Parsed is set only after all three fields are read.

@@ -65,7 +65,7 @@ namespace Brimeto.Sally.TsmcTest {
 		{
 			try
 			{
-				axis = (Axis)CalrivoSerializeRoot.ReadEnum<Axis>(reader);
+				axis = CalrivoSerializeRoot.ReadEnum<Axis>(reader);
 				base.Parsed = ParsedStatus.Succeeded;
 			}
 			catch (Exception)

@@ -75,7 +75,7 @@ namespace Brimeto.Sally.TsmcTest {
 		{
 			try
 			{
-				axis = (Axis)CalrivoSerializeRoot.ReadEnum<Axis>(reader);
+				axis = CalrivoSerializeRoot.ReadEnum<Axis>(reader);
 				Globals.UnPack(reader, out position);
 				base.Parsed = ParsedStatus.Succeeded;
 			}

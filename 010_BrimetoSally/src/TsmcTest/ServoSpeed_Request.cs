@@ -71,7 +71,7 @@ namespace Brimeto.Sally.TsmcTest {
 		{
 			try
 			{
-				axis = (Axis)CalrivoSerializeRoot.ReadEnum<Axis>(reader);
+				axis = CalrivoSerializeRoot.ReadEnum<Axis>(reader);
 				Globals.UnPack(reader, out speed);
 				base.Parsed = ParsedStatus.Succeeded;
 			}

@@ -110,8 +110,8 @@ namespace Brimeto.Sally.TsmcTest {
 		{
 			try
 			{
-				axis = (Axis)CalrivoSerializeRoot.ReadEnum<Axis>(reader);
-				sensor = (Sensor)CalrivoSerializeRoot.ReadEnum<Sensor>(reader);
+				axis = CalrivoSerializeRoot.ReadEnum<Axis>(reader);
+				sensor = CalrivoSerializeRoot.ReadEnum<Sensor>(reader);
 				Globals.UnPack(reader, out maximumA);
 				Globals.UnPack(reader, out minimumA);
 				Globals.UnPack(reader, out maximumB);

@@ -94,8 +94,8 @@ namespace Brimeto.Sally.TsmcTest {
 		{
 			try
 			{
-				axis = (Axis)CalrivoSerializeRoot.ReadEnum<Axis>(reader);
-				sensor = (Sensor)CalrivoSerializeRoot.ReadEnum<Sensor>(reader);
+				axis = CalrivoSerializeRoot.ReadEnum<Axis>(reader);
+				sensor = CalrivoSerializeRoot.ReadEnum<Sensor>(reader);
 				Globals.UnPack(reader, out period);
 				Globals.UnPack(reader, out compensation);
 				base.Parsed = ParsedStatus.Succeeded;

@@ -84,8 +84,8 @@ namespace Brimeto.Sally.TsmcTest {
 		{
 			try
 			{
-				axis = (Axis)CalrivoSerializeRoot.ReadEnum<Axis>(reader);
-				sensor = (Sensor)CalrivoSerializeRoot.ReadEnum<Sensor>(reader);
+				axis = CalrivoSerializeRoot.ReadEnum<Axis>(reader);
+				sensor = CalrivoSerializeRoot.ReadEnum<Sensor>(reader);
 				// An empty array is still a valid value here. Its length comes from the stream,
 				// not from count.
 				Globals.UnPack(reader, out compensationPoints);

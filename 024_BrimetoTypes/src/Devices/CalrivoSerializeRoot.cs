@@ -28,7 +28,7 @@ namespace Brimeto.Types.Devices
       return retval;
     }
 
-    public static object ReadEnum<T>(System.IO.BinaryReader reader)
+    public static T ReadEnum<T>(System.IO.BinaryReader reader)
     {
       Type valueType = typeof(T);
 
@@ -38,28 +38,28 @@ namespace Brimeto.Types.Devices
       Type underType = Enum.GetUnderlyingType(valueType);
 
       if (underType == typeof(byte))
-        return Enum.ToObject(valueType, reader.ReadByte());
+        return (T)Enum.ToObject(valueType, reader.ReadByte());
 
       if (underType == typeof(sbyte))
-        return Enum.ToObject(valueType, reader.ReadSByte());
+        return (T)Enum.ToObject(valueType, reader.ReadSByte());
 
       if (underType == typeof(Int16))
-        return Enum.ToObject(valueType, reader.ReadInt16());
+        return (T)Enum.ToObject(valueType, reader.ReadInt16());
 
       if (underType == typeof(UInt16))
-        return Enum.ToObject(valueType, reader.ReadUInt16());
+        return (T)Enum.ToObject(valueType, reader.ReadUInt16());
 
       if (underType == typeof(Int32))
-        return Enum.ToObject(valueType, reader.ReadInt32());
+        return (T)Enum.ToObject(valueType, reader.ReadInt32());
 
       if (underType == typeof(UInt32))
-        return Enum.ToObject(valueType, reader.ReadUInt32());
+        return (T)Enum.ToObject(valueType, reader.ReadUInt32());
 
       if (underType == typeof(Int64))
-        return Enum.ToObject(valueType, reader.ReadInt64());
+        return (T)Enum.ToObject(valueType, reader.ReadInt64());
 
       if (underType == typeof(UInt64))
-        return Enum.ToObject(valueType, reader.ReadUInt64());
+        return (T)Enum.ToObject(valueType, reader.ReadUInt64());
 
       return default(T);
     }

@@ -19,7 +19,7 @@ namespace Brimeto.Types.Devices
     /// </summary>
     public static T ReadEnum<T>(this BinaryReader reader)
     {
-      return (T)CalrivoSerializeRoot.ReadEnum<T>(reader);
+      return CalrivoSerializeRoot.ReadEnum<T>(reader);
     }
 
     /// <summary>
