@@ -1,6 +1,10 @@
 using System;
 using System.Runtime.ExceptionServices;
 using System.Threading;
+using Xunit;
+
+// Mono's WinForms and libgdiplus are not safe to use from several STA threads at once: run the test classes one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Brimeto.Controls.Tests
 {
