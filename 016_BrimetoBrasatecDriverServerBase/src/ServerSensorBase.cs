@@ -170,6 +170,8 @@ namespace Brimeto.Brasatec.Driver.ServerBase
             ConnectionSettings = connectionSettings;
 
             if (ConnectionState != ConnectionState.Disconnected) throw new AlreadyConnectedException("Sensor must be disconnected to connect.");
+            // A cancel from here on, while the device is still being loaded, stops this connect.
+            Wrapper.ResetCancel();
             ConnectionState = ConnectionState.Connecting;
 
             try

@@ -114,7 +114,8 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server
             if (_device == null)
                 throw new CarpoException(CarpoWrapperError.NotConnected);
 
-            ResetCancel();
+            // The sensor clears the cancel flag before it starts connecting, so a cancel given
+            // while the device was loading still stops the connect.
             _reconnection = _connectedOnce;
             try
             {
