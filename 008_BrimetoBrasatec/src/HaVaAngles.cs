@@ -120,11 +120,11 @@ namespace Brimeto.Brasatec
         /// <param name="other">Other HaVaAngles</param>
         public int CompareTo(HaVaAngles other)
         {
-            // Any greater component gives 1 before the smaller one is checked, so (1, 0) vs (0, 1)
-            // is 1 both ways round and this is not a consistent ordering for sorting.
-            if (HorizontalAngle > other.HorizontalAngle || VerticalAngle > other.VerticalAngle)
+            // The horizontal angle decides first and the vertical angle breaks ties, so (1, 0) vs
+            // (0, 1) is 1 and (0, 1) vs (1, 0) is -1.
+            if (HorizontalAngle > other.HorizontalAngle || (HorizontalAngle == other.HorizontalAngle && VerticalAngle > other.VerticalAngle))
                 return 1;
-            if (HorizontalAngle < other.HorizontalAngle || VerticalAngle < other.VerticalAngle)
+            if (HorizontalAngle < other.HorizontalAngle || (HorizontalAngle == other.HorizontalAngle && VerticalAngle < other.VerticalAngle))
                 return -1;
             return 0;
         }
