@@ -141,12 +141,12 @@ namespace Brimeto.Sally.EdmTest
             {
                 // The field is replaced with the unpacked instance, not updated in place.
                 Globals.UnPack(reader, out this.fpgaResponse);
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Ok;
             }
             catch (System.Exception)
             {
                 // The state is marked as failed before the error is rethrown.
-                this.Parsed = ParsedStatus.FailedToParse;
+                this.Parsed = ParsedStatus.Failed;
                 throw ;
             }
         }
