@@ -153,7 +153,7 @@ namespace Brimeto.Sally.InstrumentManager
                 Globals.UnPack<ScanEstimation>(reader, out this.estimation);
 
                 // parse default command code 
-                Parsed = ParsedStatus.InProgress;
+                Parsed = ParsedStatus.Succeeded;
             }
             catch (System.Exception)
             {
