@@ -226,7 +226,7 @@ namespace Brimeto.Sally.InstrumentManager
                 Globals.UnPack<TD64>(reader, out this.vAngle);
 
                 // parse default command code 
-                Parsed = ParsedStatus.InProgress;
+                Parsed = ParsedStatus.Ok;
             }
             catch (System.Exception)
             {
