@@ -121,7 +121,7 @@ namespace Brimeto.Sally.InstrumentManager
             try
             {
                 // parse default command code 
-                Parsed = ParsedStatus.InProgress;
+                Parsed = ParsedStatus.Ok;
             }
             catch (System.Exception)
             {
