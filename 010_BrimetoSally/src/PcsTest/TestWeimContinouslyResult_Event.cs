@@ -171,14 +171,14 @@ namespace Brimeto.Sally.PcsTest
                 Globals.UnPack(reader, out weimData);
                 Globals.UnPack(reader, out expectedData);
 
-                // Ok is set only after all five fields have been read.
-                Parsed = ParsedStatus.Ok;
+                // SUCCESS is set only after all five fields have been read.
+                Parsed = ParsedStatus.SUCCESS;
             }
             catch (Exception)
             {
                 // Fields read before the failure keep their new values; the exception is rethrown
                 // after the status is set.
-                Parsed = ParsedStatus.Failure;
+                Parsed = ParsedStatus.FAILED;
                 throw;
             }
         }
