@@ -125,13 +125,13 @@ namespace Brimeto.Sally.ServoTest
                 Globals.UnPack(reader, out sweepCount);
                 Globals.UnPack(reader, out verticalSearchAngle);
                 Globals.UnPack(reader, out targets);
-                // Ok is set only after the whole target array is read. On failure Parsed becomes
-                // Error and the exception is rethrown.
-                Parsed = ParsedStatus.Ok;
+                // OK is set only after the whole target array is read. On failure Parsed becomes
+                // Failed and the exception is rethrown.
+                Parsed = ParsedStatus.OK;
             }
             catch (System.Exception)
             {
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
             }
 		}
