@@ -56,6 +56,7 @@ namespace Brimeto.Sally.Common.Vision
             // tall as the frame. Example: a 640x480 frame with col 0.5, row 0.5 and radius 0.1
             // gives size 96 centred at (320, 240), so the ROI is (272, 192, 96, 96).
             int size = (int)(NormalizedRadius * 2 * imageSize.Height);
+            size = Math.Min(size, imageSize.Height);
             Rectangle roi = new Rectangle(col - size / 2, row - size / 2, size, size);
             // These shifts move the square without changing its size, so it stays square. Left and
             // top are pushed in first, then right and bottom are pulled back.
@@ -73,8 +74,7 @@ namespace Brimeto.Sally.Common.Vision
             {
                 roi.Offset(imageSize.Width - (roi.Left + size), 0);
             }
-            // If size exceeds the height, which happens for a radius above 0.5, the top ends up
-            // negative for the same reason.
+            // Size is limited to the height above, so this shift keeps the top inside the frame.
             if (roi.Top + size > imageSize.Height)
             {
                 roi.Offset(0, imageSize.Height - (roi.Top + size));
