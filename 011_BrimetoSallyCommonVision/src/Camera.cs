@@ -49,6 +49,7 @@ namespace Brimeto.Sally.Common.Vision
         /// until the next frame is decoded.
         /// </summary>
         private readonly IntPtr _videoImagePtr = Marshal.AllocHGlobal(MaxVideoImageSize);
+        private bool _disposed;
         /// <summary>
         /// Filled on the device handler's event thread and drained by the video worker thread.
         /// </summary>
@@ -870,6 +871,11 @@ namespace Brimeto.Sally.Common.Vision
                 // here.
                 StopVideoThread();
             }
+            if (!_disposed)
+            {
+                _disposed = true;
+                Marshal.FreeHGlobal(_videoImagePtr);
+            }
         }
 
         public void PauseVideo()
@@ -1011,8 +1017,14 @@ namespace Brimeto.Sally.Common.Vision
                 _videoThreadRunning = false;
                 _areNewVideoFrame.Set();
                 // This returns only once the worker reaches its exit check. A worker held in
-                // RequestNextFrame by PauseVideo gets there only after ResumeVideo.
+                // RequestNextFrame by PauseVideo is released for this, and the pause is restored.
+                var paused = !_mreRequestNewVideoFrame.WaitOne(0);
+                _mreRequestNewVideoFrame.Set();
                 _areVideoThreadTerminated.WaitOne();
+                if (paused)
+                {
+                    _mreRequestNewVideoFrame.Reset();
+                }
             }
         }
 
@@ -1167,6 +1179,10 @@ namespace Brimeto.Sally.Common.Vision
             // frame requests until ResumeVideo. The device sends a frame only after it has been
             // requested, so this one wait is what halts the stream.
             _mreRequestNewVideoFrame.WaitOne(); // this waithandle is used to pause the video stream and to enable video from a new camera. 
+            if (!_videoThreadRunning && Thread.CurrentThread == _videoThread)
+            {
+                return;
+            }
 
             // The request defaults to a delta frame. Every request gets the next id from
             // _issueFrameIdCounter. The quality is the value most recently given to
@@ -1195,7 +1211,12 @@ namespace Brimeto.Sally.Common.Vision
         public void GetFullFrame(CameraId cameraId)
         {
             // Discards queued frame events and forces intra requests until the next frame decodes.
-            // The wait has no timeout and returns only when HandleVideoFrame signals.
+            // Without video no frame comes, so it returns at once; otherwise the wait has no
+            // timeout and returns only when HandleVideoFrame signals.
+            if (!IsVideoRunning)
+            {
+                return;
+            }
             _syncedQ.Clear();
             _intraFramesOnly = true;
             _areFullVideoFrame.WaitOne();
@@ -1231,7 +1252,7 @@ namespace Brimeto.Sally.Common.Vision
             }
             else
             {
-                if (frame[4] != 0x67) // ignore frames that do not hold essential data
+                if (frame.Length <= 4 || frame[4] != 0x67) // ignore frames that do not hold essential data
                     Log("handleVideoFrame: decodeFrameH264 returned 0 bytes");
             }
         }
