@@ -171,9 +171,6 @@ namespace Brimeto.Brasatec.Components.Controls.Connection
                     _numericUpDownPort.Value = GetValueInRange(settings.Port, (int)_numericUpDownPort.Minimum, (int)_numericUpDownPort.Maximum);
                     _numericUpDownChannel.Value = GetValueInRange(settings.Channel, (int)_numericUpDownChannel.Minimum, (int)_numericUpDownChannel.Maximum);
                     _numericUpDownNetworkId.Value = GetValueInRange(settings.NetworkId, (int)_numericUpDownNetworkId.Minimum, (int)_numericUpDownNetworkId.Maximum);
-                    _numericUpDownPort.Value = NewBrimetoFunctions.pelritoUtils.ToDecimal(NewBrimetoFunctions.pelritoUtils.GetPrecisionSetting("WifiPort", "3"));
-                    _numericUpDownChannel.Value = NewBrimetoFunctions.pelritoUtils.ToDecimal(NewBrimetoFunctions.pelritoUtils.GetPrecisionSetting("WifiChannel", "2"));
-                    _numericUpDownNetworkId.Value = NewBrimetoFunctions.pelritoUtils.ToDecimal(NewBrimetoFunctions.pelritoUtils.GetPrecisionSetting("WifiNetworkID", "1"));
                 }
             }
         }
