@@ -242,8 +242,9 @@ namespace Brimeto.Brasatec.Components.Controls.Rtk
           // requires the survey to return GSM internal settings for this type.
           var cds = (ICorrectionDataSourceGSMInternalSettings)Rtk.CreateCorrectionDataSource(CorrectionDataSourceType.GSMInternal);
         cds.DialInNumber = textBoxDialInNumber.Text;
-        // A format must be selected: with none, unboxing null throws.
-        cds.DataFormat = (CorrectionDataFormat)comboBox1.SelectedItem;
+        // With no format selected, the new source keeps its own default format.
+        if (comboBox1.SelectedItem != null)
+          cds.DataFormat = (CorrectionDataFormat)comboBox1.SelectedItem;
         cds.DialInStatusChanged += CorrectionDataSourceOnDialInStatusChanged;
         cds.DialCommand = textBoxDialInCommand.Text;
         cds.DialInitCommand = textBoxDialInInitCommand.Text;
