@@ -52,7 +52,7 @@ namespace Brimeto.Brasatec.Components.Controls.Rtk
             textBoxPassword.Text = ntrip.Password;
             textBoxServerAdress.Text = ntrip.ServerAddress;
             // NumericUpDown throws for values outside its range, which InitializeComponent sets to
-            // 0..9999, so a stored port above 9999 fails here.
+            // 0..65535, the full TCP port range.
             numericUpDownPort.Value = ntrip.ServerPort;
             textBoxUser.Text = ntrip.User;
             // The status stays empty until the first status event arrives.
@@ -315,7 +315,7 @@ namespace Brimeto.Brasatec.Components.Controls.Rtk
             | System.Windows.Forms.AnchorStyles.Right)));
             this.numericUpDownPort.Location = new System.Drawing.Point(21, 111);
             this.numericUpDownPort.Maximum = new decimal(new int[] {
-            9999,
+            65535,
             0,
             0,
             0});
