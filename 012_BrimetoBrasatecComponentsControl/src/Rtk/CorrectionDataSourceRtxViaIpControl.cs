@@ -180,8 +180,8 @@ namespace Brimeto.Brasatec.Components.Controls.Rtk
     public ICorrectionDataSourceRtxViaIpSettings CorrectionDataSourceRtxViaIp { get; private set; }
 
     /// <summary>
-    /// Adopts settings only when the survey already holds an RTX-over-IP source. It selects items
-    /// in the combos without refilling them.
+    /// Adopts settings only when the survey already holds an RTX-over-IP source. It refills the
+    /// combos from the supported lists before selecting items in them.
     /// </summary>
     protected override void OnLoad(EventArgs e)
     {
@@ -203,7 +203,17 @@ namespace Brimeto.Brasatec.Components.Controls.Rtk
       }
 
       textBoxTectonicPlate.Text = CorrectionDataSourceRtxViaIp.TectonicPlate.ToString();
+      comboBoxEpoch.Items.Clear();
+      foreach(ITRF2008Epoch epoch in CorrectionDataSourceRtxViaIp.ListSupportedITRFEpochs())
+      {
+        comboBoxEpoch.Items.Add(epoch);
+      }
       comboBoxEpoch.SelectedItem = CorrectionDataSourceRtxViaIp.Epoch;
+      comboBoxDataStream.Items.Clear();
+      foreach(RTXDataStream dataStream in CorrectionDataSourceRtxViaIp.ListSupportedRTXDataStreams())
+      {
+        comboBoxDataStream.Items.Add(dataStream);
+      }
       comboBoxDataStream.SelectedItem = CorrectionDataSourceRtxViaIp.Stream;
     }
 
