@@ -64,6 +64,10 @@ namespace Brimeto.Brasatec.Components.Controls.Rtk
 
     private void ButtonReconnectClick(object sender, EventArgs e)
     {
+      if(_controllerInternetSettings == null)
+      {
+        return;
+      }
       _controllerInternetSettings.BeginReconnectLink(OnReconnectControllerInternetCompleted);
     }
 
