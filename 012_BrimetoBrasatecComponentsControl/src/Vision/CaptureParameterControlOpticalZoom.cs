@@ -32,6 +32,7 @@ namespace Brimeto.Brasatec.Components.Controls.Vision
             var captureParameterZoom = (ICaptureParameterOpticalZoom) CaptureParameter;
             // For three steps the entries run from "Step 1 ..." to "Step 3 ...", with
             // magnification shown to two decimals.
+            comboBoxZoomSteps.Items.Clear();
             for (int i = 0; i < captureParameterZoom.NumberOfSteps; i++)
                 comboBoxZoomSteps.Items.Add(string.Format("Step {0} (Mag: {1:0.00} X)", i + 1, captureParameterZoom.GetMagnification(i + 1)));
             // ZoomStep 2 selects index 1, and a step outside 1..NumberOfSteps makes the
