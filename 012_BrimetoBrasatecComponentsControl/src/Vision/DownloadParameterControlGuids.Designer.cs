@@ -43,6 +43,7 @@ namespace Brimeto.Brasatec.Components.Controls.Vision
             this.listBoxGuids.FormattingEnabled = true;
             this.listBoxGuids.Location = new System.Drawing.Point(100, 4);
             this.listBoxGuids.Name = "listBoxGuids";
+            this.listBoxGuids.SelectionMode = System.Windows.Forms.SelectionMode.MultiSimple;
             this.listBoxGuids.Size = new System.Drawing.Size(193, 82);
             this.listBoxGuids.TabIndex = 1;
             // 
