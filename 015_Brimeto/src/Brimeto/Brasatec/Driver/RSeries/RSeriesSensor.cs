@@ -81,9 +81,9 @@ namespace Brimeto.Brasatec.Driver.RSeries
 
                 // if a serial port, create the info for it and connect
                 byte comPort = Convert.ToByte(serialParameter.Port);
-                // Serial and local Bluetooth differ only in usesBluetooth here, true for plain
-                // serial; both use 38400 baud, 8 data bits, 1 stop bit.
-                connectionInfo = GnssConnectionInfo.CreateBrimetoGnssSerialDriver(comPort, baudRate: 38400, dataBits: 8, stopBits: 1, parity: "", usesBluetooth: true);
+                // Serial and local Bluetooth differ only in usesBluetooth here, true for local
+                // Bluetooth; both use 38400 baud, 8 data bits, 1 stop bit.
+                connectionInfo = GnssConnectionInfo.CreateBrimetoGnssSerialDriver(comPort, baudRate: 38400, dataBits: 8, stopBits: 1, parity: "", usesBluetooth: false);
             }
             else if (connectionType == ConnectionType.Bluetooth)
             {
@@ -93,7 +93,7 @@ namespace Brimeto.Brasatec.Driver.RSeries
 
                 // get com port number
                 byte comPort = Convert.ToByte(bluetoothParameter.Port);
-                connectionInfo = GnssConnectionInfo.CreateBrimetoGnssSerialDriver(comPort, baudRate: 38400, dataBits: 8, stopBits: 1, parity: string.Empty, usesBluetooth: false);
+                connectionInfo = GnssConnectionInfo.CreateBrimetoGnssSerialDriver(comPort, baudRate: 38400, dataBits: 8, stopBits: 1, parity: string.Empty, usesBluetooth: true);
             }
             else if (connectionType == ConnectionType.BluetoothSocket)
             {
@@ -112,7 +112,7 @@ namespace Brimeto.Brasatec.Driver.RSeries
                     // Any non-address parameter is cast as a COM port; Convert.ToByte throws
                     // OverflowException outside 0 to 255.
                     byte comPort = Convert.ToByte(((IBluetoothParameterComPort)socketParameter.BluetoothParameter).Port);
-                    connectionInfo = GnssConnectionInfo.CreateBrimetoGnssSerialDriver(comPort, baudRate: 38400, dataBits: 8, stopBits: 1, parity: string.Empty, usesBluetooth: false);
+                    connectionInfo = GnssConnectionInfo.CreateBrimetoGnssSerialDriver(comPort, baudRate: 38400, dataBits: 8, stopBits: 1, parity: string.Empty, usesBluetooth: true);
                 }
             }
             else if (connectionType == ConnectionType.TCPIP)
