@@ -397,8 +397,13 @@ namespace Brimeto.Vce.Geometry
             }
 
             OpticLens other = obj as OpticLens;
-            // Angular magnification is not compared here, so lenses that differ only in
-            // magnification count as equal.
+            // Angular magnification is compared as well, so lenses that differ only in
+            // magnification count as different.
+            if (this.m_AngularMagnification != other.m_AngularMagnification)
+            {
+                return false;
+            }
+
             if (!this.m_DecenteringAngle.Equals(other.m_DecenteringAngle))
             {
                 return false;
@@ -431,12 +436,17 @@ namespace Brimeto.Vce.Geometry
         /// <returns>The hash code.</returns>
         public override int GetHashCode()
         {
-            // The base object hash and the array's reference hash are per instance, so two lenses
-            // that are equal still normally hash differently.
-            return base.GetHashCode() + m_AngularMagnification.GetHashCode()
-                                      + m_DecenteringAngle.GetHashCode()
-                                      + m_LensDistortion.GetHashCode()
-                                      + m_LensType.GetHashCode();
+            // The hash is built from the compared values, so two lenses that are equal hash
+            // the same.
+            int hash = m_AngularMagnification.GetHashCode()
+                       + m_DecenteringAngle.GetHashCode()
+                       + m_LensType.GetHashCode();
+            foreach (double value in m_LensDistortion)
+            {
+                hash = hash * 31 + value.GetHashCode();
+            }
+
+            return hash;
         }
     }
 }
