@@ -144,7 +144,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss
                 return BatteryState.Empty;
 
             if (low)
-                return BatteryState.Fail;
+                return BatteryState.Critical;
 
             // For example, level 15 without the low flag gives Critical, and level 20 gives
             // Normal.
