@@ -528,6 +528,9 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.TotalStation
                 // Get the target.
                 DirectReflexAdvancedTarget t = target as DirectReflexAdvancedTarget;
 
+                // Disable high power laser for advanced DR target.
+                _sensor.Wrapper.EnableHPLaser(false);
+
                 // Check if laser should be restored here.
                 if (handleLaserSecurity)
                 {
