@@ -306,6 +306,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Vision
       _sensor.ThrowSensorErrors();
 
       // Set before TakePicture so the arriving still frame is copied in FireImageUpdate.
+      _imageArrived.Reset();
       _singlePicture = true;
 
       var imageCaptureParameters = captureParameters.ToArray();
@@ -325,7 +326,8 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Vision
       catch (CarpoException ce)
       {
         // Device exceptions from applying settings or taking the picture leave as mapped driver
-        // exceptions; _singlePicture stays set in that case.
+        // exceptions; _singlePicture is cleared in that case.
+        _singlePicture = false;
         throw CarpoExceptionMapper.MapException(ce);
       }
 
@@ -333,9 +335,12 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Vision
       var cameraCalibration = _sensor.Wrapper.GetCameraCalibration();
 
       // Waits up to 5000 ms for FireImageUpdate to deliver the buffer; on timeout _singlePicture
-      // stays true.
+      // is cleared.
       if (!_imageArrived.WaitOne(5000, false))
+      {
+        _singlePicture = false;
         throw new OperationTimeoutException("Image buffer not copied in time.");
+      }
 
       _singlePicture = false;
 
