@@ -96,14 +96,14 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Vision
                 if (nextOffset + 4 > incomingBytes.Length)
                     return;
 
-                // The extension length is read from the header but added as the offset without the
-                // 4-byte extension header or a multiply by 4.
-                int extLength = IPAddress.NetworkToHostOrder(BitConverter.ToUInt16(incomingBytes, nextOffset + 2));
+                // The extension length is read from the header and counts 32-bit words after the
+                // 4-byte extension header.
+                int extLength = (ushort)IPAddress.NetworkToHostOrder(BitConverter.ToInt16(incomingBytes, nextOffset + 2));
 
                 if (extLength < 0 || extLength >= incomingBytes.Length - nextOffset)
                     return;
 
-                nextOffset += extLength;
+                nextOffset += 4 + extLength * 4;
             }
 
             int length = incomingBytes.Length - nextOffset;
