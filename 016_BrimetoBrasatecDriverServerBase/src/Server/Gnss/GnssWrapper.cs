@@ -259,7 +259,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.Gnss
 				// The firmware text is cut at the first '-', and the part before it is parsed as a
 				// Version. For example, "5.10-2" gives "5.10", which has major version 5.
 				int indexseparator = firmware.IndexOf('-');
-				_firmware = firmware.Substring(0, indexseparator);
+				_firmware = indexseparator >= 0 ? firmware.Substring(0, indexseparator) : firmware;
 				var firmwareVersion = new Version(_firmware);
 				// A major firmware version below 4 is rejected. This CarpoException is not a
 				// COMException, so it passes through the catch below unchanged.
