@@ -556,9 +556,11 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.TotalStation
 
         public override void HandleScanComplete()
         {
-            // Unlike the other handlers there is no null check, so this throws if the scanner was
-            // never resolved.
-            _scanner.FireScanComplete();
+            // Like the other handlers, the event is dropped if the scanner was never resolved.
+            if (_scanner != null)
+            {
+                _scanner.FireScanComplete();
+            }
         }
 
         #endregion
