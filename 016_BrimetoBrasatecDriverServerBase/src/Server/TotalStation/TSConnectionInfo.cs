@@ -302,7 +302,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.TotalStation
         }
 
         /// <summary>
-        /// SN is accepted but not stored, so the result has a null SN, unlike the Bluetooth and
+        /// SN is stored, as in the Bluetooth and
         /// RS232 variants of this type.
         /// </summary>
         public static TSConnectionInfo CreateBrimetoFOCUS30RadioDriver(byte Port, byte RadioChannel, byte NetworkID, string SN)
@@ -313,6 +313,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.TotalStation
                 LL = TSLinklayer.TLL_RADIO_SAE232,
                 RadioChannel = RadioChannel,
                 NetworkID = NetworkID,
+                SN = SN,
                 Port = unchecked((byte)(Port - 1)),
             };
         }
@@ -325,6 +326,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.TotalStation
                 LL = TSLinklayer.TLL_BLUETOOTH_RADIO_SAE232,
                 RadioChannel = RadioChannel,
                 NetworkID = NetworkID,
+                SN = SN,
                 Port = (Port != null ? (byte)(Port - 1) : (byte)1),
                 DeviceServerIP = btAddress
             };
