@@ -3417,9 +3417,8 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.TotalStation
                     int runtimeHoursLeft;
                     string nextServiceTime;
                     m_TotalStation.GetInstrumentServiceInfo(out runningHours, out runtimeHoursLeft, out nextServiceTime);
-                    // runningHours is passed as seconds to the TimeSpan constructor, while
-                    // runtimeHoursLeft below is used as hours.
-                    _runningTime = new TimeSpan(0, 0, runningHours);
+                    // runningHours, like runtimeHoursLeft below, is used as hours.
+                    _runningTime = new TimeSpan(runningHours, 0, 0);
                 }
 
                 if (this.SupportRuntimeLeft())
@@ -4072,7 +4071,10 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.TotalStation
                 // Wait for suspend to return so that the return value of Suspend instead is returned to the caller
                 _syncScanEnded.Reset();
                 this.CancelProgress();
-                _syncScanEnded.WaitOne();
+                if (_syncScanRunning)
+                {
+                    _syncScanEnded.WaitOne();
+                }
                 // A suspend only counts as successful when the worker ended with a Canceled error.
                 // No exception at all means the scan finished before the cancel took effect.
                 if (_lastScanException == null)
