@@ -12,7 +12,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Display
         {
             MaxBitmapSize = bitmapBounds;
             Bounds = bounds;
-            Start = new Point(0, 0);
+            Start = new Point(bounds.X, bounds.Y);
             // The initial bitmap is exactly the maximum size, so it always passes the setter's
             // limits.
             Bitmap = new Bitmap(bitmapBounds.Width, bitmapBounds.Height);
@@ -34,23 +34,23 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Display
             set
             {
                 // X and Y are checked against Bounds.X/Bounds.Y as lower limits and against
-                // Width/Height as upper limits. For bounds (10,10,100,50), X must be between 10
-                // and 100.
+                // X+Width/Y+Height as upper limits. For bounds (10,10,100,50), X must be between 10
+                // and 110.
                 if (value.X < Bounds.X)
                 {
                     throw new ArgumentOutOfRangeException("Start", String.Format("X value must be greater than {0}.", Bounds.X));
                 }
-                else if (value.X > Bounds.Width)
+                else if (value.X > Bounds.X + Bounds.Width)
                 {
-                    throw new ArgumentOutOfRangeException("Start", String.Format("X value must not be greater than {0}.", Bounds.Width));
+                    throw new ArgumentOutOfRangeException("Start", String.Format("X value must not be greater than {0}.", Bounds.X + Bounds.Width));
                 }
                 else if (value.Y < Bounds.Y)
                 {
                     throw new ArgumentOutOfRangeException("Start", String.Format("Y value must be greater than {0}.", Bounds.Y));
                 }
-                else if (value.Y > Bounds.Height)
+                else if (value.Y > Bounds.Y + Bounds.Height)
                 {
-                    throw new ArgumentOutOfRangeException("Start", String.Format("Y value must not be greater than {0}.", Bounds.Height));
+                    throw new ArgumentOutOfRangeException("Start", String.Format("Y value must not be greater than {0}.", Bounds.Y + Bounds.Height));
                 }
                 else
                 {
