@@ -11,9 +11,8 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Display
         public DisplayElementText(Rectangle bounds)
         {
             Bounds = bounds;
-            // If Bounds.X or Bounds.Y is above 0, the start point (0,0) fails the setter and the
-            // constructor throws.
-            Start = new Point(0, 0);
+            // The start point begins at the top-left corner of the bounds.
+            Start = new Point(Bounds.X, Bounds.Y);
             // Set directly on the field because the setter rejects empty text; before any
             // assignment, Text reads as empty.
             _text = string.Empty;
@@ -36,17 +35,17 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Display
                 {
                     throw new ArgumentOutOfRangeException("Start", String.Format("X value must be greater than {0}.", Bounds.X));
                 }
-                else if (value.X > Bounds.Width)
+                else if (value.X > Bounds.X + Bounds.Width)
                 {
-                    throw new ArgumentOutOfRangeException("Start", String.Format("X value must not be greater than {0}.", Bounds.Width));
+                    throw new ArgumentOutOfRangeException("Start", String.Format("X value must not be greater than {0}.", Bounds.X + Bounds.Width));
                 }
                 else if (value.Y < Bounds.Y)
                 {
                     throw new ArgumentOutOfRangeException("Start", String.Format("Y value must be greater than {0}.", Bounds.Y));
                 }
-                else if (value.Y > Bounds.Height)
+                else if (value.Y > Bounds.Y + Bounds.Height)
                 {
-                    throw new ArgumentOutOfRangeException("Start", String.Format("Y value must not be greater than {0}.", Bounds.Height));
+                    throw new ArgumentOutOfRangeException("Start", String.Format("Y value must not be greater than {0}.", Bounds.Y + Bounds.Height));
                 }
                 else
                 {
