@@ -75,7 +75,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Utilities.Frame
         {
             get
             {
-                return VerticalLimitMax;
+                return VerticalLimitMax - VerticalLimitMin;
             }
         }
         #endregion
