@@ -115,12 +115,19 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Utilities.Frame
                 ComputeLimits(_vertexList, out haMin, out vaMin, out haMax, out vaMax);
 
                 // When the outline winds around the pole, the rectangle covers the full circle and
-                // extends down to VerticalLimitMax.
+                // extends to VerticalLimitMin (zenith side) or VerticalLimitMax (nadir side).
                 if (IsZenithOrNadirIncluded(_vertexList))
                 {
                     haMin = 0;
                     haMax = 2*Math.PI;
-                    vaMax = VerticalLimitMax;
+                    if (vaMin + vaMax <= Math.PI)
+                    {
+                        vaMin = VerticalLimitMin;
+                    }
+                    else
+                    {
+                        vaMax = VerticalLimitMax;
+                    }
                 }
 
                 // Shifts a polygon lying wholly beyond 2Pi back by one turn. For example, 7.0 to
