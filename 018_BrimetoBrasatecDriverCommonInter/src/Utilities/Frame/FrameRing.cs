@@ -81,8 +81,8 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Utilities.Frame
         {
             get
             {
-                // Returns VerticalLimitMax itself, not the difference between max and min.
-                return VerticalLimitMax;
+                // Returns the difference between the maximum and minimum vertical limits.
+                return VerticalLimitMax - VerticalLimitMin;
             }
         }
 
