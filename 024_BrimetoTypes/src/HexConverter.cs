@@ -143,16 +143,16 @@ namespace Brimeto.Types
             if ( tokens != null && tokens.Length > 0 )
             {
                 // A first token longer than two characters is taken to be an unseparated run such
-                // as "0A1B2C", which is decoded two characters at a time from the raw input.
+                // as "0A1B2C", which is decoded two characters at a time from that token.
                 if ( tokens[ 0 ].Length > 2 )
                 {
                     // An odd character count drops the final character: "ABC" yields one byte.
-                    var length = input.Length / 2;
+                    var length = tokens[ 0 ].Length / 2;
                     var bytes = new byte[ length ];
 
                     for ( int j = 0; j < length; j++ )
                     {
-                        var sub = input.Substring( j * 2, 2 );
+                        var sub = tokens[ 0 ].Substring( j * 2, 2 );
                         bytes[ j ] = Convert.ToByte( sub, 16 );
                     }
 
