@@ -88,9 +88,10 @@ namespace Brimeto.Types
 
     public virtual void AddRange(IEnumerable<T> collection, InsertModifyer modifyer)
     {
-      theList.AddRange(collection);
+      List<T> items = new List<T>(collection);
+      theList.AddRange(items);
 
-      foreach (T item in collection)
+      foreach (T item in items)
       {
         SetParent(item);
         if (modifyer != null)
