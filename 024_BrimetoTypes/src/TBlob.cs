@@ -169,7 +169,12 @@ namespace Brimeto.Types
 
         public override int GetHashCode()
         {
-            return this.data.GetHashCode();
+            if (this.data == null)
+                return 0;
+            int hash = 17;
+            foreach (byte b in this.data)
+                hash = unchecked(hash * 31 + b);
+            return hash;
         }
 
         public static bool operator ==(TBlob a, TBlob b)
