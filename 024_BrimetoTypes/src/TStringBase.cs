@@ -353,6 +353,7 @@ namespace Brimeto.Types
       T val = (object)default(T) != null ? default(T) : new T();
       IEnumerable<FieldInfo> fields = typeof(T).GetFields();
       return fields
+        .Where(fieldInfo => !fieldInfo.IsSpecialName)
         .Select<FieldInfo, T>(fieldInfo => (T)fieldInfo.GetValue(val))
         .Distinct()
         .ToArray();
@@ -361,6 +362,7 @@ namespace Brimeto.Types
     {
       IEnumerable<FieldInfo> fields = typeof(T).GetFields();
       return fields
+        .Where(info => !info.IsSpecialName)
         .Select<FieldInfo, string>(info => info.Name)
         .Distinct()
         .ToArray();
