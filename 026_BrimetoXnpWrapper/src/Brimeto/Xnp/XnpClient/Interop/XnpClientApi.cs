@@ -72,7 +72,7 @@ namespace Brimeto.Xnp.XnpClient.Interop
         [DllImport("XnpClientX86.dll"
             , EntryPoint = "XnpSendEvent")]
         public static extern int XnpSendEvent(uint linkHandle, uint deviceAddress, int eventLength,
-            [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] byte[] eventBuffer, 
+            [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 2)] byte[] eventBuffer, 
             int useXnpCounter);
 
         [DllImport("XnpClientX86.dll"
