@@ -11,6 +11,7 @@ namespace Brimeto.Xnp.Wrapper {
         /// </summary>
         public static FileInfo[] GetFiles(this DirectoryInfo helper, String searchPattern, SearchOption searchOption) {
             var files = new List<FileInfo>();
+            if (searchOption == SearchOption.TopDirectoryOnly) return helper.GetFiles(searchPattern);
             RecusiveGetFiles(ref files, helper, searchPattern);
 
             return files.ToArray();
