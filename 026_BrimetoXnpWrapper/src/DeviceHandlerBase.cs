@@ -174,62 +174,68 @@ namespace Brimeto.Xnp.Wrapper
             // cleared, so earlier events count toward this wait.
             ReserveHandleId(handleId);
 
-            //Loop until count is fulfilled or the doContinue returned from eventReceivedCallback is false
-            while (true)
+            try
             {
-                lock (_eventsReceived)
+                //Loop until count is fulfilled or the doContinue returned from eventReceivedCallback is false
+                while (true)
                 {
-                    if (_eventsReceived.ContainsKey(handleId))
+                    lock (_eventsReceived)
                     {
-                        var eventHolder = _eventsReceived[handleId];
-                        // Counts only rise while a handle is reserved; a lower count means the
-                        // entry was replaced while waiting.
-                        if (eventHolder.Count < formerCount)
+                        if (_eventsReceived.ContainsKey(handleId))
                         {
-                            //This should never happen
-                            requestInfo = new RequestInfo(RequestStatus.Error, new GenericError(0, "eventHolder.Count is corrupt"));
-                            break;
-                        }
-
-                        formerCount = eventHolder.Count;
-
-                        // The callback runs only while the target count is still unmet, and it
-                        // runs inside the lock, so it must not block on or wait for new events.
-                        if (eventReceivedCallback != null && eventHolder.Count < count)
-                        {
-                            eventReceivedCallback(eventHolder.Count, eventHolder.Data, out doContinue);
-                            if (doContinue)
+                            var eventHolder = _eventsReceived[handleId];
+                            // Counts only rise while a handle is reserved; a lower count means the
+                            // entry was replaced while waiting.
+                            if (eventHolder.Count < formerCount)
                             {
-                                stopWatch.Reset();
-                                stopWatch.Start();
+                                //This should never happen
+                                requestInfo = new RequestInfo(RequestStatus.Error, new GenericError(0, "eventHolder.Count is corrupt"));
+                                break;
+                            }
+
+                            formerCount = eventHolder.Count;
+
+                            // The callback runs only while the target count is still unmet, and it
+                            // runs inside the lock, so it must not block on or wait for new events.
+                            if (eventReceivedCallback != null && eventHolder.Count < count)
+                            {
+                                eventReceivedCallback(eventHolder.Count, eventHolder.Data, out doContinue);
+                                if (doContinue)
+                                {
+                                    stopWatch.Reset();
+                                    stopWatch.Start();
+                                }
+                            }
+
+                            if (!doContinue || eventHolder.Count >= count)
+                            {
+                                eventData = eventHolder.Data;
+                                requestInfo = new RequestInfo(RequestStatus.Ok, null, handleId);
+                                break;
                             }
                         }
-
-                        if (!doContinue || eventHolder.Count >= count)
-                        {
-                            eventData = eventHolder.Data;
-                            requestInfo = new RequestInfo(RequestStatus.Ok, null, handleId);
-                            break;
-                        }
                     }
-                }
 
-                //Wait for next event
-                var timeoutToUse = Math.Max(0, timeout - (int)stopWatch.ElapsedMilliseconds);
-                // Example: timeout 500 with 320 ms already elapsed waits at most 180 ms more. At
-                // zero it times out without waiting. _eventEvent is shared by all handles, so a
-                // wake-up may be for another handle and the loop checks again.
-                if (timeoutToUse <= 0 || !_eventEvent.WaitOne(timeoutToUse, false))
-                {
-                    requestInfo = new RequestInfo(RequestStatus.ErrorProtocol, new GenericError(2, "Timeout waiting for event"), handleId);
-                    break;
+                    //Wait for next event
+                    var timeoutToUse = Math.Max(0, timeout - (int)stopWatch.ElapsedMilliseconds);
+                    // Example: timeout 500 with 320 ms already elapsed waits at most 180 ms more. At
+                    // zero it times out without waiting. _eventEvent is shared by all handles, so a
+                    // wake-up may be for another handle and the loop checks again.
+                    if (timeoutToUse <= 0 || !_eventEvent.WaitOne(timeoutToUse, false))
+                    {
+                        requestInfo = new RequestInfo(RequestStatus.ErrorProtocol, new GenericError(2, "Timeout waiting for event"), handleId);
+                        break;
+                    }
+                    _eventEvent.Reset();
                 }
-                _eventEvent.Reset();
-            }
                 
-            // Freed on success and on timeout alike, so GetNextHandleId can hand the byte out
-            // again.
-            FreeHandleId(handleId);
+            }
+            finally
+            {
+                // Freed on success, on timeout and when the callback throws, so GetNextHandleId can
+                // hand the byte out again.
+                FreeHandleId(handleId);
+            }
             return requestInfo;
         }
 
