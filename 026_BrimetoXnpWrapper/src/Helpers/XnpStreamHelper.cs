@@ -61,7 +61,7 @@ namespace Brimeto.Xnp.Wrapper.Helpers
 			// The caller's position is saved here and restored after the read, so the source
 			// stream looks untouched afterwards.
 			long pos = stream.Position;
-			stream.Seek (0, System.IO.SeekOrigin.Begin);
+			stream.Seek (offset, System.IO.SeekOrigin.Begin);
 			// The array is offset + count long. The bytes read start at index offset and the first
 			// offset bytes stay zero. For example, offset 4 and count 10 give a 14-byte stream
 			// with data from index 4.
