@@ -248,7 +248,11 @@ namespace Brimeto.Xnp.Wrapper.Reflection {
                 var protoAssemblies = GetProtocolAssemblies(paths);
                 if (protoAssemblies != null) {
                     foreach (var assembly in protoAssemblies) {
-                        LoadAssembly(assembly);
+                        try {
+                            LoadAssembly(assembly);
+                        } catch (ReflectionTypeLoadException) {
+                            // An assembly whose types cannot be loaded is skipped.
+                        }
                     }
                 }
             }
