@@ -456,7 +456,7 @@ namespace Brimeto.Xnp.Wrapper
         // On reconnect the registration must report all three of ValidRegistration,
         // AlreadyRegistered and SettingsMismatch. If any of them is missing, the instrument is
         // taken to have restarted or changed, and the reconnect fails without unlocking.
-        if (reconnect)
+        if (reconnect && registerResult != null)
         {
           // if reconnect and instrument has restarted return with an error
           if (((ClientRegisterErrorFlags.ValidRegistration |
@@ -695,7 +695,14 @@ namespace Brimeto.Xnp.Wrapper
             _isRegisteredToSupervisor = false;
           }
 
-          DeleteXnpConnection(SupervisorHandler.Address);
+          try
+          {
+            DeleteXnpConnection(SupervisorHandler.Address);
+          }
+          catch (Exception ex)
+          {
+            Console.WriteLine("Disconnect: " + ex.Message);
+          }
         }
 
         // Also cleared when the link was already down and no unregister could be sent.
