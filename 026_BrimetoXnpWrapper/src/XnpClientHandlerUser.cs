@@ -323,7 +323,14 @@ namespace Brimeto.Xnp.Wrapper
                         // for the next prepare.
                         requestInfo = SupervisorHandler.RegisterClientToDevice(deviceType, 0, serialNumber, out genericHandler);
                         deviceHandler = genericHandler;
-                        _deviceHandlers.Add(genericHandler);
+                        if (requestInfo.IsOk && genericHandler != null)
+                        {
+                            _deviceHandlers.Add(genericHandler);
+                        }
+                        else
+                        {
+                            _requestedDevices.RemoveAt(_requestedDevices.FindIndex(deviceMatcher.IsMatchingDevice));
+                        }
                     }
                     else
                     {
