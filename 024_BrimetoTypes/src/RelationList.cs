@@ -109,8 +109,9 @@ namespace Brimeto.Types
 
     public virtual void InsertRange(int index, IEnumerable<T> collection, InsertModifyer modifyer)
     {
-      theList.InsertRange(index, collection);
-      foreach (T item in collection)
+      List<T> items = new List<T>(collection);
+      theList.InsertRange(index, items);
+      foreach (T item in items)
       {
         SetParent(item);
 
