@@ -41,5 +41,15 @@ namespace Brimeto.Xnp.Tests
             Assert.True(Wire.Unpack(new byte[] { 2 }, new TBool()).Value);
             Assert.Equal("01", Wire.Hex(new TBool(true)));
         }
+
+        [Fact]
+        public void BlobsParseAnUnseparatedHexRunAndTheirOwnText()
+        {
+            var blob = new TBlob();
+            blob.ParseString("0x0A1B2C");
+            Assert.Equal(new byte[] { 0x0A, 0x1B, 0x2C }, blob.Data);
+            blob.ParseString(new TBlob(new byte[] { 1, 2, 3 }).ToString());
+            Assert.Equal(new byte[] { 1, 2, 3 }, blob.Data);
+        }
     }
 }
