@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Brimeto.Types;
 using Xunit;
 
@@ -50,6 +51,13 @@ namespace Brimeto.Xnp.Tests
             Assert.Equal(new byte[] { 0x0A, 0x1B, 0x2C }, blob.Data);
             blob.ParseString(new TBlob(new byte[] { 1, 2, 3 }).ToString());
             Assert.Equal(new byte[] { 1, 2, 3 }, blob.Data);
+        }
+
+        [Fact]
+        public void BlobsWithEqualBytesFindEachOtherInASet()
+        {
+            var set = new HashSet<TBlob> { new TBlob(new byte[] { 1, 2, 3 }), new TBlob() };
+            Assert.True(set.Contains(new TBlob(new byte[] { 1, 2, 3 })));
         }
     }
 }
