@@ -31,14 +31,15 @@ namespace Brimeto.Brasatec.Components.Controls.Rtk
 
         /// <summary>
         /// Every read builds a new source from the fields and subscribes the status handler to it.
-        /// A format must be selected: with none, unboxing null throws.
+        /// With no format selected, the new source keeps its own default format.
         /// </summary>
         public override ICorrectionDataSource CorrectionDataSource
         {
             get
             {
                 var cds = (ICorrectionDataSourceGSMSettings)Rtk.CreateCorrectionDataSource(CorrectionDataSourceType.GSM);
-                cds.DataFormat = (CorrectionDataFormat)comboBoxDataFormat.SelectedItem;
+                if (comboBoxDataFormat.SelectedItem != null)
+                    cds.DataFormat = (CorrectionDataFormat)comboBoxDataFormat.SelectedItem;
                 cds.DialInitCommand = textBoxDialInInitCommand.Text;
                 cds.DialCommand = textBoxDialInCommand.Text;
                 cds.DialInNumber = textBoxDialInNumber.Text;
