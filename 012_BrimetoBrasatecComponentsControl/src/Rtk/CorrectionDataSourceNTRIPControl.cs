@@ -75,8 +75,9 @@ namespace Brimeto.Brasatec.Components.Controls.Rtk
                 dataSource.MountPoint = textBoxMountPoint.Text;
                 dataSource.User = textBoxUser.Text;
                 dataSource.Password = textBoxPassword.Text;
-                // Unboxing needs a selected format; with nothing selected this cast throws.
-                dataSource.DataFormat = (CorrectionDataFormat)comboBox1.SelectedItem;
+                // With no format selected, the new source keeps its own default format.
+                if (comboBox1.SelectedItem != null)
+                    dataSource.DataFormat = (CorrectionDataFormat)comboBox1.SelectedItem;
                 dataSource.ConnectionStatusChanged += CorrectionDataSourceOnConnectionStatusChanged;
                 return dataSource;
             }
