@@ -22,15 +22,16 @@ namespace Brimeto.Brasatec.Components.Controls.Rtk
         }
 
         /// <summary>
-        /// Every read builds a new source from the fields. A format must be selected: with none,
-        /// unboxing null throws.
+        /// Every read builds a new source from the fields. With no format selected, the new source
+        /// keeps its own default format.
         /// </summary>
         public override ICorrectionDataSource CorrectionDataSource
         {
             get
             {
                 var cds = (ICorrectionDataSourceRadioRoverSettings)Rtk.CreateCorrectionDataSource(CorrectionDataSourceType.RadioRover);
-                cds.DataFormat = (CorrectionDataFormat)comboBoxDataFormat.SelectedItem;
+                if (comboBoxDataFormat.SelectedItem != null)
+                    cds.DataFormat = (CorrectionDataFormat)comboBoxDataFormat.SelectedItem;
                 cds.BaseStationIndex = (short)numericUpDownBaseStationIndex.Value;
                 return cds;
             }
