@@ -31,8 +31,8 @@ namespace Brimeto.Brasatec.Components.Controls.Rtk
         }
 
         /// <summary>
-        /// Every read builds a new source from the fields. A format must be selected: with none,
-        /// unboxing null throws; the antenna height is read with the invariant culture, so
+        /// Every read builds a new source from the fields. With no format selected, the new source
+        /// keeps its own default format; the antenna height is read with the invariant culture, so
         /// "1.5" is 1.5 m, and text that is no number throws.
         /// </summary>
         public override ICorrectionDataSource CorrectionDataSource
@@ -40,7 +40,8 @@ namespace Brimeto.Brasatec.Components.Controls.Rtk
             get
             {
                 var cds = (ICorrectionDataSourceRadioBaseSettings)Rtk.CreateCorrectionDataSource(CorrectionDataSourceType.RadioBase);
-                cds.DataFormat = (CorrectionDataFormat)comboBoxDataFormat.SelectedItem;
+                if (comboBoxDataFormat.SelectedItem != null)
+                    cds.DataFormat = (CorrectionDataFormat)comboBoxDataFormat.SelectedItem;
                 cds.Name = textBoxName.Text;
                 cds.Code = textBoxCode.Text;
                 cds.StationIndex = (short)numericUpDownStationIndex.Value;
