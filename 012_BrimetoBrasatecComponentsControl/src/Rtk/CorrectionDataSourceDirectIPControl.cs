@@ -69,8 +69,9 @@ namespace Brimeto.Brasatec.Components.Controls.Rtk
                 var surveyCorrectionDataSource = (ICorrectionDataSourceDirectIPSettings)Rtk.CreateCorrectionDataSource(CorrectionDataSourceType.DirectIP);
                 surveyCorrectionDataSource.ServerAddress = textBoxServerAdress.Text;
                 surveyCorrectionDataSource.ServerPort = (int)numericUpDownPort.Value;
-                // An empty format selection makes this enum cast throw.
-                surveyCorrectionDataSource.DataFormat = (CorrectionDataFormat)comboBox1.SelectedItem;
+                // With no format selected, the new source keeps its own default format.
+                if (comboBox1.SelectedItem != null)
+                    surveyCorrectionDataSource.DataFormat = (CorrectionDataFormat)comboBox1.SelectedItem;
                 surveyCorrectionDataSource.ConnectionStatusChanged += CorrectionDataSourceOnConnectionStatusChanged;
                 surveyCorrectionDataSource.DataReceived += DataReceived;
                 return surveyCorrectionDataSource;
