@@ -66,12 +66,13 @@ namespace Brimeto.Brasatec.Components.Controls.Rtk
             get
             {
                 // Each read builds a new source from the current field values and subscribes this
-                // panel to its status changes. An empty format selection makes the enum cast below
-                // throw.
+                // panel to its status changes. With no format selected, the new source keeps its own
+                // default format.
                 var surveyCorrectionDataSource = (ICorrectionDataSourceDirectIPBaseSettings)Rtk.CreateCorrectionDataSource(CorrectionDataSourceType.DirectIPBase);
                 surveyCorrectionDataSource.ServerAddress = textBoxServerAdress.Text;
                 surveyCorrectionDataSource.ServerPort = (int)numericUpDownPort.Value;
-                surveyCorrectionDataSource.DataFormat = (CorrectionDataFormat)comboBox1.SelectedItem;
+                if (comboBox1.SelectedItem != null)
+                    surveyCorrectionDataSource.DataFormat = (CorrectionDataFormat)comboBox1.SelectedItem;
                 surveyCorrectionDataSource.Coordinates = coordinatesControl.Coordinates;
                 surveyCorrectionDataSource.ConnectionStatusChanged += CorrectionDataSourceOnConnectionStatusChanged;
                 return surveyCorrectionDataSource;
