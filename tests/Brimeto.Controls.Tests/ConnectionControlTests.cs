@@ -110,5 +110,22 @@ namespace Brimeto.Controls.Tests
                 }
             });
         }
+
+        [Fact]
+        public void RadioPanelShowsTheSensorsRadioSettingsRatherThanTheStoredOnes()
+        {
+            Sta.Run(() =>
+            {
+                var sensor = new Sensor();
+                // Values other than those offered from the stored settings, so they can only come from the sensor.
+                var offered = One<IConnectionParameterRadioSettings>(Show(sensor, ConnectionType.RadioSingle, d => Ok(d)).ConnectionParameters);
+                var given = new ConnectionParameterRadioSingleSettings(offered.Port % 50 + 1, offered.Channel % 29 + 1, offered.NetworkId % 50 + 1);
+                sensor.Use(new ConnectionSettings(ConnectionType.RadioSingle, new IConnectionParameter[] { given }));
+
+                var radio = One<IConnectionParameterRadioSettings>(Show(sensor, ConnectionType.RadioSingle, d => Ok(d)).ConnectionParameters);
+
+                Assert.Equal(new[] { given.Port, given.Channel, given.NetworkId }, new[] { radio.Port, radio.Channel, radio.NetworkId });
+            });
+        }
     }
 }
