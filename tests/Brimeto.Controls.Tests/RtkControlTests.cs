@@ -117,5 +117,33 @@ namespace Brimeto.Controls.Tests
                 }
             });
         }
+
+        [Fact]
+        public void NtripPanelTakesAPortAbove9999()
+        {
+            Sta.Run(() =>
+            {
+                var rtk = new Rtk();
+                var given = (CorrectionDataSourceNTRIPSettings)Filled(rtk.CreateCorrectionDataSource(C.NTRIP));
+                given.ServerPort = 12101;
+                rtk.Settings = new SurveySettings { LinkParameter = rtk.CreateLinkParameter(L.InternalModem), CorrectionDataSource = given };
+
+                var got = (ICorrectionDataSourceNTRIPSettings)RtkControlFactory.CreateCorrectionDataSourceControl(C.NTRIP, rtk).CorrectionDataSource;
+
+                Assert.Equal(12101, got.ServerPort);
+            });
+        }
+
+        [Fact]
+        public void RadioRoverPanelGivesANewSourceWhoseFormatIsNotOffered()
+        {
+            // A new rover source starts at the enum's first format, which RadioFormats does not offer.
+            Sta.Run(() =>
+            {
+                ICorrectionDataSource got = RtkControlFactory.CreateCorrectionDataSourceControl(C.RadioRover, new Rtk()).CorrectionDataSource;
+
+                Assert.Equal(C.RadioRover, got.Type);
+            });
+        }
     }
 }
