@@ -264,13 +264,13 @@ namespace EvreMex
         }
 
         /// <summary>
-        /// Running time (016 reads it as seconds), hours left to the service, and the next service
+        /// Running hours, hours left to the service, and the next service
         /// date as dd.MM.yyyy, a year after the last one.
         /// </summary>
         public void GetInstrumentServiceInfo(out int runningHours, out int runtimeHoursLeft, out string nextServiceTime)
         {
             CheckConnected();
-            runningHours = RunningSeconds();
+            runningHours = RunningSeconds() / 3600;
             runtimeHoursLeft = RuntimeHoursLeft();
             nextServiceTime = _lastService.AddYears(1).ToString("dd.MM.yyyy", CultureInfo.InvariantCulture);
         }
