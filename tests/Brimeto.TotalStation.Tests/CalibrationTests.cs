@@ -122,5 +122,29 @@ namespace Brimeto.TotalStation.Tests
             SSeriesFixture.RunCalibration(compensator);
             Assert.Equal(CalibrationState.Calibrated, compensator.Step1Calibrate.State);
         }
+
+        [Fact]
+        public void AdvancedDirectReflexTargetSwitchesOffTheHighPowerLaserOfTheTargetBefore()
+        {
+            var targets = _ts.Get<IBrasatecTargets>();
+            var highPower = (IDirectReflexTarget)targets.CreateTarget(TargetType.DirectReflexHighPowerLaserPointer);
+            highPower.UseLaserPointer = true;
+            targets.SetTarget(highPower);
+            try
+            {
+                // The compensator calibration refuses while a laser is on.
+                CompensatorCalibration compensator = Calibration.GetCalibration(CalibrationTypeTotalStation.Compensator);
+                Assert.Throws<LaserPointerException>(() => SSeriesFixture.RunCalibration(compensator));
+
+                targets.SetTarget(targets.CreateTarget(TargetType.DirectReflexAdvanced));
+                SSeriesFixture.RunCalibration(compensator);
+                Assert.Equal(CalibrationState.Calibrated, compensator.Step1Calibrate.State);
+            }
+            finally
+            {
+                targets.SetTarget(targets.CreateTarget(TargetType.DirectReflex));
+                targets.SetTarget(targets.CreateTarget(TargetType.Prism));
+            }
+        }
     }
 }
