@@ -96,6 +96,21 @@ namespace Brimeto.Tests.DriverCommon
         }
 
         [Fact]
+        public void DisplayElementsOfAnOffsetAreaStartAtItsCornerAndTakeStartsAcrossIt()
+        {
+            var bounds = new Rectangle(10, 10, 100, 50);
+            var text = new DisplayElementText(bounds);
+            var image = new DisplayElementBitmap(bounds, new System.Drawing.Size(16, 8));
+
+            Assert.Equal(10, text.Start.X);
+            Assert.Equal(10, image.Start.Y);
+            text.Start = new Point(105, 55);
+            image.Start = new Point(105, 55);
+            Assert.Throws<ArgumentOutOfRangeException>(() => text.Start = new Point(111, 20));
+            Assert.Throws<ArgumentOutOfRangeException>(() => image.Start = new Point(20, 61));
+        }
+
+        [Fact]
         public void DebugProcedureParameterReportsItsValueType()
         {
             var parameter = new DebugProcedureParameter<int>("Count", "How many", 3);
