@@ -283,6 +283,33 @@ namespace Brimeto.Xnp.Tests
         }
 
         [Fact]
+        public void DeviceRefusedWhileConnectedIsNotKeptSoItCanBeAskedForAgain()
+        {
+            var user = Track(new XnpClientHandlerUser("U", 30));
+            Assert.True(user.Connect(Link(), (PinPukCallback)null).IsOk);
+
+            Assert.Equal(RequestStatus.FunctionError, user.AddDevice(42).Status);
+            Assert.Null(user.GetDeviceHandler(42, 0));
+            Assert.Equal(RequestStatus.FunctionError, user.AddDevice(42).Status);
+        }
+
+        [Fact]
+        public void WaitEndedByAThrowingCallbackLeavesTheHandlerFreeToWaitAgain()
+        {
+            var h = InstrumentManager(Connect("A"));
+            var handle = h.GetNextHandleId();
+            _inst.SendEvent(16, new MeasureUpdate_Event(), handle);
+            IEventData data;
+            Assert.Throws<InvalidOperationException>(() => h.WaitForEvent(handle, 2, Wait, out data,
+                (int count, IEventData e, out bool more) => { throw new InvalidOperationException(); }));
+
+            var next = h.GetNextHandleId();
+            _inst.SendEvent(16, new MeasureUpdate_Event(), next);
+            Assert.True(h.WaitForEvent(next, Wait, out data).IsOk);
+            Assert.IsType<MeasureUpdate_Event>(data);
+        }
+
+        [Fact]
         public void VariableHandlerStoresGetsListsAndClearsAVariable()
         {
             var h = InstrumentManager(Connect("A"));
