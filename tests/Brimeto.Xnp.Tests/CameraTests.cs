@@ -167,6 +167,41 @@ namespace Brimeto.Xnp.Tests
         }
 
         [Fact]
+        public void StopVideoWhilePausedReturns()
+        {
+            int frames = 0;
+            _cam.VideoEvent += (s, e) => { Interlocked.Increment(ref frames); e.Bmp.Dispose(); };
+            var stop = new Thread(() => _cam.StopVideo(CameraId.PanoramaCamera)) { IsBackground = true };
+            try
+            {
+                Assert.True(_cam.StartVideo(CameraId.PanoramaCamera, 2).IsOk);
+                ClientTests.WaitFor(() => Volatile.Read(ref frames) >= 3, Wait);
+                _cam.PauseVideo();
+                // The frames in flight arrive; then the worker waits to request the next one.
+                Thread.Sleep(300);
+
+                stop.Start();
+                Assert.True(stop.Join(Wait), "StopVideo did not return");
+                Assert.False(_cam.IsVideoRunning);
+                Assert.False(_inst.VideoRunning);
+            }
+            finally
+            {
+                _cam.ResumeVideo();
+                if (stop.IsAlive) stop.Join();
+                _cam.StopVideo(CameraId.PanoramaCamera);
+            }
+        }
+
+        [Fact]
+        public void GetFullFrameReturnsWithoutVideo()
+        {
+            var call = new Thread(() => _cam.GetFullFrame(CameraId.PanoramaCamera)) { IsBackground = true };
+            call.Start();
+            Assert.True(call.Join(Wait), "GetFullFrame did not return");
+        }
+
+        [Fact]
         public void ExposureZoomAndFocusSettingsReachTheInstrument()
         {
             var id = CameraId.PanoramaCamera;
