@@ -11,7 +11,7 @@ namespace EvreMex
     /// false, their "...Supported" queries answer false, their getters a neutral value where 016
     /// reads them without asking the flag first, and the rest throw NotSupported (0x3F3). The
     /// display, radio, WiFi, start-up, communication check, green laser and calibration members
-    /// and the stored calibration values are in SimulatedTotalStation.FeaturesB.cs.
+    /// and the stored calibration values are in SimulatedTotalStation.SSeriesFeatures.cs.
     /// </summary>
     public partial class SimulatedTotalStation
     {

@@ -6,12 +6,12 @@ namespace EvreMex
 {
     /// <summary>
     /// What the simulated total station can do. The flags are true for what SimulatedTotalStation
-    /// simulates (measurement, targets, laser, servo, search, multi-target search (SimulatedTotalStation.FeaturesA.cs), tracking, tilt, service information,
+    /// simulates (measurement, targets, laser, servo, search, multi-target search (SimulatedTotalStation.EdmAndAutoSearch.cs), tracking, tilt, service information,
     /// lights, reticle, focus) and false for what it does not (zoom, JPEG-only
     /// photo quality, video exposure, colour correction and stream mode). The S series alone has a pressure sensor, a high power laser pointer, the DR range
     /// sector, 10 Hz tracking and the horizontal angle offset (the other types set the horizontal
     /// angle), and its second face display (128 x 64), internal radio, WiFi, start-up modes,
-    /// communication check and green laser (SimulatedTotalStation.FeaturesB.cs), its camera (photo,
+    /// communication check and green laser (SimulatedTotalStation.SSeriesFeatures.cs), its camera (photo,
     /// video, panorama; SimulatedTotalStation.Vision.cs) and scanning (.Scanning.cs).
     /// </summary>
     internal sealed class TsCapabilities : ITsCapabilities
