@@ -7,8 +7,8 @@ using Brimeto.Core.CommonTypes;
 using MeasureMode = Brimeto.Sally.InstrumentManager.MeasureMode;
 using StdDev = Brimeto.Sally.InstrumentManager.StdDev;
 using Brimeto.Sally.InstrumentManagerService;
+using Brimeto.Sally.Sally;
 using Brimeto.Stubs.XnpInstrument;
-using Brimeto.Types;
 using Brimeto.Xnp.Wrapper;
 
 namespace XnpExample
@@ -33,16 +33,16 @@ namespace XnpExample
 
                 // Registers, unlocks the User level and opens the default session.
                 var link = new XnpTcpLinkInfo(new IPEndPoint(IPAddress.Any, 0), new IPEndPoint(address, port));
-                var info = client.Connect(link, InstrumentAccessLevel.User, (level, seed) => 0, (PinPukCallback)null);
+                var info = client.Connect(link, InstrumentAccessLevel.User, (level, seed) => 0, null);
                 Console.WriteLine("Connect: {0}, session {1}", info, client.SessionId);
                 if (!info.IsOk) return 1;
 
                 IXnpDeviceHandler instrumentManager;
-                info = client.SupervisorHandler.RegisterClientToDevice(16, 0, 0, out instrumentManager);
+                info = client.SupervisorHandler.RegisterClientToDevice((byte)DeviceType.InstrumentManager, 0, 0, out instrumentManager);
                 Console.WriteLine("InstrumentManager: {0} at address {1}", info, instrumentManager == null ? 0 : instrumentManager.Address);
                 if (!info.IsOk) return 1;
 
-                var request = new Measure_Request(MeasureMode.Synch, new StdDev((TD64)0.0001, (TD64)0.001));
+                var request = new Measure_Request(MeasureMode.Synch, new StdDev(0.0001, 0.001));
                 Measure_Response response;
                 MeasureComplete_Event measurement;
                 info = instrumentManager.SendRequestAndWaitForFiEvent(request, 5000, out response, out measurement);
