@@ -23,7 +23,7 @@ namespace Brimeto.Stubs.XnpInstrument
     {
         /// <summary>The camera device (Sally DeviceType Ccb_Camera, 23) sits at address 23.</summary>
         public const ushort CameraAddress = 23;
-        public const byte CameraType = 23;
+        public const byte CameraType = (byte)Brimeto.Sally.Sally.DeviceType.Ccb_Camera;
         public const uint CameraSerial = 3000003;
 
         private static readonly Tuple<byte[], byte[][]> VideoParts = SplitVideo(LoadVideoStream());

@@ -208,7 +208,7 @@ namespace Brimeto.Stubs.XnpInstrument
                 case RegisterClientToDevice_Request r:
                 {
                     Registered(connection);
-                    if ((byte)r.TargetDeviceActorType == 255)
+                    if ((byte)r.TargetDeviceActorType == (byte)Brimeto.Core.Core.DeviceType.Supervisor)
                         return new RegisterClientToDevice_Response((TU16)SupervisorAddress, (TU32)SupervisorSerial, (TStringA)"Supervisor");
                     if ((byte)r.TargetDeviceActorType != InstrumentManagerType || ((uint)r.TargetDeviceSerial != 0 && (uint)r.TargetDeviceSerial != InstrumentManagerSerial))
                         throw Refuse("No device of type {0} and serial {1}", (byte)r.TargetDeviceActorType, (uint)r.TargetDeviceSerial);
@@ -313,7 +313,7 @@ namespace Brimeto.Stubs.XnpInstrument
                 case GetSyncTime_Request _:
                     return new GetSyncTime_Response(new TArray<UnitSyncTime>(new[]
                     {
-                        new UnitSyncTime((TU8)(byte)(to == SupervisorAddress ? 255 : InstrumentManagerType), SyncStatus.Ok, Now)
+                        new UnitSyncTime((TU8)(to == SupervisorAddress ? (byte)Brimeto.Core.Core.DeviceType.Supervisor : InstrumentManagerType), SyncStatus.Ok, Now)
                     }));
 
                 // ---- measurement, answered from the instrument's state

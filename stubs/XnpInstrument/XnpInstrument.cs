@@ -48,7 +48,7 @@ namespace Brimeto.Stubs.XnpInstrument
         public const ushort SupervisorAddress = 1;
         /// <summary>The InstrumentManager device (Sally DeviceType 16) sits at address 16.</summary>
         public const ushort InstrumentManagerAddress = 16;
-        public const byte InstrumentManagerType = 16;
+        public const byte InstrumentManagerType = (byte)Brimeto.Sally.Sally.DeviceType.InstrumentManager;
         public const uint SupervisorSerial = 1000001;
         public const uint InstrumentManagerSerial = 2000002;
 
