@@ -155,9 +155,9 @@ public double Parse(string text, Rounding rounding = Rounding.Round)
 {
 // The unit is taken from the text first, and the instance's own unit is used only when no known
 // suffix is found. This means "90°" parses as degrees even on a UnitsAngle set to Rad.
-var foo = DetectSpecificUnitConverter(text);
+var converter = DetectSpecificUnitConverter(text);
 // The suffix must be removed before double.Parse, which rejects trailing letters and symbols.
-text = foo.RemoveUnitExtension(text);
+text = converter.RemoveUnitExtension(text);
 var f = Math.Pow(10, Precision);
 // Unlike Format, rounding here is applied after ToBase, so Precision counts decimals of the base
 // unit. For example, "90°" at Precision 5 gives 1.5707963… rad, which becomes 1.5708.
@@ -166,13 +166,13 @@ switch (rounding)
 case Rounding.Round:
 // double.Parse uses CI. A string written by Format with a different culture may fail to parse, or
 // may misread the decimal separator as a group separator.
-return Math.Round(foo.ToBase(double.Parse(text, CI)) * f) / f;
+return Math.Round(converter.ToBase(double.Parse(text, CI)) * f) / f;
 case Rounding.Floor:
-return Math.Floor(foo.ToBase(double.Parse(text, CI)) * f) / f;
+return Math.Floor(converter.ToBase(double.Parse(text, CI)) * f) / f;
 case Rounding.Ceiling:
-return Math.Ceiling(foo.ToBase(double.Parse(text, CI)) * f) / f;
+return Math.Ceiling(converter.ToBase(double.Parse(text, CI)) * f) / f;
 default:
-return foo.ToBase(double.Parse(text, CI));
+return converter.ToBase(double.Parse(text, CI));
 }
 }
 
