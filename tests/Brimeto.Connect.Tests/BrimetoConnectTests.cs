@@ -215,7 +215,7 @@ namespace Brimeto.Connect.Tests
     }
 
     /// <summary>
-    /// The jobs on the connected sensor. The stand-in's scene has a prism at (18, 24, 0.5) m from
+    /// The calls on the connected sensor. The stand-in's scene has a prism at (18, 24, 0.5) m from
     /// the trunnion axis.
     /// </summary>
     public class BrimetoConnectConnectedTests : IClassFixture<ConnectedFixture>

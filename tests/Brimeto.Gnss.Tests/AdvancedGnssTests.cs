@@ -26,7 +26,7 @@ namespace Brimeto.Gnss.Tests
     }
 
     /// <summary>
-    /// The advanced GNSS jobs, beginning behind the advanced-product check. In the receiver
+    /// The advanced GNSS features, beginning behind the advanced-product check. In the receiver
     /// collection so they run one at a time with the other tests of the stand-in's one site.
     /// </summary>
     [Collection("receiver")]
