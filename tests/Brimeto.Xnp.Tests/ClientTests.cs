@@ -68,9 +68,9 @@ namespace Brimeto.Xnp.Tests
         static IXnpDeviceHandler InstrumentManager(XnpClientHandler client)
         {
             IXnpDeviceHandler h;
-            var info = client.SupervisorHandler.RegisterClientToDevice(16, 0, 0, out h);
+            var info = client.SupervisorHandler.RegisterClientToDevice(XnpInstrument.InstrumentManagerType, 0, 0, out h);
             Assert.True(info.IsOk, info.ToString());
-            Assert.Equal(16, h.Address);
+            Assert.Equal(XnpInstrument.InstrumentManagerAddress, h.Address);
             return h;
         }
 
@@ -125,7 +125,7 @@ namespace Brimeto.Xnp.Tests
             bool stop = false;
             var noise = new[]
             {
-                new Thread(() => { while (!Volatile.Read(ref stop)) { _inst.SendEvent(16, new MeasureUpdate_Event()); Thread.Sleep(1); } }),
+                new Thread(() => { while (!Volatile.Read(ref stop)) { _inst.SendEvent(XnpInstrument.InstrumentManagerAddress, new MeasureUpdate_Event()); Thread.Sleep(1); } }),
                 new Thread(() => { while (!Volatile.Read(ref stop)) { GC.Collect(0); Thread.Sleep(1); } }),
             };
             foreach (var thread in noise) thread.Start();
@@ -243,7 +243,7 @@ namespace Brimeto.Xnp.Tests
 
             // Events are delivered in order: one from the supervisor address must not reach the handler at 16.
             _inst.SendEvent(XnpInstrument.SupervisorAddress, new MeasureUpdate_Event(new MeasureData(9.0, 9.0, AngleStatus.Ok, 9.0, DistStatus.Ok)), 5);
-            _inst.SendEvent(16, new MeasureUpdate_Event(new MeasureData(0.5, 1.0, AngleStatus.Ok, 2.0, DistStatus.Ok)), 77);
+            _inst.SendEvent(XnpInstrument.InstrumentManagerAddress, new MeasureUpdate_Event(new MeasureData(0.5, 1.0, AngleStatus.Ok, 2.0, DistStatus.Ok)), 77);
             Assert.True(got.WaitOne(Wait));
             lock (received)
             {
@@ -257,7 +257,7 @@ namespace Brimeto.Xnp.Tests
             _inst.ClientEventReceived += (s, e) => { clientEvent = e; arrived.Set(); };
             Assert.True(h.SendEvent(new IssueReadTransfers_Event(1, 2, 3, 4)).IsOk);
             Assert.True(arrived.WaitOne(Wait));
-            Assert.Equal(16, clientEvent.To);
+            Assert.Equal(XnpInstrument.InstrumentManagerAddress, clientEvent.To);
             Assert.Equal(client.Address, clientEvent.From);
             var sent = Assert.IsType<IssueReadTransfers_Event>(clientEvent.Event);
             Assert.Equal(new uint[] { 1, 2, 3, 4 }, new[] { (uint)sent.OffsetLw, (uint)sent.OffsetHw, (uint)sent.PacketSize, (uint)sent.PacketsInTransfer });
@@ -267,12 +267,12 @@ namespace Brimeto.Xnp.Tests
         public void UserClientPreparesWithItsSubscriptionsAndChangesThem()
         {
             var user = Track(new XnpClientHandlerUser("U", 30));
-            Assert.True(user.AddDevice(16).IsOk);
+            Assert.True(user.AddDevice(XnpInstrument.InstrumentManagerType).IsOk);
             var info = user.Connect(Link(), (PinPukCallback)null);
             Assert.True(info.IsOk, info.ToString());
             Assert.Equal(XnpConnectionState.Connected, user.ConnectionState);
             Assert.Equal(StateId.UserActive, _inst.State);
-            Assert.Equal(16, user.GetDeviceHandler(16, 0).Address);
+            Assert.Equal(XnpInstrument.InstrumentManagerAddress, user.GetDeviceHandler(XnpInstrument.InstrumentManagerType, 0).Address);
             var initial = SubscriptionFlag.MasterSwitch | SubscriptionFlag.Receiver | SubscriptionFlag.Recorder | SubscriptionFlag.TpsExtension;
             Assert.Equal(initial, _inst.GetClient("U").Subscriptions);
 
@@ -409,7 +409,7 @@ namespace Brimeto.Xnp.Tests
                 // Events are logged on the native event thread while requests are logged on this one.
                 var flood = new Thread(() =>
                 {
-                    for (int i = 0; i < 200; i++) _inst.SendEvent(16, new MeasureUpdate_Event(), 1);
+                    for (int i = 0; i < 200; i++) _inst.SendEvent(XnpInstrument.InstrumentManagerAddress, new MeasureUpdate_Event(), 1);
                 });
                 flood.Start();
                 for (int i = 0; i < 50; i++) Assert.True(TraceHelper.ClearAllLocallyStoredTrace(h).IsOk);
