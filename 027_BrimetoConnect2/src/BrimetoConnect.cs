@@ -111,8 +111,8 @@ namespace BrimetoConnect2
             {
                 // The dialog is modal, so ShowDialog blocks the calling thread until the user
                 // closes it.
-                var connectionSettings = new ConnectionSettingsDialog(this.sensor);
-                var dialogResult = connectionSettings.ShowDialog();
+                var connectionSettingsDialog = new ConnectionSettingsDialog(this.sensor);
+                var dialogResult = connectionSettingsDialog.ShowDialog();
                 // A cancelled dialog returns without error and leaves the sensor untouched;
                 // callers can check IsConnected to tell.
                 if (dialogResult != DialogResult.OK)
@@ -120,9 +120,9 @@ namespace BrimetoConnect2
                     return;
                 }
 
-                var connectionParameters = connectionSettings.ConnectionParameters;
+                var connectionParameters = connectionSettingsDialog.ConnectionParameters;
                 // The connection type and parameters come from the user's choice in the dialog.
-                var sensorSettings = new ConnectionSettings(connectionSettings.ConnectionType, connectionParameters);
+                var sensorSettings = new ConnectionSettings(connectionSettingsDialog.ConnectionType, connectionParameters);
 
                 if (this.sensor == null)
                 {
