@@ -172,15 +172,15 @@ namespace Brimeto.Geodetic.Math
             get
             {
                 // Dimensions swap, so a 2x3 matrix gives a 3x2 result.
-                RectangularMatrix tranny = new RectangularMatrix(this.Columns, this.Rows);
+                RectangularMatrix transposed = new RectangularMatrix(this.Columns, this.Rows);
                 for (int i = 0; i < this.Rows; ++i)
                 {
                     for (int j = 0; j < this.Columns; ++j)
                     {
-                        tranny[j, i] = this.Get(i, j);
+                        transposed[j, i] = this.Get(i, j);
                     }
                 }
-                return tranny;
+                return transposed;
             }
         }
 
