@@ -45,21 +45,21 @@ namespace Brimeto.Xnp.Wrapper {
             IRequestInfo info;
             // Subscribe to Event 1,5,6 on the Supervisor
             //
-            Subscribe_Request type_sbsc_r = new Subscribe_Request( SubscriptionCommand.Subscribe, (TU8)(byte)1, (TU8)0, (TU16)0, 0 );
-            info = SupervisorHandler.SendRequest<Subscribe_Response>( type_sbsc_r, out subscribe_Response );
+            Subscribe_Request subscribeRequest = new Subscribe_Request( SubscriptionCommand.Subscribe, (TU8)(byte)1, (TU8)0, (TU16)0, 0 );
+            info = SupervisorHandler.SendRequest<Subscribe_Response>( subscribeRequest, out subscribe_Response );
             // Cancellation is checked between requests, so a cancel stops the sequence before the
             // next subscription is sent.
             ThrowIfCanceled();
 
             if (info.IsOk) {
-                type_sbsc_r = new Subscribe_Request( SubscriptionCommand.Subscribe, (TU8)(byte)5, (TU8)0, (TU16)0, 0 );
-                info = SupervisorHandler.SendRequest<Subscribe_Response>( type_sbsc_r, out subscribe_Response );
+                subscribeRequest = new Subscribe_Request( SubscriptionCommand.Subscribe, (TU8)(byte)5, (TU8)0, (TU16)0, 0 );
+                info = SupervisorHandler.SendRequest<Subscribe_Response>( subscribeRequest, out subscribe_Response );
             }
             ThrowIfCanceled();
 
             if (info.IsOk) {
-                type_sbsc_r = new Subscribe_Request( SubscriptionCommand.Subscribe, (TU8)(byte)6, (TU8)0, (TU16)0, 0 );
-                info = SupervisorHandler.SendRequest<Subscribe_Response>( type_sbsc_r, out subscribe_Response );
+                subscribeRequest = new Subscribe_Request( SubscriptionCommand.Subscribe, (TU8)(byte)6, (TU8)0, (TU16)0, 0 );
+                info = SupervisorHandler.SendRequest<Subscribe_Response>( subscribeRequest, out subscribe_Response );
             }
 
             return info;
