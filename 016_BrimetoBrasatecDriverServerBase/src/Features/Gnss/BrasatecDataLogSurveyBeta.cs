@@ -270,7 +270,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss
 
                 try
                 {
-                    _sensor.Wrapper.StartFastStaticSession(LogInterval, (uint)st4, (uint)st5, (uint)st6);
+                    _sensor.Wrapper.StartFastStaticSession(LogInterval, st4, st5, st6);
                 }
                 catch (CarpoException e)
                 {

@@ -40,10 +40,10 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Vision
             var z0 = cameraCalibration.S0 * Math.Sin(-cameraCalibration.Z0);
             // Principal point offsets in pixels measured from the sensor center; the Y calibration
             // value has its sign inverted.
-            var cy = (double)(-cameraCalibration.Y0) / pixelSize - cameraCalibration.PixelCountY / 2.0;
-            var cx = (double)(cameraCalibration.X0) / pixelSize - cameraCalibration.PixelCountX / 2.0;
+            var cy = -cameraCalibration.Y0 / pixelSize - cameraCalibration.PixelCountY / 2.0;
+            var cx = cameraCalibration.X0 / pixelSize - cameraCalibration.PixelCountX / 2.0;
             // Focal length converted to pixels with the X pixel size, which is also used for Y.
-            var f = (double)(cameraCalibration.CK) / pixelSize;
+            var f = cameraCalibration.CK / pixelSize;
 
             // Camera-to-telescope rotation built from calibration angles Kappa, Omega and Phi.
             var r1 = new BiVector3D(Math.PI / 2, 0.0, 0.0).GetRotation();

@@ -70,7 +70,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Vision
             BiVector3D anglesTelescopeRelative = ts.GetAngle();
 
             // Set the camera intrinsic parameters
-            AddProperty(new ImagePropertyIntrinsic((int)cameraCalibration.PixelCountX, (int)cameraCalibration.PixelCountY, -f, -xp, -yp));
+            AddProperty(new ImagePropertyIntrinsic(cameraCalibration.PixelCountX, cameraCalibration.PixelCountY, -f, -xp, -yp));
             // Rectilinear with magnification 1 and every distortion term zero, so no distortion is
             // applied.
             AddProperty(new ImagePropertyIntrinsicDistortion(LensType.Rectilinear, 1, 0, 0, 0, 0, 0, 0));
