@@ -22,7 +22,7 @@ namespace Brimeto.Types
 
     protected int ReadLength(System.IO.BinaryReader reader)
     {
-      return (int)Globals.ReadLength(reader);
+      return Globals.ReadLength(reader);
     }
 
     protected CalrivoType(long nSizeInBytes)
