@@ -50,7 +50,7 @@ namespace Brimeto.Xnp.Common.HelpClasses
                     // The display name is the last dot-separated part of the variable's ToString,
                     // so a name like "A.B.C" becomes "C".
                     string[] vartype = v.ToString().Split('.');
-                    VariableItem vi = new VariableItem((ushort)v.Variable_Id, vartype[vartype.GetLength(0) - 1], v);
+                    VariableItem vi = new VariableItem(v.Variable_Id, vartype[vartype.GetLength(0) - 1], v);
                     vi.Description = GetVariableDescription(v.GetType());
                     list.Add(vi);
                 }
