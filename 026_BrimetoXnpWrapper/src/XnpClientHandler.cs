@@ -45,20 +45,20 @@ namespace Brimeto.Xnp.Wrapper {
             IRequestInfo info;
             // Subscribe to Event 1,5,6 on the Supervisor
             //
-            Subscribe_Request subscribeRequest = new Subscribe_Request( SubscriptionCommand.Subscribe, (TU8)(byte)1, (TU8)0, (TU16)0, 0 );
+            Subscribe_Request subscribeRequest = new Subscribe_Request( SubscriptionCommand.Subscribe, (TU8)1, (TU8)0, (TU16)0, 0 );
             info = SupervisorHandler.SendRequest<Subscribe_Response>( subscribeRequest, out subscribe_Response );
             // Cancellation is checked between requests, so a cancel stops the sequence before the
             // next subscription is sent.
             ThrowIfCanceled();
 
             if (info.IsOk) {
-                subscribeRequest = new Subscribe_Request( SubscriptionCommand.Subscribe, (TU8)(byte)5, (TU8)0, (TU16)0, 0 );
+                subscribeRequest = new Subscribe_Request( SubscriptionCommand.Subscribe, (TU8)5, (TU8)0, (TU16)0, 0 );
                 info = SupervisorHandler.SendRequest<Subscribe_Response>( subscribeRequest, out subscribe_Response );
             }
             ThrowIfCanceled();
 
             if (info.IsOk) {
-                subscribeRequest = new Subscribe_Request( SubscriptionCommand.Subscribe, (TU8)(byte)6, (TU8)0, (TU16)0, 0 );
+                subscribeRequest = new Subscribe_Request( SubscriptionCommand.Subscribe, (TU8)6, (TU8)0, (TU16)0, 0 );
                 info = SupervisorHandler.SendRequest<Subscribe_Response>( subscribeRequest, out subscribe_Response );
             }
 
