@@ -35,11 +35,11 @@ namespace Brimeto.TotalStation.Tests
             // The S series' face 2 display has no F1 button.
             Assert.DoesNotContain(ButtonType.F1, display.ListSupportedButtonTypes());
 
-            var text = (IDisplayElementText)display.CreateDisplayElement(DisplayElementType.Text);
+            var text = display.CreateDisplayElement(DisplayElementType.Text);
             Assert.Equal(127, text.Bounds.Width);
             text.Start = new Point(10, 20);
             text.Text = "Hello";
-            var image = (IDisplayElementBitmap)display.CreateDisplayElement(DisplayElementType.Bitmap);
+            var image = display.CreateDisplayElement(DisplayElementType.Bitmap);
             image.Start = new Point(100, 40);
             image.Bitmap = Block(16, 8, 4);
             display.ClearDisplay();

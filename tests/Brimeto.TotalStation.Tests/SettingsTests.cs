@@ -124,11 +124,11 @@ namespace Brimeto.TotalStation.Tests
         public void WifiSsidChannelAndKeyAreSetAndReadBack()
         {
             var wifi = _ts.Get<IBrasatecWifiConfiguration>();
-            var channel = (IWifiParameterChannel)wifi.CreateWifiParameter(WifiParameterType.Channel);
+            var channel = wifi.CreateWifiParameter(WifiParameterType.Channel);
             channel.Channel = Channel.Channel5;
-            var ssid = (IWifiParameterSSID)wifi.CreateWifiParameter(WifiParameterType.SSID);
+            var ssid = wifi.CreateWifiParameter(WifiParameterType.SSID);
             ssid.SSID = "Site-7";
-            var encryption = (IWifiParameterEncryption)wifi.CreateWifiParameter(WifiParameterType.Encryption);
+            var encryption = wifi.CreateWifiParameter(WifiParameterType.Encryption);
             encryption.Encryption = EncryptionType.WPA2;
             encryption.Key = "k3y-for-site-7";
             wifi.SetWifiSettings(new WifiSettings(WifiMode.AccessPoint, new IWifiParameter[] { channel, ssid, encryption }));
@@ -140,7 +140,7 @@ namespace Brimeto.TotalStation.Tests
             Assert.Equal(EncryptionType.WPA2, readEncryption.Encryption);
             Assert.Equal("k3y-for-site-7", readEncryption.Key);
             // A new parameter starts from the live SSID.
-            Assert.Equal("Site-7", ((IWifiParameterSSID)wifi.CreateWifiParameter(WifiParameterType.SSID)).SSID);
+            Assert.Equal("Site-7", wifi.CreateWifiParameter(WifiParameterType.SSID).SSID);
 
             // Only the SSID given: the rest keeps its value; then an open network drops the key.
             ssid.SSID = "Site-8";
