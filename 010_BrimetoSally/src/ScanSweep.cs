@@ -234,13 +234,13 @@ using Brimeto.Core.CommonTypes;namespace Brimeto.Sally.Pcs
                 Globals.UnPack(reader, out m_HorizontalStartAngle);
                 Globals.UnPack(reader, out m_HorizontalStopAngle);
                 Globals.UnPack(reader, out m_ScanDirection);
-                Parsed = ParsedStatus.PARSED_COMPLETE;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Fields unpacked before the failure keep the values already read; only Parsed
                 // marks the record as incomplete.
-                Parsed = ParsedStatus.PARSED_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -175,12 +175,12 @@ using Brimeto.Core.CommonTypes;namespace Brimeto.Sally.Pcs
                 // count is ignored; exactly two TSyncTime values are read.
                 Globals.UnPack(reader, out m_StartTime);
                 Globals.UnPack(reader, out m_Duration);
-                Parsed = ParsedStatus.PARSED_COMPLETE;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // If Duration fails to unpack, StartTime may already hold the newly read value.
-                Parsed = ParsedStatus.PARSED_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -9,28 +9,7 @@ namespace Brimeto.Types
         Unknown,
         Complete,
         Partial,
-        Failed,
-
-        // Other names the generated messages use for the same states.
-        None = Unknown,
-        // Every field was read.
-        OK = Complete, Ok = Complete, Success = Complete, Parsed = Complete, Succeeded = Complete,
-        Full = Complete, Valid = Complete, Successful = Complete, PARSED = Complete, VALID = Complete,
-        PARSED_RESULT_OK = Complete, InProgress = Complete, FullParse = Complete, Parsed__Ok = Complete,
-        ParsedSuccessful = Complete, PARSED_OK = Complete, SUCCESS = Complete, CompleteWithSuccess = Complete,
-        True = Complete, DataBlock = Complete, Yes = Complete, Done = Complete, ParseOk = Complete,
-        ValidAndComplete = Complete, PARSED_COMPLETE = Complete, Completed = Complete,
-        ParseComplete = Complete, IsParsed = Complete, FULLY_PARSED = Complete, ParsedValid = Complete,
-        FULL = Complete,
-        // A read failed (the message's catch block).
-        Error = Failed, ERROR = Failed, Fail = Failed, Failure = Failed, Invalid = Failed,
-        ParseError = Failed, ParsedError = Failed, FAIL = Failed, Exception = Failed, PARSE_ERROR = Failed,
-        PARSED_ERROR = Failed, UnsuccessfulWithException = Failed, PARSED_NOK = Failed, NOK = Failed,
-        FailedToParse = Failed, Parsed__Error = Failed, FAILED = Failed, Corrupt = Failed,
-        CompleteWithFailure = Failed, NotParsed = Failed, False = Failed, ParseFailed = Failed,
-        CheckError = Failed, FailParse = Failed, DataNok = Failed, ParseNotOk = Failed, BADSTATE = Failed,
-        CORRUPT = Failed, HadError = Failed, FailedParsing = Failed, ParsedInvalid = Failed,
-        Uncompleted = Partial,
+        Failed
     }
 
     // Provides the ability serialize and unserialize binary streams, and a notification as to

@@ -160,7 +160,7 @@ namespace Brimeto.Core.DeviceCommon
 			}
 			catch (System.Exception /*ex*/)
 			{
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -161,7 +161,7 @@ namespace Brimeto.Core.DeviceCommon
 			}
 			catch (System.Exception /*ex*/)
 			{
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

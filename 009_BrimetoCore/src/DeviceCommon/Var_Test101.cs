@@ -156,7 +156,7 @@ namespace Brimeto.Core.DeviceCommon
 			}
 			catch (System.Exception /*ex*/)
 			{
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -175,11 +175,11 @@ namespace Brimeto.Core.FileTransfer {
 				Globals.UnPack<TStringA>(reader, out fromFileName);
 				toFileArea = ((FileArea)(CalrivoSerializeRoot.ReadEnum<FileArea>(reader)));
 				Globals.UnPack<TStringA>(reader, out toFileName);
-				Parsed = ParsedStatus.True;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception) {
 				// The failure is recorded, then the exception goes on.
-				Parsed = ParsedStatus.False;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -95,10 +95,10 @@ namespace Brimeto.Core.FileTransfer {
 		public override void ParseBinaryStream(BinaryReader reader, int count) {
 			try {
 				// Nothing to read, so the status is always set to parsed.
-				Parsed = ParsedStatus.True;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception) {
-				Parsed = ParsedStatus.False;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

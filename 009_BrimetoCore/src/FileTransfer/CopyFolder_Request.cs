@@ -176,11 +176,11 @@ namespace Brimeto.Core.FileTransfer {
 				Globals.UnPack<TStringA>(reader, out fromFolderName);
 				toFileArea = ((FileArea)(CalrivoSerializeRoot.ReadEnum<FileArea>(reader)));
 				Globals.UnPack<TStringA>(reader, out toFolderName);
-				Parsed = ParsedStatus.True;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception) {
 				// Marks the message as not parsed before rethrowing.
-				Parsed = ParsedStatus.False;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

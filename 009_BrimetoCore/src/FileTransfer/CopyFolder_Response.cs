@@ -94,10 +94,10 @@ namespace Brimeto.Core.FileTransfer {
 		public override void ParseBinaryStream(BinaryReader reader, int count) {
 			try {
 				// Parsing always succeeds because there is nothing to read.
-				Parsed = ParsedStatus.True;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception) {
-				Parsed = ParsedStatus.False;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -143,12 +143,12 @@ namespace Brimeto.Core.FileTransfer {
 				// the area bytes.
 				fileArea = ((FileArea)(CalrivoSerializeRoot.ReadEnum<FileArea>(reader)));
 				Globals.UnPack<TStringA>(reader, out folderName);
-				Parsed = ParsedStatus.True;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception) {
 				// A failed read marks the message as not parsed before the exception goes on, so
 				// it is never taken for a valid one.
-				Parsed = ParsedStatus.False;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

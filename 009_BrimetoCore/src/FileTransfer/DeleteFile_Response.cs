@@ -101,10 +101,10 @@ namespace Brimeto.Core.FileTransfer {
 			try {
 				// With no fields to read, parsing always succeeds and the count argument is
 				// ignored.
-				Parsed = ParsedStatus.True;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception) {
-				Parsed = ParsedStatus.False;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -139,11 +139,11 @@ namespace Brimeto.Core.FileTransfer {
 				// Must read in the same order as ToBinaryStream writes.
 				fileArea = ((FileArea)(CalrivoSerializeRoot.ReadEnum<FileArea>(reader)));
 				Globals.UnPack<TStringA>(reader, out folderName);
-				Parsed = ParsedStatus.True;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception) {
 				// Records the failure before rethrowing, so callers can check Parsed.
-				Parsed = ParsedStatus.False;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

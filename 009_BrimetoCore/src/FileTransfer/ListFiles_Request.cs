@@ -138,11 +138,11 @@ namespace Brimeto.Core.FileTransfer {
 				// Must read in the same order as ToBinaryStream writes.
 				fileArea = ((FileArea)(CalrivoSerializeRoot.ReadEnum<FileArea>(reader)));
 				Globals.UnPack<TStringA>(reader, out folderName);
-				Parsed = ParsedStatus.True;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception) {
 				// The failure is recorded before the exception is passed on.
-				Parsed = ParsedStatus.False;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -121,10 +121,10 @@ namespace Brimeto.Core.FileTransfer {
 			try {
 				// The file list is the only field to read.
 				Globals.UnPack<TArray<TStringA>>(reader, out files);
-				Parsed = ParsedStatus.True;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception) {
-				Parsed = ParsedStatus.False;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

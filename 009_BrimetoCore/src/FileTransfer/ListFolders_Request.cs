@@ -139,11 +139,11 @@ namespace Brimeto.Core.FileTransfer {
 				// Read order mirrors the write order.
 				fileArea = ((FileArea)(CalrivoSerializeRoot.ReadEnum<FileArea>(reader)));
 				Globals.UnPack<TStringA>(reader, out folderName);
-				Parsed = ParsedStatus.True;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception) {
 				// The failure is recorded before the exception is passed on.
-				Parsed = ParsedStatus.False;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -124,10 +124,10 @@ namespace Brimeto.Core.FileTransfer {
 				// The reply holds nothing but the array, so the array is read straight from the
 				// stream.
 				Globals.UnPack<TArray<TStringA>>(reader, out folders);
-				Parsed = ParsedStatus.True;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception) {
-				Parsed = ParsedStatus.False;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

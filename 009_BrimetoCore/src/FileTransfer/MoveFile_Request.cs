@@ -161,7 +161,7 @@ namespace Brimeto.Core.FileTransfer
 			}
 			catch (System.Exception /*ex*/)
 			{
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

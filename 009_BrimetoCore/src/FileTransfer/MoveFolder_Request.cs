@@ -179,12 +179,12 @@ namespace Brimeto.Core.FileTransfer {
 				Globals.UnPack<TStringA>(reader, out fromFolderName);
 				toFileArea = ((FileArea)(CalrivoSerializeRoot.ReadEnum<FileArea>(reader)));
 				Globals.UnPack<TStringA>(reader, out toFolderName);
-				Parsed = ParsedStatus.True;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception) {
 				// Marks the message as failed before rethrowing, so fields read before the error
 				// are not trusted as a whole.
-				Parsed = ParsedStatus.False;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

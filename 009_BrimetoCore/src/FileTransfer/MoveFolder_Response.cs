@@ -94,10 +94,10 @@ namespace Brimeto.Core.FileTransfer {
 		public override void ParseBinaryStream(BinaryReader reader, int count) {
 			try {
 				// Parsing an empty reply always succeeds.
-				Parsed = ParsedStatus.True;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception) {
-				Parsed = ParsedStatus.False;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

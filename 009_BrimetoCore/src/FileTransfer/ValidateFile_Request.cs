@@ -157,12 +157,12 @@ namespace Brimeto.Core.FileTransfer {
 				fileArea = ((FileArea)(CalrivoSerializeRoot.ReadEnum<FileArea>(reader)));
 				Globals.UnPack<TStringA>(reader, out fileName);
 				Globals.UnPack<TU32>(reader, out checksum);
-				Parsed = ParsedStatus.True;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception) {
 				// If the stream ends before the checksum, the message is marked failed even though
 				// the area and name were already read.
-				Parsed = ParsedStatus.False;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -111,7 +111,7 @@ namespace Brimeto.Core.FileTransfer
 			}
 			catch (System.Exception /*ex*/)
 			{
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -116,12 +116,12 @@ namespace Brimeto.Core.Supervisor
         Globals.UnPack<TU32> (reader, out this.newOwnerAddress);
         
         // Set only after the value has been read.
-        Parsed = ParsedStatus.Parsed;
+        Parsed = ParsedStatus.Complete;
       }
       catch(Exception)
       {
                 // Records the failure and rethrows it.
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -142,13 +142,13 @@ namespace Brimeto.Core.Supervisor
         
         // Only reached after every field has been read, so Parsed never reports success for a
         // partial message.
-        Parsed = ParsedStatus.Parsed;
+        Parsed = ParsedStatus.Complete;
       }
       catch(Exception)
       {
                 // Marks the message as failed before rethrowing, so callers that catch the
                 // exception can still see the bad state.
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -115,12 +115,12 @@ namespace Brimeto.Core.Supervisor
         Globals.UnPack<TU32> (reader, out this.sessionId);
         
         // Set only after the id has been read in full.
-        Parsed = ParsedStatus.Parsed;
+        Parsed = ParsedStatus.Complete;
       }
       catch(Exception)
       {
                 // Records the failure and then rethrows it, so the caller decides how to recover.
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
         throw;
       }
     }

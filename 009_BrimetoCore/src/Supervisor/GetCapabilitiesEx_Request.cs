@@ -161,13 +161,13 @@ namespace Brimeto.Core.Supervisor
         Globals.UnPack<TArray<TU16>> (reader, out this.capIds);
         
         // Set only after all three fields have been read.
-        Parsed = ParsedStatus.Parsed;
+        Parsed = ParsedStatus.Complete;
       }
       catch(Exception)
       {
                 // Records the failure and rethrows it, so a partly filled request is not reported
                 // as parsed.
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -114,12 +114,12 @@ namespace Brimeto.Core.Supervisor
         Globals.UnPack<TArray<CapabilityV2>> (reader, out this.caps);
         
         // Set only after the full array has been read.
-        Parsed = ParsedStatus.Parsed;
+        Parsed = ParsedStatus.Complete;
       }
       catch(Exception)
       {
                 // Records the failure and rethrows it.
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -89,12 +89,12 @@ namespace Brimeto.Core.Supervisor
       try
       {
         // Reads no bytes and always reports the message as parsed.
-        Parsed = ParsedStatus.Parsed;
+        Parsed = ParsedStatus.Complete;
       }
       catch(Exception)
       {
                 // Kept for uniformity with the other messages.
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
         throw;
       }
     }

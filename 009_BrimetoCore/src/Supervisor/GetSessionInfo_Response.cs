@@ -116,12 +116,12 @@ namespace Brimeto.Core.Supervisor
         Globals.UnPack<SessionInfo> (reader, out this.session);
         
         // Set only after the whole structure has been read.
-        Parsed = ParsedStatus.Parsed;
+        Parsed = ParsedStatus.Complete;
       }
       catch(Exception)
       {
                 // Records the failure and rethrows it.
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
         throw;
       }
     }

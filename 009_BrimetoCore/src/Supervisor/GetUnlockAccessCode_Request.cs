@@ -115,12 +115,12 @@ namespace Brimeto.Core.Supervisor
         this.level = (Brimeto.Core.CommonTypes.InstrumentAccessLevel)CalrivoSerializeRoot.ReadEnum<Brimeto.Core.CommonTypes.InstrumentAccessLevel>(reader);
         
         // Set only after the level has been read.
-        Parsed = ParsedStatus.Parsed;
+        Parsed = ParsedStatus.Complete;
       }
       catch(Exception)
       {
                 // Records the failure and rethrows it.
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -115,12 +115,12 @@ namespace Brimeto.Core.Supervisor
         Globals.UnPack<TU32> (reader, out this.code);
         
         // Set only after the code has been read.
-        Parsed = ParsedStatus.Parsed;
+        Parsed = ParsedStatus.Complete;
       }
       catch(Exception)
       {
                 // Records the failure before rethrowing it.
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
         throw;
       }
     }

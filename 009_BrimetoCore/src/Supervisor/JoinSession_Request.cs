@@ -138,12 +138,12 @@ namespace Brimeto.Core.Supervisor
         Globals.UnPack<TU32> (reader, out this.sessionTimeout);
         
         // Reached only after both fields have been read.
-        Parsed = ParsedStatus.Parsed;
+        Parsed = ParsedStatus.Complete;
       }
       catch(Exception)
       {
                 // Records the failure and rethrows it.
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
         throw;
       }
     }

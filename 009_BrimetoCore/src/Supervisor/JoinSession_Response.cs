@@ -88,13 +88,13 @@ namespace Brimeto.Core.Supervisor
       try
       {
         // An empty body is treated as a successful parse, and no bytes are consumed.
-        Parsed = ParsedStatus.Parsed;
+        Parsed = ParsedStatus.Complete;
       }
       catch(Exception)
       {
                 // Kept for uniformity with the other messages. The try block above reads nothing
                 // from the stream.
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
         throw;
       }
     }

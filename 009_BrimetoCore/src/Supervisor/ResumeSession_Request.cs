@@ -116,13 +116,13 @@ namespace Brimeto.Core.Supervisor
         Globals.UnPack<TU32> (reader, out this.sessionId);
         
         // Set only once the id has been read.
-        Parsed = ParsedStatus.Parsed;
+        Parsed = ParsedStatus.Complete;
       }
       catch(Exception)
       {
                 // Records the failure before rethrowing, so a half-read message is not mistaken
                 // for a good one.
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -88,13 +88,13 @@ namespace Brimeto.Core.Supervisor
       try
       {
         // Reads no bytes. A reply with an empty body still counts as parsed.
-        Parsed = ParsedStatus.Parsed;
+        Parsed = ParsedStatus.Complete;
       }
       catch(Exception)
       {
                 // Kept in the same form as the other responses, although nothing in this try block
                 // reads from the stream.
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
         throw;
       }
     }

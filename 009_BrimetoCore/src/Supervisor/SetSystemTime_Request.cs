@@ -114,12 +114,12 @@ namespace Brimeto.Core.Supervisor
         Globals.UnPack<TSyncTime> (reader, out this.systemTime);
         
         // Set only after the time has been read.
-        Parsed = ParsedStatus.Parsed;
+        Parsed = ParsedStatus.Complete;
       }
       catch(Exception)
       {
                 // Records the failure before rethrowing it.
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -88,13 +88,13 @@ namespace Brimeto.Core.Supervisor
       try
       {
         // Consumes no bytes. An empty reply counts as parsed.
-        Parsed = ParsedStatus.Parsed;
+        Parsed = ParsedStatus.Complete;
       }
       catch(Exception)
       {
                 // Kept for uniformity with the other messages. Nothing in the try block reads from
                 // the stream.
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
         throw;
       }
     }

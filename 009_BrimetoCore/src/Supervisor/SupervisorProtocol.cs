@@ -63,13 +63,13 @@ namespace Brimeto.Core.Supervisor
 			try
 			{
 				// With no fields to read, parsing always succeeds and count is ignored.
-				this.Parsed = ParsedStatus.Yes;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
 				// Parsed is set to Error before the exception is rethrown, so callers can still
 				// check the status after a failed parse.
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}	
@@ -168,11 +168,11 @@ namespace Brimeto.Core.Supervisor
 				Globals.UnPack(reader, out deviceSerial);
 				// Parsed becomes Yes only after all three reads succeed; a short stream throws
 				// first and leaves Error.
-				this.Parsed = ParsedStatus.Yes;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}	
@@ -247,11 +247,11 @@ namespace Brimeto.Core.Supervisor
 				// The whole array is read in one call; count is not used here, so the array
 				// encoding itself decides how many DeviceInfo entries are read.
 				Globals.UnPack(reader, out devices);
-				this.Parsed = ParsedStatus.Yes;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}	
@@ -344,11 +344,11 @@ namespace Brimeto.Core.Supervisor
 				// The TStringA name is read last; its encoding fixes how much of the stream it
 				// takes.
 				Globals.UnPack(reader, out deviceName);
-				this.Parsed = ParsedStatus.Yes;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}	
@@ -401,11 +401,11 @@ namespace Brimeto.Core.Supervisor
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.Yes;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}	
@@ -504,11 +504,11 @@ namespace Brimeto.Core.Supervisor
 				Globals.UnPack(reader, out targetDeviceActorType);
 				Globals.UnPack(reader, out targetDeviceAddress);
 				Globals.UnPack(reader, out targetDeviceSerial);
-				this.Parsed = ParsedStatus.Yes;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}	
@@ -599,11 +599,11 @@ namespace Brimeto.Core.Supervisor
 				Globals.UnPack(reader, out targetDeviceAddress);
 				Globals.UnPack(reader, out targetDeviceSerial);
 				Globals.UnPack(reader, out targetDeviceName);
-				this.Parsed = ParsedStatus.Yes;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}	
@@ -671,11 +671,11 @@ namespace Brimeto.Core.Supervisor
 			try
 			{
 				Globals.UnPack(reader, out deviceActorType);
-				this.Parsed = ParsedStatus.Yes;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}	
@@ -728,11 +728,11 @@ namespace Brimeto.Core.Supervisor
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.Yes;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}	
@@ -859,11 +859,11 @@ namespace Brimeto.Core.Supervisor
 				// The value read back is cast to TraceStream without a range check, so a number
 				// outside the enum still ends up stored in the field.
 				traceStream = (TraceStream)CalrivoSerializeRoot.ReadEnum<TraceStream>(reader);
-				this.Parsed = ParsedStatus.Yes;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}	
@@ -916,11 +916,11 @@ namespace Brimeto.Core.Supervisor
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.Yes;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}	
@@ -1006,11 +1006,11 @@ namespace Brimeto.Core.Supervisor
 			{
 				Globals.UnPack(reader, out deviceActorType);
 				Globals.UnPack(reader, out deviceAddress);
-				this.Parsed = ParsedStatus.Yes;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}	
@@ -1064,11 +1064,11 @@ namespace Brimeto.Core.Supervisor
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.Yes;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}	
@@ -1137,11 +1137,11 @@ namespace Brimeto.Core.Supervisor
 			try
 			{
 				Globals.UnPack(reader, out clientName);
-				this.Parsed = ParsedStatus.Yes;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}	
@@ -1210,11 +1210,11 @@ namespace Brimeto.Core.Supervisor
 			try
 			{
 				Globals.UnPack(reader, out supervisorSerial);
-				this.Parsed = ParsedStatus.Yes;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}	

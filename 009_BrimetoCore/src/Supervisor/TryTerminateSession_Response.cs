@@ -88,13 +88,13 @@ namespace Brimeto.Core.Supervisor
       try
       {
         // Consumes no bytes. An empty reply still counts as parsed.
-        Parsed = ParsedStatus.Parsed;
+        Parsed = ParsedStatus.Complete;
       }
       catch(Exception)
       {
                 // Kept so that every message reports errors the same way, even though nothing here
                 // reads from the stream.
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
         throw;
       }
     }

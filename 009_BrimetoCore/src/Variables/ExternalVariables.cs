@@ -128,10 +128,10 @@ namespace Brimeto.Core.Variables {
 			try {
 
 				reader.UnPack (out value);
-				this.Parsed = ParsedStatus.Success;
+				this.Parsed = ParsedStatus.Complete;
 
 			} catch (Exception) {
-				this.Parsed = ParsedStatus.FailParse;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -257,10 +257,10 @@ namespace Brimeto.Core.Variables {
 			try {
 
 				reader.UnPack (out value);
-				this.Parsed = ParsedStatus.Success;
+				this.Parsed = ParsedStatus.Complete;
 
 			} catch (Exception) {
-				this.Parsed = ParsedStatus.FailParse;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

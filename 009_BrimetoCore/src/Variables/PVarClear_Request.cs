@@ -86,9 +86,9 @@ namespace Brimeto.Core.Variables {
 		public override void ParseBinaryStream (BinaryReader reader, int count){
 			try {
 				reader.UnPack (out variableIdList);
-				this.Parsed = ParsedStatus.Success;
+				this.Parsed = ParsedStatus.Complete;
 			} catch (System.Exception) {
-				this.Parsed = ParsedStatus.FailParse;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

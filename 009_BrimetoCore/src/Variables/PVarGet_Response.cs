@@ -119,9 +119,9 @@ namespace Brimeto.Core.Variables {
 				reader.UnPack (out storeTime);
 				reader.UnPack (out category);
 				reader.UnPack (out variable);
-				this.Parsed = ParsedStatus.Success;
+				this.Parsed = ParsedStatus.Complete;
 			} catch (System.Exception) {
-				this.Parsed = ParsedStatus.FailParse;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

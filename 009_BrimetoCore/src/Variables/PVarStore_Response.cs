@@ -67,9 +67,9 @@ namespace Brimeto.Core.Variables {
 		/// </summary>
 		public override void ParseBinaryStream (BinaryReader reader, int count){
 			try {
-				this.Parsed = ParsedStatus.Success;
+				this.Parsed = ParsedStatus.Complete;
 			} catch (System.Exception) {
-				this.Parsed = ParsedStatus.FailParse;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

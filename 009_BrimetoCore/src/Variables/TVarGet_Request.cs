@@ -85,9 +85,9 @@ namespace Brimeto.Core.Variables {
 		public override void ParseBinaryStream (BinaryReader reader, int count){
 			try {
 				reader.UnPack (out variableId);
-				this.Parsed = ParsedStatus.Success;
+				this.Parsed = ParsedStatus.Complete;
 			} catch (System.Exception) {
-				this.Parsed = ParsedStatus.FailParse;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

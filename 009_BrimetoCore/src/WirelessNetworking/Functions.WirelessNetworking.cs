@@ -128,7 +128,7 @@ namespace Brimeto.Core.WirelessNetworking {
 				 this.authentication = (AuthenticationMode)CalrivoSerializeRoot.ReadEnum<AuthenticationMode>(reader);
 				 // Ok is set only after the last field has been read, so a reader that runs out
 				 // partway never reports success.
-				 this.Parsed = ParsedStatus.Ok;
+				 this.Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception) {
 				 this.Parsed = ParsedStatus.Failed;
@@ -260,7 +260,7 @@ namespace Brimeto.Core.WirelessNetworking {
 				 this.authentication = (AuthenticationMode)CalrivoSerializeRoot.ReadEnum<AuthenticationMode>(reader);
 				 // The key is read last, mirroring its position in ToBinaryStream.
 				 Globals.UnPack(reader,out this.key);
-				 this.Parsed = ParsedStatus.Ok;
+				 this.Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception) {
 				 this.Parsed = ParsedStatus.Failed;
@@ -320,7 +320,7 @@ namespace Brimeto.Core.WirelessNetworking {
 		 /// </summary>
 		 override public void ParseBinaryStream(BinaryReader reader, int count) {
 			try {
-				 this.Parsed = ParsedStatus.Ok;
+				 this.Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception) {
 				 this.Parsed = ParsedStatus.Failed;
@@ -429,7 +429,7 @@ namespace Brimeto.Core.WirelessNetworking {
 				 this.frequency = (RadioFrequency)CalrivoSerializeRoot.ReadEnum<RadioFrequency>(reader);
 				 Globals.UnPack(reader,out this.channels);
 				 Globals.UnPack(reader,out this.serverChannel);
-				 this.Parsed = ParsedStatus.Ok;
+				 this.Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception) {
 				 this.Parsed = ParsedStatus.Failed;
@@ -482,7 +482,7 @@ namespace Brimeto.Core.WirelessNetworking {
 		}
 		 override public void ParseBinaryStream(BinaryReader reader, int count) {
 			try {
-				 this.Parsed = ParsedStatus.Ok;
+				 this.Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception) {
 				 this.Parsed = ParsedStatus.Failed;
@@ -538,7 +538,7 @@ namespace Brimeto.Core.WirelessNetworking {
 		}
 		 override public void ParseBinaryStream(BinaryReader reader, int count) {
 			try {
-				 this.Parsed = ParsedStatus.Ok;
+				 this.Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception) {
 				 this.Parsed = ParsedStatus.Failed;
@@ -636,7 +636,7 @@ namespace Brimeto.Core.WirelessNetworking {
 				 this.frequency = (RadioFrequency)CalrivoSerializeRoot.ReadEnum<RadioFrequency>(reader);
 				 Globals.UnPack(reader,out this.channels);
 				 Globals.UnPack(reader,out this.serverChannel);
-				 this.Parsed = ParsedStatus.Ok;
+				 this.Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception) {
 				 this.Parsed = ParsedStatus.Failed;
@@ -689,7 +689,7 @@ namespace Brimeto.Core.WirelessNetworking {
 		}
 		 override public void ParseBinaryStream(BinaryReader reader, int count) {
 			try {
-				 this.Parsed = ParsedStatus.Ok;
+				 this.Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception) {
 				 this.Parsed = ParsedStatus.Failed;
@@ -761,7 +761,7 @@ namespace Brimeto.Core.WirelessNetworking {
 		 override public void ParseBinaryStream(BinaryReader reader, int count) {
 			try {
 				 Globals.UnPack(reader,out this.name);
-				 this.Parsed = ParsedStatus.Ok;
+				 this.Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception) {
 				 this.Parsed = ParsedStatus.Failed;
@@ -814,7 +814,7 @@ namespace Brimeto.Core.WirelessNetworking {
 		}
 		 override public void ParseBinaryStream(BinaryReader reader, int count) {
 			try {
-				 this.Parsed = ParsedStatus.Ok;
+				 this.Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception) {
 				 this.Parsed = ParsedStatus.Failed;
@@ -887,7 +887,7 @@ namespace Brimeto.Core.WirelessNetworking {
 		 override public void ParseBinaryStream(BinaryReader reader, int count) {
 			try {
 				 this.interfaceState = (InterfaceState)CalrivoSerializeRoot.ReadEnum<InterfaceState>(reader);
-				 this.Parsed = ParsedStatus.Ok;
+				 this.Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception) {
 				 this.Parsed = ParsedStatus.Failed;
@@ -940,7 +940,7 @@ namespace Brimeto.Core.WirelessNetworking {
 		}
 		 override public void ParseBinaryStream(BinaryReader reader, int count) {
 			try {
-				 this.Parsed = ParsedStatus.Ok;
+				 this.Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception) {
 				 this.Parsed = ParsedStatus.Failed;
@@ -1029,7 +1029,7 @@ namespace Brimeto.Core.WirelessNetworking {
 			try {
 				 Globals.UnPack(reader,out this.networkNumber);
 				 Globals.UnPack(reader,out this.lockoutKey);
-				 this.Parsed = ParsedStatus.Ok;
+				 this.Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception) {
 				 this.Parsed = ParsedStatus.Failed;
@@ -1119,7 +1119,7 @@ namespace Brimeto.Core.WirelessNetworking {
 			try {
 				 Globals.UnPack(reader,out this.networkNumber);
 				 Globals.UnPack(reader,out this.lockoutKey);
-				 this.Parsed = ParsedStatus.Ok;
+				 this.Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception) {
 				 this.Parsed = ParsedStatus.Failed;
@@ -1172,7 +1172,7 @@ namespace Brimeto.Core.WirelessNetworking {
 		}
 		 override public void ParseBinaryStream(BinaryReader reader, int count) {
 			try {
-				 this.Parsed = ParsedStatus.Ok;
+				 this.Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception) {
 				 this.Parsed = ParsedStatus.Failed;
@@ -1245,7 +1245,7 @@ namespace Brimeto.Core.WirelessNetworking {
 		 override public void ParseBinaryStream(BinaryReader reader, int count) {
 			try {
 				 this.timeframe = (ApplyChangesTimeframe)CalrivoSerializeRoot.ReadEnum<ApplyChangesTimeframe>(reader);
-				 this.Parsed = ParsedStatus.Ok;
+				 this.Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception) {
 				 this.Parsed = ParsedStatus.Failed;
@@ -1302,7 +1302,7 @@ namespace Brimeto.Core.WirelessNetworking {
 		}
 		 override public void ParseBinaryStream(BinaryReader reader, int count) {
 			try {
-				 this.Parsed = ParsedStatus.Ok;
+				 this.Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception) {
 				 this.Parsed = ParsedStatus.Failed;

@@ -136,11 +136,11 @@ namespace Brimeto.Core.XnpInternal
                 Globals.UnPack(reader, out version);
                 Globals.UnPack(reader, out revision);
                 Globals.UnPack(reader, out subParts);
-                this.Parsed = ParsedStatus.Valid;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception e)
             {
-                this.Parsed = ParsedStatus.Invalid;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -83,13 +83,13 @@ namespace Brimeto.Core.XnpInternal
             try
             {
                 this.devicePowerState = (DevicePowerState)CalrivoSerializeRoot.ReadEnum<DevicePowerState>(reader);
-                this.Parsed = ParsedStatus.Valid;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception e)
             {
                 // Parsed is set to Invalid before the rethrow, so callers can see the reply was
                 // bad even after catching the error.
-                this.Parsed = ParsedStatus.Invalid;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -94,11 +94,11 @@ namespace Brimeto.Core.XnpInternal
             {
                 Globals.UnPack(reader, out flags);
                 this.targetStateId = (DevicePowerState)CalrivoSerializeRoot.ReadEnum<DevicePowerState>(reader);
-                this.Parsed = ParsedStatus.Valid;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception e)
             {
-                this.Parsed = ParsedStatus.Invalid;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -109,11 +109,11 @@ namespace Brimeto.Core.XnpInternal
                 this.syncMode = (SyncMode)CalrivoSerializeRoot.ReadEnum<SyncMode>(reader);
                 Globals.UnPack(reader, out time);
                 Globals.UnPack(reader, out captureTimeout);
-                this.Parsed = ParsedStatus.Valid;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception e)
             {
-                this.Parsed = ParsedStatus.Invalid;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

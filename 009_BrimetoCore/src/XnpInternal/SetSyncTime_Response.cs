@@ -63,11 +63,11 @@ namespace Brimeto.Core.XnpInternal
         {
             try
             {
-                this.Parsed = ParsedStatus.Valid;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception e)
             {
-                this.Parsed = ParsedStatus.Invalid;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

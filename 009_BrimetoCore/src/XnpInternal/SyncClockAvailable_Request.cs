@@ -84,11 +84,11 @@ namespace Brimeto.Core.XnpInternal
             try
             {
                 Globals.UnPack(reader, out available);
-                this.Parsed = ParsedStatus.Valid;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception e)
             {
-                this.Parsed = ParsedStatus.Invalid;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

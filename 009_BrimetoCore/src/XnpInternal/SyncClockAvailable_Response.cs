@@ -63,11 +63,11 @@ namespace Brimeto.Core.XnpInternal
             {
                 // Nothing is consumed, so any trailing bytes given in count are left in the
                 // reader.
-                this.Parsed = ParsedStatus.Valid;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception e)
             {
-                this.Parsed = ParsedStatus.Invalid;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -132,11 +132,11 @@ namespace Brimeto.Core.XnpProtocol
 			{
 				Globals.UnPack(reader, out m_VersionTypeTag);
 				Globals.UnPack(reader, out m_VersionNumberId);
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception)
 			{
-				Parsed = ParsedStatus.FailedToParse;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

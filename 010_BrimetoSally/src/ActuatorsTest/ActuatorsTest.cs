@@ -157,11 +157,11 @@ namespace Brimeto.Sally.ActuatorsTest
 				// This is reached only after all three fields were read. If a read fails part-way,
 				// the fields already read keep their new values, Parsed becomes Parsed__Error and
 				// the exception propagates.
-				this.Parsed = ParsedStatus.Parsed__Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Parsed__Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -244,11 +244,11 @@ namespace Brimeto.Sally.ActuatorsTest
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.Parsed__Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Parsed__Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -161,11 +161,11 @@ namespace Brimeto.Sally.AngleTest
         Types.Globals.UnPack(reader, out cos);
         // Set only after all six values are read. On failure the status becomes ParseError and the
         // exception is rethrown.
-        Parsed = Types.ParsedStatus.IsParsed;
+        Parsed = Types.ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        Parsed = Types.ParsedStatus.ParseError;
+        Parsed = Types.ParsedStatus.Failed;
         throw;
       }
     }

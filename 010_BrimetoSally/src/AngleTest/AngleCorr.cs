@@ -139,7 +139,7 @@ namespace Brimeto.Sally.AngleTest
             {
                 Globals.UnPack<TU32>(reader, out this.angle);
                 Globals.UnPack<TS32>(reader, out this.correction);
-                this.Parsed = ParsedStatus.Ok;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

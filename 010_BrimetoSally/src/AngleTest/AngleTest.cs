@@ -135,7 +135,7 @@ namespace Brimeto.Sally.AngleTest
 			{
 				sensor = (CcdSensor)CalrivoSerializeRoot.ReadEnum<CcdSensor>(reader);
 				Globals.UnPack<Brimeto.Types.TU16>(reader, out lineNo);                
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -220,7 +220,7 @@ namespace Brimeto.Sally.AngleTest
 		{
 			try
 			{
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -328,7 +328,7 @@ namespace Brimeto.Sally.AngleTest
 			try
 			{
 				Globals.UnPack<Brimeto.Types.TU8>(reader, out value);                
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -407,7 +407,7 @@ namespace Brimeto.Sally.AngleTest
 		{
 			try
 			{
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -512,7 +512,7 @@ namespace Brimeto.Sally.AngleTest
 			try
 			{
 				sensor = (CcdSensor)CalrivoSerializeRoot.ReadEnum<CcdSensor>(reader);                
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -678,7 +678,7 @@ namespace Brimeto.Sally.AngleTest
 				Globals.UnPack<Brimeto.Types.TU32>(reader, out u32Angle);
 				Globals.UnPack<Brimeto.Types.TU32>(reader, out coarse);
 				Globals.UnPack<Brimeto.Types.TU32>(reader, out fine);                
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -781,7 +781,7 @@ namespace Brimeto.Sally.AngleTest
 			try
 			{
 				axis = (AngleAxis)CalrivoSerializeRoot.ReadEnum<AngleAxis>(reader);                
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -860,7 +860,7 @@ namespace Brimeto.Sally.AngleTest
 		{
 			try
 			{
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -945,7 +945,7 @@ namespace Brimeto.Sally.AngleTest
 		{
 			try
 			{
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -1024,7 +1024,7 @@ namespace Brimeto.Sally.AngleTest
 		{
 			try
 			{
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -1127,7 +1127,7 @@ namespace Brimeto.Sally.AngleTest
 			try
 			{
 				axis = (AngleAxis)CalrivoSerializeRoot.ReadEnum<AngleAxis>(reader);                
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -1203,7 +1203,7 @@ namespace Brimeto.Sally.AngleTest
 		{
 			try
 			{
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -1284,7 +1284,7 @@ namespace Brimeto.Sally.AngleTest
 		{
 			try
 			{
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -1363,7 +1363,7 @@ namespace Brimeto.Sally.AngleTest
 		{
 			try
 			{
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -1464,7 +1464,7 @@ namespace Brimeto.Sally.AngleTest
 			try
 			{
 				sensor = (CcdSensor)CalrivoSerializeRoot.ReadEnum<CcdSensor>(reader);                
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -1592,7 +1592,7 @@ namespace Brimeto.Sally.AngleTest
 			{
 				sensor = (CcdSensor)CalrivoSerializeRoot.ReadEnum<CcdSensor>(reader);
 				Globals.UnPack<Brimeto.Types.TBool>(reader, out ok);                
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -1698,7 +1698,7 @@ namespace Brimeto.Sally.AngleTest
 			try
 			{
 				Globals.UnPack<Brimeto.Types.TU32>(reader, out value);                
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -1779,7 +1779,7 @@ namespace Brimeto.Sally.AngleTest
 		{
 			try
 			{
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -1911,7 +1911,7 @@ namespace Brimeto.Sally.AngleTest
 			{
 				sensor = (CcdSensor)CalrivoSerializeRoot.ReadEnum<CcdSensor>(reader);
 				Globals.UnPack<Brimeto.Types.TU32>(reader, out maxDiff);                
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -1991,7 +1991,7 @@ namespace Brimeto.Sally.AngleTest
 		{
 			try
 			{
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{

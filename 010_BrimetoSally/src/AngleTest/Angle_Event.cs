@@ -93,7 +93,7 @@ namespace Brimeto.Sally.AngleTest
 				// Ok only after the array is fully read. A thrown error leaves the status Failed
 				// and propagates.
 				Globals.UnPack<TArray<Angles>>(reader, out this.angle);
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{

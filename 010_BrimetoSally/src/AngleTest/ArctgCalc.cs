@@ -241,11 +241,11 @@ namespace Brimeto.Sally.AngleTest
         Types.Globals.UnPack(reader, out arctgV2);
 
         // Reached only after all twelve reads succeed.
-        Parsed = Types.ParsedStatus.IsParsed;
+        Parsed = Types.ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        Parsed = Types.ParsedStatus.ParseError;
+        Parsed = Types.ParsedStatus.Failed;
         throw;
       }
     }

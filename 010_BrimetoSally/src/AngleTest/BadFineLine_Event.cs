@@ -137,7 +137,7 @@ namespace Brimeto.Sally.AngleTest
 				Globals.UnPack<TS32>(reader, out this.sinTrig);
 				Globals.UnPack<SensorRow>(reader, out this.line);
 				Globals.UnPack<FineData>(reader, out this.dataFromLine);
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{

@@ -88,7 +88,7 @@ namespace Brimeto.Sally.AngleTest
 			{
 
 				// With nothing to read, parsing always succeeds, whatever count is passed.
-				Parsed = Types.ParsedStatus.Success;
+				Parsed = Types.ParsedStatus.Complete;
 
 			}
 			catch (Exception ex)
@@ -146,7 +146,7 @@ namespace Brimeto.Sally.AngleTest
 			try
 			{
 
-				Parsed = Types.ParsedStatus.Success;
+				Parsed = Types.ParsedStatus.Complete;
 
 			}
 			catch (Exception ex)
@@ -245,7 +245,7 @@ namespace Brimeto.Sally.AngleTest
 
 				// Success is set only after every field has been read. If any read throws, the
 				// catch sets Failed, so a half-read message is never reported as parsed.
-				Parsed = Types.ParsedStatus.Success;
+				Parsed = Types.ParsedStatus.Complete;
 
 			}
 			catch (Exception ex)
@@ -303,7 +303,7 @@ namespace Brimeto.Sally.AngleTest
 			try
 			{
 
-				Parsed = Types.ParsedStatus.Success;
+				Parsed = Types.ParsedStatus.Complete;
 
 			}
 			catch (Exception ex)
@@ -358,7 +358,7 @@ namespace Brimeto.Sally.AngleTest
 			try
 			{
 
-				Parsed = Types.ParsedStatus.Success;
+				Parsed = Types.ParsedStatus.Complete;
 
 			}
 			catch (Exception ex)
@@ -413,7 +413,7 @@ namespace Brimeto.Sally.AngleTest
 			try
 			{
 
-				Parsed = Types.ParsedStatus.Success;
+				Parsed = Types.ParsedStatus.Complete;
 
 			}
 			catch (Exception ex)
@@ -491,7 +491,7 @@ namespace Brimeto.Sally.AngleTest
 			{
 				sensor = (CcdSensor)Devices.CalrivoSerializeRoot.ReadEnum<CcdSensor>(reader);
 
-				Parsed = Types.ParsedStatus.Success;
+				Parsed = Types.ParsedStatus.Complete;
 
 			}
 			catch (Exception ex)
@@ -585,7 +585,7 @@ namespace Brimeto.Sally.AngleTest
 				Types.Globals.UnPack(reader, out fineResult);
 				Types.Globals.UnPack(reader, out line);
 
-				Parsed = Types.ParsedStatus.Success;
+				Parsed = Types.ParsedStatus.Complete;
 
 			}
 			catch (Exception ex)
@@ -640,7 +640,7 @@ namespace Brimeto.Sally.AngleTest
 			try
 			{
 
-				Parsed = Types.ParsedStatus.Success;
+				Parsed = Types.ParsedStatus.Complete;
 
 			}
 			catch (Exception ex)
@@ -695,7 +695,7 @@ namespace Brimeto.Sally.AngleTest
 			try
 			{
 
-				Parsed = Types.ParsedStatus.Success;
+				Parsed = Types.ParsedStatus.Complete;
 
 			}
 			catch (Exception ex)
@@ -750,7 +750,7 @@ namespace Brimeto.Sally.AngleTest
 			try
 			{
 
-				Parsed = Types.ParsedStatus.Success;
+				Parsed = Types.ParsedStatus.Complete;
 
 			}
 			catch (Exception ex)
@@ -805,7 +805,7 @@ namespace Brimeto.Sally.AngleTest
 			try
 			{
 
-				Parsed = Types.ParsedStatus.Success;
+				Parsed = Types.ParsedStatus.Complete;
 
 			}
 			catch (Exception ex)
@@ -913,7 +913,7 @@ namespace Brimeto.Sally.AngleTest
 				Types.Globals.UnPack(reader, out lineNo);
 				Types.Globals.UnPack(reader, out autoFine);
 
-				Parsed = Types.ParsedStatus.Success;
+				Parsed = Types.ParsedStatus.Complete;
 
 			}
 			catch (Exception ex)
@@ -968,7 +968,7 @@ namespace Brimeto.Sally.AngleTest
 			try
 			{
 
-				Parsed = Types.ParsedStatus.Success;
+				Parsed = Types.ParsedStatus.Complete;
 
 			}
 			catch (Exception ex)
@@ -1023,7 +1023,7 @@ namespace Brimeto.Sally.AngleTest
 			try
 			{
 
-				Parsed = Types.ParsedStatus.Success;
+				Parsed = Types.ParsedStatus.Complete;
 
 			}
 			catch (Exception ex)
@@ -1078,7 +1078,7 @@ namespace Brimeto.Sally.AngleTest
 			try
 			{
 
-				Parsed = Types.ParsedStatus.Success;
+				Parsed = Types.ParsedStatus.Complete;
 
 			}
 			catch (Exception ex)
@@ -1133,7 +1133,7 @@ namespace Brimeto.Sally.AngleTest
 			try
 			{
 
-				Parsed = Types.ParsedStatus.Success;
+				Parsed = Types.ParsedStatus.Complete;
 
 			}
 			catch (Exception ex)
@@ -1188,7 +1188,7 @@ namespace Brimeto.Sally.AngleTest
 			try
 			{
 
-				Parsed = Types.ParsedStatus.Success;
+				Parsed = Types.ParsedStatus.Complete;
 
 			}
 			catch (Exception ex)
@@ -1280,7 +1280,7 @@ namespace Brimeto.Sally.AngleTest
 				sensor = (CcdSensor)Devices.CalrivoSerializeRoot.ReadEnum<CcdSensor>(reader);
 				Types.Globals.UnPack(reader, out remove);
 
-				Parsed = Types.ParsedStatus.Success;
+				Parsed = Types.ParsedStatus.Complete;
 
 			}
 			catch (Exception ex)
@@ -1335,7 +1335,7 @@ namespace Brimeto.Sally.AngleTest
 			try
 			{
 
-				Parsed = Types.ParsedStatus.Success;
+				Parsed = Types.ParsedStatus.Complete;
 
 			}
 			catch (Exception ex)
@@ -1442,7 +1442,7 @@ namespace Brimeto.Sally.AngleTest
 				Types.Globals.UnPack(reader, out row);
 				Types.Globals.UnPack(reader, out periodTime);
 
-				Parsed = Types.ParsedStatus.Success;
+				Parsed = Types.ParsedStatus.Complete;
 
 			}
 			catch (Exception ex)
@@ -1497,7 +1497,7 @@ namespace Brimeto.Sally.AngleTest
 			try
 			{
 
-				Parsed = Types.ParsedStatus.Success;
+				Parsed = Types.ParsedStatus.Complete;
 
 			}
 			catch (Exception ex)

@@ -82,12 +82,12 @@ namespace Brimeto.Sally.AngleTest
 
                     // Set only after every field was read without an exception. Count is not
                     // compared with the number of bytes read.
-                    Parsed = Types.ParsedStatus.PARSED_RESULT_OK;
+                    Parsed = Types.ParsedStatus.Complete;
           }
             catch (Exception)
             {
                 /* Error while reading from the binary stream */
-                Parsed = Types.ParsedStatus.PARSED_NOK;
+                Parsed = Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -182,12 +182,12 @@ namespace Brimeto.Sally.AngleTest
 
                 Brimeto.Types.Globals.UnPack(reader, out this.newAngle);
 
-                    Parsed = Types.ParsedStatus.PARSED_RESULT_OK;
+                    Parsed = Types.ParsedStatus.Complete;
           }
             catch (Exception)
             {
                 /* Error while reading from the binary stream */
-                Parsed = Types.ParsedStatus.PARSED_NOK;
+                Parsed = Types.ParsedStatus.Failed;
                 throw;
             }
         }

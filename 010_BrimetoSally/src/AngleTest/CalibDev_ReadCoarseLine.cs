@@ -81,12 +81,12 @@ namespace Brimeto.Sally.AngleTest
                 // Reads back the same single value. Count is not checked against its size.
                 Brimeto.Types.Globals.UnPack(reader, out this.intervall);
 
-                    Parsed = Types.ParsedStatus.PARSED_RESULT_OK;
+                    Parsed = Types.ParsedStatus.Complete;
           }
             catch (Exception)
             {
                 /* Error while reading from the binary stream */
-                Parsed = Types.ParsedStatus.PARSED_NOK;
+                Parsed = Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -150,12 +150,12 @@ namespace Brimeto.Sally.AngleTest
         {
             try
             {
-                Parsed = Types.ParsedStatus.PARSED_RESULT_OK;
+                Parsed = Types.ParsedStatus.Complete;
           }
             catch (Exception)
             {
                 /* Error while reading from the binary stream */
-                Parsed = Types.ParsedStatus.PARSED_NOK;
+                Parsed = Types.ParsedStatus.Failed;
                 throw;
             }
         }

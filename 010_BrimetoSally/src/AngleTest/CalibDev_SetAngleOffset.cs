@@ -95,12 +95,12 @@ namespace Brimeto.Sally.AngleTest
                 Brimeto.Types.Globals.UnPack(reader, out this.noLines);
 
                     // OK only after both fields were read. Count is not compared with their size.
-                    Parsed = Types.ParsedStatus.PARSED_RESULT_OK;
+                    Parsed = Types.ParsedStatus.Complete;
           }
             catch (Exception)
             {
                 /* Error while reading from the binary stream */
-                Parsed = Types.ParsedStatus.PARSED_NOK;
+                Parsed = Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -162,12 +162,12 @@ namespace Brimeto.Sally.AngleTest
         {
             try
             {
-                Parsed = Types.ParsedStatus.PARSED_RESULT_OK;
+                Parsed = Types.ParsedStatus.Complete;
           }
             catch (Exception)
             {
                 /* Error while reading from the binary stream */
-                Parsed = Types.ParsedStatus.PARSED_NOK;
+                Parsed = Types.ParsedStatus.Failed;
                 throw;
             }
         }

@@ -81,12 +81,12 @@ namespace Brimeto.Sally.AngleTest
                 // Count is not checked, and only one TU16 is unpacked.
                 Brimeto.Types.Globals.UnPack(reader, out this.time);
 
-                    Parsed = Types.ParsedStatus.PARSED_RESULT_OK;
+                    Parsed = Types.ParsedStatus.Complete;
           }
             catch (Exception)
             {
                 /* Error while reading from the binary stream */
-                Parsed = Types.ParsedStatus.PARSED_NOK;
+                Parsed = Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -148,12 +148,12 @@ namespace Brimeto.Sally.AngleTest
         {
             try
             {
-                Parsed = Types.ParsedStatus.PARSED_RESULT_OK;
+                Parsed = Types.ParsedStatus.Complete;
           }
             catch (Exception)
             {
                 /* Error while reading from the binary stream */
-                Parsed = Types.ParsedStatus.PARSED_NOK;
+                Parsed = Types.ParsedStatus.Failed;
                 throw;
             }
         }

@@ -67,12 +67,12 @@ namespace Brimeto.Sally.AngleTest
         {
             try
             {
-                Parsed = Types.ParsedStatus.PARSED_RESULT_OK;
+                Parsed = Types.ParsedStatus.Complete;
           }
             catch (Exception)
             {
                 /* Error while reading from the binary stream */
-                Parsed = Types.ParsedStatus.PARSED_NOK;
+                Parsed = Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -134,12 +134,12 @@ namespace Brimeto.Sally.AngleTest
         {
             try
             {
-                Parsed = Types.ParsedStatus.PARSED_RESULT_OK;
+                Parsed = Types.ParsedStatus.Complete;
           }
             catch (Exception)
             {
                 /* Error while reading from the binary stream */
-                Parsed = Types.ParsedStatus.PARSED_NOK;
+                Parsed = Types.ParsedStatus.Failed;
                 throw;
             }
         }

@@ -66,12 +66,12 @@ namespace Brimeto.Sally.AngleTest
         {
             try
             {
-                Parsed = Types.ParsedStatus.PARSED_RESULT_OK;
+                Parsed = Types.ParsedStatus.Complete;
           }
             catch (Exception)
             {
                 /* Error while reading from the binary stream */
-                Parsed = Types.ParsedStatus.PARSED_NOK;
+                Parsed = Types.ParsedStatus.Failed;
                 // A bare throw rethrows with the original stack trace after Parsed is set to NOK.
                 throw;
             }
@@ -132,12 +132,12 @@ namespace Brimeto.Sally.AngleTest
         {
             try
             {
-                Parsed = Types.ParsedStatus.PARSED_RESULT_OK;
+                Parsed = Types.ParsedStatus.Complete;
           }
             catch (Exception)
             {
                 /* Error while reading from the binary stream */
-                Parsed = Types.ParsedStatus.PARSED_NOK;
+                Parsed = Types.ParsedStatus.Failed;
                 throw;
             }
         }

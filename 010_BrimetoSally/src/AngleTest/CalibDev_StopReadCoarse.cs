@@ -68,12 +68,12 @@ namespace Brimeto.Sally.AngleTest
         {
             try
             {
-                Parsed = Types.ParsedStatus.PARSED_RESULT_OK;
+                Parsed = Types.ParsedStatus.Complete;
           }
             catch (Exception)
             {
                 /* Error while reading from the binary stream */
-                Parsed = Types.ParsedStatus.PARSED_NOK;
+                Parsed = Types.ParsedStatus.Failed;
                 // A bare throw keeps the original stack trace. Parsed stays NOK for the caller to
                 // inspect.
                 throw;
@@ -135,12 +135,12 @@ namespace Brimeto.Sally.AngleTest
         {
             try
             {
-                Parsed = Types.ParsedStatus.PARSED_RESULT_OK;
+                Parsed = Types.ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 /* Error while reading from the binary stream */
-                Parsed = Types.ParsedStatus.PARSED_NOK;
+                Parsed = Types.ParsedStatus.Failed;
                 throw;
             }
         }

@@ -87,7 +87,7 @@ namespace Brimeto.Sally.AngleTest
 			try
 			{
 				Globals.UnPack<SensorRow>(reader, out this.line);
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{

@@ -93,7 +93,7 @@ namespace Brimeto.Sally.AngleTest
 				// Ok follows a complete unpack of the array. Any exception sets Failed and is
 				// rethrown.
 				Globals.UnPack<TArray<ArctgCalc>>(reader, out this.arctgArr);
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{

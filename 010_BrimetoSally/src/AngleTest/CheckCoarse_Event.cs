@@ -92,7 +92,7 @@ namespace Brimeto.Sally.AngleTest
 				// The status is Ok only once every entry is unpacked. On an exception it becomes
 				// Failed and the exception is rethrown.
 				Globals.UnPack<TArray<CoarsePeak>>(reader, out this.peakData);
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{

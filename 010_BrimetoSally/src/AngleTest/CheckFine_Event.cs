@@ -92,7 +92,7 @@ namespace Brimeto.Sally.AngleTest
 				// Ok is recorded only after the whole array is read. A failure records Failed and
 				// rethrows.
 				Globals.UnPack<TArray<FineData>>(reader, out this.fineCheckData);
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{

@@ -93,7 +93,7 @@ namespace Brimeto.Sally.AngleTest
 				// The status turns Ok only once the full array has been unpacked. A failure marks
 				// it Failed and rethrows.
 				Globals.UnPack<TArray<CoarseAngles>>(reader, out this.absAngles);
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{

@@ -163,12 +163,12 @@ namespace Brimeto.Sally.AngleTest
         Types.Globals.UnPack(reader, out sector);
         Types.Globals.UnPack(reader, out coarseAngle);
         // Set only after every field, row and peaks included, has been read.
-        Parsed = Types.ParsedStatus.IsParsed;
+        Parsed = Types.ParsedStatus.Complete;
       }
       catch (Exception)
       {
         // Fields read before the failure keep their new values; the exception is rethrown.
-        Parsed = Types.ParsedStatus.ParseError;
+        Parsed = Types.ParsedStatus.Failed;
         throw;
       }
     }

@@ -92,11 +92,11 @@ namespace Brimeto.Sally.AngleTest
                 Globals.UnPack(reader, out m_Sector);
                 Globals.UnPack(reader, out m_Position);
                 Globals.UnPack(reader, out m_Intensity);
-                Parsed = ParsedStatus.PARSED_COMPLETE;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.PARSED_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -138,7 +138,7 @@ namespace Brimeto.Sally.AngleTest
             {
                 Globals.UnPack<TU32>(reader, out this.coarseAngle);
                 Globals.UnPack<TU32>(reader, out this.angle);
-                this.Parsed = ParsedStatus.Ok;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

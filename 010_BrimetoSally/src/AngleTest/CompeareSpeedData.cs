@@ -77,7 +77,7 @@ namespace Brimeto.Sally.AngleTest
         {
             try
             {
-                this.Parsed = ParsedStatus.Ok;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

@@ -80,12 +80,12 @@ namespace Brimeto.Sally.AngleTest
                 // The field is replaced by the unpacked array, not merged with it. A failed parse
                 // may leave it partly overwritten.
                 Globals.UnPack(reader, out compeareData);
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
                 // Parsed is set to CheckError before the exception is rethrown, so a caller that
                 // catches it can still see that the event is unusable.
-                Parsed = ParsedStatus.CheckError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -184,12 +184,12 @@ namespace Brimeto.Sally.AngleTest
                 Globals.UnPack(reader, out value);
                 // Parsed becomes OK only after every field has been read. A short stream therefore
                 // never leaves a message marked OK.
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
                 // Parsed is set to CheckError before the rethrow. Fields read before the failure
                 // keep their new values, so callers should check Parsed before using the data.
-                Parsed = ParsedStatus.CheckError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -237,10 +237,10 @@ namespace Brimeto.Sally.AngleTest
         public override void ParseBinaryStream(BinaryReader reader, Int32 count)
         {
             try {
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
-                Parsed = ParsedStatus.CheckError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -308,10 +308,10 @@ namespace Brimeto.Sally.AngleTest
             try {
                 sensor = (CcdSensor)CalrivoSerializeRoot.ReadEnum<CcdSensor>(reader);
                 Globals.UnPack(reader, out reg);
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
-                Parsed = ParsedStatus.CheckError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -394,10 +394,10 @@ namespace Brimeto.Sally.AngleTest
                 sensor = (CcdSensor)CalrivoSerializeRoot.ReadEnum<CcdSensor>(reader);
                 Globals.UnPack(reader, out reg);
                 Globals.UnPack(reader, out value);
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
-                Parsed = ParsedStatus.CheckError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -463,10 +463,10 @@ namespace Brimeto.Sally.AngleTest
             try {
                 sensor = (CcdSensor)CalrivoSerializeRoot.ReadEnum<CcdSensor>(reader);
                 Globals.UnPack(reader, out lineNo);
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
-                Parsed = ParsedStatus.CheckError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -526,10 +526,10 @@ namespace Brimeto.Sally.AngleTest
                 // Replaces the row with the unpacked one. The count argument does not limit how
                 // much is read.
                 Globals.UnPack(reader, out line);
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
-                Parsed = ParsedStatus.CheckError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -584,10 +584,10 @@ namespace Brimeto.Sally.AngleTest
         {
             try {
                 sensor = (CcdSensor)CalrivoSerializeRoot.ReadEnum<CcdSensor>(reader);
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
-                Parsed = ParsedStatus.CheckError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -632,10 +632,10 @@ namespace Brimeto.Sally.AngleTest
         public override void ParseBinaryStream(BinaryReader reader, Int32 count)
         {
             try {
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
-                Parsed = ParsedStatus.CheckError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -682,10 +682,10 @@ namespace Brimeto.Sally.AngleTest
         public override void ParseBinaryStream(BinaryReader reader, Int32 count)
         {
             try {
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
-                Parsed = ParsedStatus.CheckError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -729,10 +729,10 @@ namespace Brimeto.Sally.AngleTest
         public override void ParseBinaryStream(BinaryReader reader, Int32 count)
         {
             try {
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
-                Parsed = ParsedStatus.CheckError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -809,10 +809,10 @@ namespace Brimeto.Sally.AngleTest
                 sensor = (CcdSensor)CalrivoSerializeRoot.ReadEnum<CcdSensor>(reader);
                 Globals.UnPack(reader, out lineNo);
                 Globals.UnPack(reader, out peakFromFpga);
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
-                Parsed = ParsedStatus.CheckError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -920,10 +920,10 @@ namespace Brimeto.Sally.AngleTest
                 Globals.UnPack(reader, out sector);
                 // coarseAngle is read as an unsigned 32-bit value into TU32, last in the stream.
                 Globals.UnPack(reader, out coarseAngle);
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
-                Parsed = ParsedStatus.CheckError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -982,10 +982,10 @@ namespace Brimeto.Sally.AngleTest
         {
             try {
                 Globals.UnPack(reader, out check);
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
-                Parsed = ParsedStatus.CheckError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1078,10 +1078,10 @@ namespace Brimeto.Sally.AngleTest
                 Globals.UnPack(reader, out vertical1);
                 Globals.UnPack(reader, out vertical2);
                 // Parsed is set to OK only after all four flags have been read.
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
-                Parsed = ParsedStatus.CheckError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

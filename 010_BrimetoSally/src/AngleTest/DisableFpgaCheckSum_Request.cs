@@ -78,7 +78,7 @@ namespace Brimeto.Sally.AngleTest
 		{
 			try
 			{
-				Parsed = ParsedStatus.Success;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{

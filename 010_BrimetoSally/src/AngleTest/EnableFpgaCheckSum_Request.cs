@@ -167,7 +167,7 @@ namespace Brimeto.Sally.AngleTest
 
 				// Reached only after all six flags are read. A stream that ends early fails at the
 				// first missing flag and sets Failed.
-				Parsed = ParsedStatus.Success;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{

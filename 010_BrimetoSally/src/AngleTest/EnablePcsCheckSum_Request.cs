@@ -97,7 +97,7 @@ namespace Brimeto.Sally.AngleTest
 			{
 				Globals.UnPack( reader, out on );
 
-				Parsed = ParsedStatus.Success;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{

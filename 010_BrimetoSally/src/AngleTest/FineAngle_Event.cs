@@ -90,7 +90,7 @@ namespace Brimeto.Sally.AngleTest
 				// Ok is set only after the whole array is unpacked. On failure the status becomes
 				// Failed and the exception is rethrown.
 				Globals.UnPack<TArray<FineAngles>>(reader, out this.incAngles);
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{

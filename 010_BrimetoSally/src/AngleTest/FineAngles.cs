@@ -78,11 +78,11 @@ namespace Brimeto.Sally.AngleTest
             {
                 Globals.UnPack(reader, out m_Horizontal);
                 Globals.UnPack(reader, out m_Vertical);
-                Parsed = ParsedStatus.PARSED_COMPLETE;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.PARSED_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

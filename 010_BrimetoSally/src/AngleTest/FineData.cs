@@ -163,13 +163,13 @@ namespace Brimeto.Sally.AngleTest
         Types.Globals.UnPack(reader, out sinFromRow);
         Types.Globals.UnPack(reader, out angleFromRow);
 
-        Parsed = Types.ParsedStatus.IsParsed;
+        Parsed = Types.ParsedStatus.Complete;
       }
       catch (Exception)
       {
         // Fields read before the failure keep their new values; the status records the error and
         // the exception still propagates.
-        Parsed = Types.ParsedStatus.ParseError;
+        Parsed = Types.ParsedStatus.Failed;
         throw;
       }
     }

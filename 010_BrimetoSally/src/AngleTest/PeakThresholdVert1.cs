@@ -137,7 +137,7 @@ namespace Brimeto.Sally.AngleTest
 			{
 				Globals.UnPack( reader, out value );
 
-				Parsed = ParsedStatus.Success;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{

@@ -109,7 +109,7 @@ namespace Brimeto.Sally.AngleTest
 				sensor = (CcdSensor)CalrivoSerializeRoot.ReadEnum<CcdSensor>( reader );
 				Globals.UnPack( reader, out sector );
 
-				Parsed = ParsedStatus.Success;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{

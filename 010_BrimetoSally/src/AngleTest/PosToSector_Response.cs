@@ -79,7 +79,7 @@ namespace Brimeto.Sally.AngleTest
 		{
 			try
 			{
-				Parsed = ParsedStatus.Success;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{

@@ -111,7 +111,7 @@ namespace Brimeto.Sally.AngleTest
 
 				// Success is set only after both fields are read. A short stream fails on the
 				// read, sets Failed and rethrows.
-				Parsed = ParsedStatus.Success;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{

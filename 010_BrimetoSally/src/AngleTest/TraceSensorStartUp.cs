@@ -391,7 +391,7 @@ namespace Brimeto.Sally.AngleTest
                 this.reasonForDebug = ((ResonForSensorData)(CalrivoSerializeRoot.ReadEnum<ResonForSensorData>(reader)));
                 // Set only after the last field is read, so Ok means every field came from this
                 // stream.
-                this.Parsed = ParsedStatus.Ok;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

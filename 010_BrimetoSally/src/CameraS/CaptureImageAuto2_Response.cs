@@ -97,9 +97,9 @@ namespace Brimeto.Sally.CameraS {
         reader.UnPack<TStringA>(out imageFileName);
         reader.UnPack<ImgProperties2>(out imgProperties);
         reader.UnPack<ExposureSettings>(out exposureSettings);
-        Parsed = ParsedStatus.Ok;
+        Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-        Parsed = ParsedStatus.Exception;
+        Parsed = ParsedStatus.Failed;
         throw;
       }
     }

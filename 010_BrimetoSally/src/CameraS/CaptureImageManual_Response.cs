@@ -84,9 +84,9 @@ namespace Brimeto.Sally.CameraS {
         fileArea = (FileArea)CalrivoSerializeRoot.ReadEnum<FileArea>(reader);
         reader.UnPack<TStringA>(out imageFileName);
         reader.UnPack<ImgProperties>(out imgProperties);
-        Parsed = ParsedStatus.Ok;
+        Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-        Parsed = ParsedStatus.Exception;
+        Parsed = ParsedStatus.Failed;
         throw;
       }
     }

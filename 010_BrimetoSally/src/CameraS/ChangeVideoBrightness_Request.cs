@@ -70,9 +70,9 @@ namespace Brimeto.Sally.CameraS {
       try {
         cameraId = (CameraId)CalrivoSerializeRoot.ReadEnum<CameraId>(reader);
         reader.UnPack<TS16>(out brightness);
-        Parsed = ParsedStatus.Ok;
+        Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-        Parsed = ParsedStatus.Exception;
+        Parsed = ParsedStatus.Failed;
         throw;
       }
     }

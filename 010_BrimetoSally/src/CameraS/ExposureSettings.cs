@@ -66,9 +66,9 @@ namespace Brimeto.Sally.CameraS {
         reader.UnPack<TD32>(out exposure);
         reader.UnPack<TU32>(out gain);
         reader.UnPack<WhiteBalance>(out whiteBalance);
-        Parsed = ParsedStatus.Ok;
+        Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-        Parsed = ParsedStatus.Exception;
+        Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -92,9 +92,9 @@ namespace Brimeto.Sally.CameraS {
         compressionType = (FrameCompressionType)CalrivoSerializeRoot.ReadEnum<FrameCompressionType>(reader);
         cameraId = (CameraId)CalrivoSerializeRoot.ReadEnum<CameraId>(reader);
         reader.UnPack<TU32>(out frameId);
-        Parsed = ParsedStatus.Ok;
+        Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-        Parsed = ParsedStatus.Exception;
+        Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -97,9 +97,9 @@ namespace Brimeto.Sally.CameraS {
         reader.UnPack<TD64>(out normalizedColumn);
         reader.UnPack<TD64>(out normalizedRow);
         reader.UnPack<TD64>(out percentage);
-        Parsed = ParsedStatus.Ok;
+        Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-        Parsed = ParsedStatus.Exception;
+        Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -96,9 +96,9 @@ namespace Brimeto.Sally.CameraS {
         reader.UnPack<TU16>(out column);
         reader.UnPack<TU16>(out row);
         reader.UnPack<TU32>(out zoom);
-        Parsed = ParsedStatus.Ok;
+        Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-        Parsed = ParsedStatus.Exception;
+        Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -71,9 +71,9 @@ namespace Brimeto.Sally.CameraS {
       try {
         reader.UnPack<TBlob>(out header);
         reader.UnPack<ImgProperties2>(out imgProperties);
-        Parsed = ParsedStatus.Ok;
+        Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-        Parsed = ParsedStatus.Exception;
+        Parsed = ParsedStatus.Failed;
         throw;
       }
     }

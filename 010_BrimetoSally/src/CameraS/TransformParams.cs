@@ -93,11 +93,11 @@ namespace Brimeto.Sally.CameraS
                 Globals.UnPack(reader, out m_HAngle);
                 Globals.UnPack(reader, out m_VAngle);
                 Globals.UnPack(reader, out m_Rotation);
-                Parsed = ParsedStatus.PARSED_COMPLETE;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.PARSED_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -144,9 +144,9 @@ namespace Brimeto.Sally.CameraS {
         reader.UnPack<ImgProperties2>(out imgProperties);
         movementStatus = (Brimeto.Sally.InstrumentManager.MovementStatus)CalrivoSerializeRoot.ReadEnum<Brimeto.Sally.InstrumentManager.MovementStatus>(reader);
         reader.UnPack<ExposureSettings>(out exposureSettings);
-        Parsed = ParsedStatus.Ok;
+        Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-        Parsed = ParsedStatus.Exception;
+        Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -66,9 +66,9 @@ namespace Brimeto.Sally.CameraS {
         reader.UnPack<TD32>(out red);
         reader.UnPack<TD32>(out green);
         reader.UnPack<TD32>(out blue);
-        Parsed = ParsedStatus.Ok;
+        Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-        Parsed = ParsedStatus.Exception;
+        Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -70,9 +70,9 @@ namespace Brimeto.Sally.CameraS {
       try {
         reader.UnPack<TU32>(out zoom);
         cameraId = (CameraId)CalrivoSerializeRoot.ReadEnum<CameraId>(reader);
-        Parsed = ParsedStatus.Ok;
+        Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-        Parsed = ParsedStatus.Exception;
+        Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -117,11 +117,11 @@ namespace Brimeto.Sally.CameraSTest
 
                 // This is reached only when the camera id was read without error. Otherwise Parsed
                 // becomes Parsed__Error and the exception propagates.
-                this.Parsed = ParsedStatus.Parsed__Ok;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.Parsed__Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -208,11 +208,11 @@ namespace Brimeto.Sally.CameraSTest
             try
             {
                 // Always reports success, since no bytes are consumed.
-                this.Parsed = ParsedStatus.Parsed__Ok;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.Parsed__Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -322,11 +322,11 @@ namespace Brimeto.Sally.CameraSTest
                 // Reads the same single enum that ToBinaryStream writes.
                 this.cameraId = (CameraS.CameraId)CalrivoSerializeRoot.ReadEnum<CameraS.CameraId>(reader);
 
-                this.Parsed = ParsedStatus.Parsed__Ok;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.Parsed__Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -411,11 +411,11 @@ namespace Brimeto.Sally.CameraSTest
         {
             try
             {
-                this.Parsed = ParsedStatus.Parsed__Ok;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.Parsed__Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -547,11 +547,11 @@ namespace Brimeto.Sally.CameraSTest
                 // Parsed__Ok is set only after both fields are read. If the flag read fails,
                 // cameraId already holds the newly read value while Parsed becomes Parsed__Error
                 // and the exception is rethrown.
-                this.Parsed = ParsedStatus.Parsed__Ok;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.Parsed__Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -633,11 +633,11 @@ namespace Brimeto.Sally.CameraSTest
         {
             try
             {
-                this.Parsed = ParsedStatus.Parsed__Ok;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.Parsed__Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -766,11 +766,11 @@ namespace Brimeto.Sally.CameraSTest
 
                 // If the flag read fails, cameraId already holds the new value while Parsed is set
                 // to Parsed__Error.
-                this.Parsed = ParsedStatus.Parsed__Ok;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.Parsed__Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -852,11 +852,11 @@ namespace Brimeto.Sally.CameraSTest
         {
             try
             {
-                this.Parsed = ParsedStatus.Parsed__Ok;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.Parsed__Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -57,9 +57,9 @@ namespace Brimeto.Sally.CameraSTest {
     public override void ParseBinaryStream(System.IO.BinaryReader reader, int count) {
       try {
         cameraId = (CameraS.CameraId)CalrivoSerializeRoot.ReadEnum<CameraS.CameraId>(reader);
-        Parsed = ParsedStatus.Ok;
+        Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-        Parsed = ParsedStatus.Exception;
+        Parsed = ParsedStatus.Failed;
         throw;
       }
     }

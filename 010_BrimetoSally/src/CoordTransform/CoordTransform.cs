@@ -194,11 +194,11 @@ namespace Brimeto.Sally.CoordTransform
 				Globals.UnPack<TD64>(reader, out this.maxDistance);
 				Globals.UnPack<TD64>(reader, out this.minDistance);
 
-				this.Parsed = ParsedStatus.Parsed__Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Parsed__Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -297,11 +297,11 @@ namespace Brimeto.Sally.CoordTransform
 			{
 				Globals.UnPack<CameraS.TransformParams>(reader, out this.transformParams);
 
-				this.Parsed = ParsedStatus.Parsed__Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Parsed__Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -480,11 +480,11 @@ namespace Brimeto.Sally.CoordTransform
 
 				// Set only when all five fields were read. A failing read leaves the earlier
 				// fields overwritten and marks Parsed__Error.
-				this.Parsed = ParsedStatus.Parsed__Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Parsed__Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

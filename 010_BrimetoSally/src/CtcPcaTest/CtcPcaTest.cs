@@ -119,11 +119,11 @@ namespace Brimeto.Sally.CtcPcaTest
         {
             try
             {
-                this.Parsed = ParsedStatus.Parsed__Ok;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.Parsed__Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -255,11 +255,11 @@ namespace Brimeto.Sally.CtcPcaTest
                 // This is reached only after both fields are read. Otherwise Parsed becomes
                 // Parsed__Error and the exception is rethrown, and testType may already be
                 // overwritten.
-                this.Parsed = ParsedStatus.Parsed__Ok;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.Parsed__Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -368,11 +368,11 @@ namespace Brimeto.Sally.CtcPcaTest
             {
                 this.testType = (SdramTest)CalrivoSerializeRoot.ReadEnum<SdramTest>(reader);
 
-                this.Parsed = ParsedStatus.Parsed__Ok;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.Parsed__Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -454,11 +454,11 @@ namespace Brimeto.Sally.CtcPcaTest
         {
             try
             {
-                this.Parsed = ParsedStatus.Parsed__Ok;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.Parsed__Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -566,11 +566,11 @@ namespace Brimeto.Sally.CtcPcaTest
                 Globals.UnPack<TBool>(reader, out this.switchPosition);
 
                 // Set only when the flag was read without error.
-                this.Parsed = ParsedStatus.Parsed__Ok;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.Parsed__Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

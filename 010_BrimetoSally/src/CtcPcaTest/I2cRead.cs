@@ -107,9 +107,9 @@ namespace Brimeto.Sally.CtcPcaTest {
         reader.UnPack<TU8>(out deviceAddress);
         reader.UnPack<TU8>(out readAddress);
         reader.UnPack<TU16>(out length);
-        Parsed = ParsedStatus.Ok;
+        Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-        Parsed = ParsedStatus.Exception;
+        Parsed = ParsedStatus.Failed;
         throw;
       }
     }
@@ -173,9 +173,9 @@ namespace Brimeto.Sally.CtcPcaTest {
     public override void ParseBinaryStream(System.IO.BinaryReader reader, int count) {
       try {
         reader.UnPack<TBlob>(out data);
-        Parsed = ParsedStatus.Ok;
+        Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-        Parsed = ParsedStatus.Exception;
+        Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -64,9 +64,9 @@ namespace Brimeto.Sally.CtcPcaTest {
     public override void ParseBinaryStream(System.IO.BinaryReader reader, int count) {
       try {
         reader.UnPack<TArray<TU8>>(out deviceAddressArray);
-        Parsed = ParsedStatus.Ok;
+        Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-        Parsed = ParsedStatus.Exception;
+        Parsed = ParsedStatus.Failed;
         throw;
       }
     }

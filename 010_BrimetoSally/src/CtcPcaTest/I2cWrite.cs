@@ -117,9 +117,9 @@ namespace Brimeto.Sally.CtcPcaTest {
         reader.UnPack<TU16>(out length);
         reader.UnPack<TBlob>(out data);
         reader.UnPack<TBool>(out switchPosition);
-        Parsed = ParsedStatus.Ok;
+        Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-        Parsed = ParsedStatus.Exception;
+        Parsed = ParsedStatus.Failed;
         throw;
       }
     }
@@ -165,9 +165,9 @@ namespace Brimeto.Sally.CtcPcaTest {
 
     public override void ParseBinaryStream(System.IO.BinaryReader reader, int count) {
       try {
-        Parsed = ParsedStatus.Ok;
+        Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-        Parsed = ParsedStatus.Exception;
+        Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -104,9 +104,9 @@ namespace Brimeto.Sally.DataTransfer {
         reader.UnPack<TU32>(out offsetHw);
         reader.UnPack<TU32>(out packetSize);
         reader.UnPack<TU32>(out packetsInTransfer);
-        Parsed = ParsedStatus.Ok;
+        Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-        Parsed = ParsedStatus.Exception;
+        Parsed = ParsedStatus.Failed;
         throw;
       }
     }

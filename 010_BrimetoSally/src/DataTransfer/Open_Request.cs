@@ -134,9 +134,9 @@ namespace Brimeto.Sally.DataTransfer {
         this.mode = (Mode)CalrivoSerializeRoot.ReadEnum<Mode>(reader);
         reader.UnPack<TU32>(out totalSizeLw);
         reader.UnPack<TU32>(out totalSizeHw);
-        Parsed = ParsedStatus.Ok;
+        Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-        Parsed = ParsedStatus.Exception;
+        Parsed = ParsedStatus.Failed;
         throw;
       }
     }
@@ -227,9 +227,9 @@ namespace Brimeto.Sally.DataTransfer {
         reader.UnPack<TStringA>(out file);
         reader.UnPack<TU32>(out totalSizeLw);
         reader.UnPack<TU32>(out totalSizeHw);
-        Parsed = ParsedStatus.Ok;
+        Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-        Parsed = ParsedStatus.Exception;
+        Parsed = ParsedStatus.Failed;
         throw;
       }
     }

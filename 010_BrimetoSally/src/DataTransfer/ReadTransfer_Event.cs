@@ -103,9 +103,9 @@ namespace Brimeto.Sally.DataTransfer {
         reader.UnPack<TU32>(out offsetLw);
         reader.UnPack<TU32>(out offsetHw);
         reader.UnPack<TBlob>(out buffer);
-        Parsed = ParsedStatus.Ok;
+        Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-        Parsed = ParsedStatus.Exception;
+        Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -99,9 +99,9 @@ namespace Brimeto.Sally.DataTransfer {
         reader.UnPack<TBlob>(out buffer);
         reader.UnPack<TU32>(out offsetLw);
         reader.UnPack<TU32>(out offsetHw);
-        Parsed = ParsedStatus.Ok;
+        Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-        Parsed = ParsedStatus.Exception;
+        Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -111,14 +111,14 @@ namespace Brimeto.Sally.Deflection
             {
            
 
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // The status is set before rethrowing, so a half-parsed object is marked DataNok
                 // while the exception still propagates. The bare throw keeps the original stack
                 // trace.
-                Parsed = ParsedStatus.DataNok;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }    
@@ -209,11 +209,11 @@ namespace Brimeto.Sally.Deflection
 
                 // Reports Ok without reading anything, so an empty body is all this response
                 // expects.
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                Parsed = ParsedStatus.DataNok;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }    
@@ -301,11 +301,11 @@ namespace Brimeto.Sally.Deflection
             {
            
 
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                Parsed = ParsedStatus.DataNok;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }    
@@ -393,11 +393,11 @@ namespace Brimeto.Sally.Deflection
             {
            
 
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                Parsed = ParsedStatus.DataNok;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }    
@@ -519,11 +519,11 @@ namespace Brimeto.Sally.Deflection
                 // compared with the number of bytes consumed.
                 Globals.UnPack<TU32>(reader, out interval);        
 
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                Parsed = ParsedStatus.DataNok;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }    
@@ -611,11 +611,11 @@ namespace Brimeto.Sally.Deflection
             {
            
 
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                Parsed = ParsedStatus.DataNok;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }    
@@ -703,11 +703,11 @@ namespace Brimeto.Sally.Deflection
             {
            
 
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                Parsed = ParsedStatus.DataNok;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }    
@@ -795,11 +795,11 @@ namespace Brimeto.Sally.Deflection
             {
            
 
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                Parsed = ParsedStatus.DataNok;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }    
@@ -888,11 +888,11 @@ namespace Brimeto.Sally.Deflection
             {
            
 
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                Parsed = ParsedStatus.DataNok;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }    
@@ -1028,11 +1028,11 @@ namespace Brimeto.Sally.Deflection
                 // Heating is read after the enum, mirroring ToBinaryStream.
                 Globals.UnPack<TBool>(reader, out heating);        
 
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                Parsed = ParsedStatus.DataNok;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }    
@@ -1289,11 +1289,11 @@ namespace Brimeto.Sally.Deflection
                 Globals.UnPack<TD64>(reader, out angleAtZero);        
 
                 // Set only after all four fields have been read.
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                Parsed = ParsedStatus.DataNok;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }    

@@ -188,12 +188,12 @@ namespace Brimeto.Sally.DeflectionService
                 global::Brimeto.Types.Globals.UnPack(reader, out section);
                 global::Brimeto.Types.Globals.UnPack(reader, out finalAngle);
                 // Set only after finalAngle has been read.
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception e)
             {
                 // Earlier fields keep what they read before the failure.
-                Parsed = ParsedStatus.ParseError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

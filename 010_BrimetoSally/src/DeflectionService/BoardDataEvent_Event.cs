@@ -228,13 +228,13 @@ namespace Brimeto.Sally.DeflectionService
                 global::Brimeto.Types.Globals.UnPack(reader, out temperatureDps);
                 global::Brimeto.Types.Globals.UnPack(reader, out boardSetup);
                 // Set only after every field has been read, so a partial read never reports OK.
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception e)
             {
                 // Marks the event as unusable before the exception reaches the caller; fields read
                 // before the failure keep their new values.
-                Parsed = ParsedStatus.ParseError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -99,12 +99,12 @@ namespace Brimeto.Sally.DeflectionService
                 // Converts the value returned by ReadEnum to CpldPin.
                 pin = (CpldPin)CalrivoSerializeRoot.ReadEnum<CpldPin>(reader);
                 global::Brimeto.Types.Globals.UnPack(reader, out state);
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception e)
             {
                 // pin may already hold the new value when the state read fails.
-                Parsed = ParsedStatus.ParseError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -98,13 +98,13 @@ namespace Brimeto.Sally.DeflectionService
 				// UnPack reads the period in the same form ToBinaryStream writes it; the two must
 				// stay in step or each side misreads the payload.
 				Globals.UnPack(reader, out this.period);
-				this.Parsed = ParsedStatus.Successful;
+				this.Parsed = ParsedStatus.Complete;
             }
             catch(Exception ex)
             {
                 // Parsed is marked as failed before rethrowing, so callers that catch the
                 // exception can still see the message was not usable.
-                this.Parsed = ParsedStatus.UnsuccessfulWithException;
+                this.Parsed = ParsedStatus.Failed;
                 // A bare throw keeps the original stack trace; throwing ex instead would reset it.
                 throw;
             }
@@ -183,11 +183,11 @@ namespace Brimeto.Sally.DeflectionService
             {
 				// This response carries no payload, so parsing succeeds without reading anything
 				// and the count is ignored.
-				this.Parsed = ParsedStatus.Successful;
+				this.Parsed = ParsedStatus.Complete;
             }
             catch(Exception ex)
             {
-                this.Parsed = ParsedStatus.UnsuccessfulWithException;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -275,11 +275,11 @@ namespace Brimeto.Sally.DeflectionService
 				// Reads the period written by ToBinaryStream; the payload holds only this one
 				// value.
 				Globals.UnPack(reader, out this.period);
-				this.Parsed = ParsedStatus.Successful;
+				this.Parsed = ParsedStatus.Complete;
             }
             catch(Exception ex)
             {
-                this.Parsed = ParsedStatus.UnsuccessfulWithException;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -354,11 +354,11 @@ namespace Brimeto.Sally.DeflectionService
         {
             try
             {
-				this.Parsed = ParsedStatus.Successful;
+				this.Parsed = ParsedStatus.Complete;
             }
             catch(Exception ex)
             {
-                this.Parsed = ParsedStatus.UnsuccessfulWithException;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -444,11 +444,11 @@ namespace Brimeto.Sally.DeflectionService
             {
 				// The payload is the single TS32 written by ToBinaryStream.
 				Globals.UnPack(reader, out this.fine);
-				this.Parsed = ParsedStatus.Successful;
+				this.Parsed = ParsedStatus.Complete;
             }
             catch(Exception ex)
             {
-                this.Parsed = ParsedStatus.UnsuccessfulWithException;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -522,11 +522,11 @@ namespace Brimeto.Sally.DeflectionService
         {
             try
             {
-				this.Parsed = ParsedStatus.Successful;
+				this.Parsed = ParsedStatus.Complete;
             }
             catch(Exception ex)
             {
-                this.Parsed = ParsedStatus.UnsuccessfulWithException;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -625,11 +625,11 @@ namespace Brimeto.Sally.DeflectionService
 				// The enum is read before the reference, matching the write order in
 				// ToBinaryStream; swapping either side shifts every byte after the first field.
 				controlType = CalrivoSerializeRoot.ReadEnum<DynamicControlType>(reader);				Globals.UnPack(reader, out this.reference);
-				this.Parsed = ParsedStatus.Successful;
+				this.Parsed = ParsedStatus.Complete;
             }
             catch(Exception ex)
             {
-                this.Parsed = ParsedStatus.UnsuccessfulWithException;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -703,11 +703,11 @@ namespace Brimeto.Sally.DeflectionService
         {
             try
             {
-				this.Parsed = ParsedStatus.Successful;
+				this.Parsed = ParsedStatus.Complete;
             }
             catch(Exception ex)
             {
-                this.Parsed = ParsedStatus.UnsuccessfulWithException;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -792,11 +792,11 @@ namespace Brimeto.Sally.DeflectionService
             {
 				// The payload is the single TU16 period.
 				Globals.UnPack(reader, out this.period);
-				this.Parsed = ParsedStatus.Successful;
+				this.Parsed = ParsedStatus.Complete;
             }
             catch(Exception ex)
             {
-                this.Parsed = ParsedStatus.UnsuccessfulWithException;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -870,11 +870,11 @@ namespace Brimeto.Sally.DeflectionService
         {
             try
             {
-				this.Parsed = ParsedStatus.Successful;
+				this.Parsed = ParsedStatus.Complete;
             }
             catch(Exception ex)
             {
-                this.Parsed = ParsedStatus.UnsuccessfulWithException;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -965,11 +965,11 @@ namespace Brimeto.Sally.DeflectionService
             {
 				// The command is the whole payload, so a change to how WriteEnum sizes the value
 				// must be matched here.
-				cpldCommand = CalrivoSerializeRoot.ReadEnum<CpldCommandType>(reader);				this.Parsed = ParsedStatus.Successful;
+				cpldCommand = CalrivoSerializeRoot.ReadEnum<CpldCommandType>(reader);				this.Parsed = ParsedStatus.Complete;
             }
             catch(Exception ex)
             {
-                this.Parsed = ParsedStatus.UnsuccessfulWithException;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1043,11 +1043,11 @@ namespace Brimeto.Sally.DeflectionService
         {
             try
             {
-				this.Parsed = ParsedStatus.Successful;
+				this.Parsed = ParsedStatus.Complete;
             }
             catch(Exception ex)
             {
-                this.Parsed = ParsedStatus.UnsuccessfulWithException;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1117,11 +1117,11 @@ namespace Brimeto.Sally.DeflectionService
         {
             try
             {
-				this.Parsed = ParsedStatus.Successful;
+				this.Parsed = ParsedStatus.Complete;
             }
             catch(Exception ex)
             {
-                this.Parsed = ParsedStatus.UnsuccessfulWithException;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1195,11 +1195,11 @@ namespace Brimeto.Sally.DeflectionService
         {
             try
             {
-				this.Parsed = ParsedStatus.Successful;
+				this.Parsed = ParsedStatus.Complete;
             }
             catch(Exception ex)
             {
-                this.Parsed = ParsedStatus.UnsuccessfulWithException;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1298,11 +1298,11 @@ namespace Brimeto.Sally.DeflectionService
 				// checked, so a short payload fails in the reader and is reported as
 				// UnsuccessfulWithException.
 				pin = CalrivoSerializeRoot.ReadEnum<CpldPin>(reader);				Globals.UnPack(reader, out this.state);
-				this.Parsed = ParsedStatus.Successful;
+				this.Parsed = ParsedStatus.Complete;
             }
             catch(Exception ex)
             {
-                this.Parsed = ParsedStatus.UnsuccessfulWithException;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1376,11 +1376,11 @@ namespace Brimeto.Sally.DeflectionService
         {
             try
             {
-				this.Parsed = ParsedStatus.Successful;
+				this.Parsed = ParsedStatus.Complete;
             }
             catch(Exception ex)
             {
-                this.Parsed = ParsedStatus.UnsuccessfulWithException;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1478,11 +1478,11 @@ namespace Brimeto.Sally.DeflectionService
             {
 				// Reads pin then polarity, the same order ToBinaryStream writes them.
 				pin = CalrivoSerializeRoot.ReadEnum<CpldPin>(reader);				Globals.UnPack(reader, out this.polarity);
-				this.Parsed = ParsedStatus.Successful;
+				this.Parsed = ParsedStatus.Complete;
             }
             catch(Exception ex)
             {
-                this.Parsed = ParsedStatus.UnsuccessfulWithException;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1556,11 +1556,11 @@ namespace Brimeto.Sally.DeflectionService
         {
             try
             {
-				this.Parsed = ParsedStatus.Successful;
+				this.Parsed = ParsedStatus.Complete;
             }
             catch(Exception ex)
             {
-                this.Parsed = ParsedStatus.UnsuccessfulWithException;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1649,11 +1649,11 @@ namespace Brimeto.Sally.DeflectionService
 				// Reads a TU32, so this payload is wider than the TU16 periods of the other rate
 				// messages.
 				Globals.UnPack(reader, out this.period);
-				this.Parsed = ParsedStatus.Successful;
+				this.Parsed = ParsedStatus.Complete;
             }
             catch(Exception ex)
             {
-                this.Parsed = ParsedStatus.UnsuccessfulWithException;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1727,11 +1727,11 @@ namespace Brimeto.Sally.DeflectionService
         {
             try
             {
-				this.Parsed = ParsedStatus.Successful;
+				this.Parsed = ParsedStatus.Complete;
             }
             catch(Exception ex)
             {
-                this.Parsed = ParsedStatus.UnsuccessfulWithException;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1798,11 +1798,11 @@ namespace Brimeto.Sally.DeflectionService
         {
             try
             {
-				this.Parsed = ParsedStatus.Successful;
+				this.Parsed = ParsedStatus.Complete;
             }
             catch(Exception ex)
             {
-                this.Parsed = ParsedStatus.UnsuccessfulWithException;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1876,11 +1876,11 @@ namespace Brimeto.Sally.DeflectionService
         {
             try
             {
-				this.Parsed = ParsedStatus.Successful;
+				this.Parsed = ParsedStatus.Complete;
             }
             catch(Exception ex)
             {
-                this.Parsed = ParsedStatus.UnsuccessfulWithException;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -195,13 +195,13 @@ namespace Brimeto.Sally.DeflectionService
                 global::Brimeto.Types.Globals.UnPack(reader, out internalReferenceW);
                 global::Brimeto.Types.Globals.UnPack(reader, out angularVelocityError);
                 // Reached only when all eight values were read.
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception e)
             {
                 // Fields already unpacked keep their new values even though the event is marked as
                 // a parse error.
-                Parsed = ParsedStatus.ParseError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

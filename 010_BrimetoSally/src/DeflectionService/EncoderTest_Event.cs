@@ -192,13 +192,13 @@ namespace Brimeto.Sally.DeflectionService
                 global::Brimeto.Types.Globals.UnPack(reader, out fineCounter);
                 global::Brimeto.Types.Globals.UnPack(reader, out indexCount);
                 global::Brimeto.Types.Globals.UnPack(reader, out indexWidth);
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception e)
             {
                 // Marks a failure, for example when the stream ends before indexWidth; the
                 // exception still goes to the caller.
-                Parsed = ParsedStatus.ParseError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -87,12 +87,12 @@ namespace Brimeto.Sally.DeflectionService
             try
             {
                 global::Brimeto.Types.Globals.UnPack(reader, out indexTime);
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception e)
             {
                 // Marks the event as unusable and passes the exception on.
-                Parsed = ParsedStatus.ParseError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -69,11 +69,11 @@ namespace Brimeto.Sally.DeflectionService
         {
             try
             {
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception e)
             {
-                Parsed = ParsedStatus.ParseError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

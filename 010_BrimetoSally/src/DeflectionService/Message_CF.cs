@@ -423,13 +423,13 @@ namespace Brimeto.Sally.DeflectionService
                 global::Brimeto.Types.Globals.UnPack<global::Brimeto.Types.TD32>(reader, out vdrive);        
 
                 // Set only after all eleven fields have been read.
-                Parsed = global::Brimeto.Types.ParsedStatus.Ok;
+                Parsed = global::Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // The status is marked DataNok before rethrowing. Fields read before the failure
                 // keep their new values, and the rest keep their old ones.
-                Parsed = global::Brimeto.Types.ParsedStatus.DataNok;
+                Parsed = global::Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }    
@@ -744,13 +744,13 @@ namespace Brimeto.Sally.DeflectionService
                 global::Brimeto.Types.Globals.UnPack<global::Brimeto.Types.TBool>(reader, out coarseB);        
 
                 // Set only after all ten fields have been read.
-                Parsed = global::Brimeto.Types.ParsedStatus.Ok;
+                Parsed = global::Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // The status is marked DataNok before rethrowing. Fields read before the failure
                 // keep their new values, and the rest keep their old ones.
-                Parsed = global::Brimeto.Types.ParsedStatus.DataNok;
+                Parsed = global::Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }    

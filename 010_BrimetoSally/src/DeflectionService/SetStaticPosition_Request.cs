@@ -95,11 +95,11 @@ namespace Brimeto.Sally.DeflectionService
             try
             {
                 global::Brimeto.Types.Globals.UnPack(reader, out fine);
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception e)
             {
-                Parsed = ParsedStatus.ParseError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

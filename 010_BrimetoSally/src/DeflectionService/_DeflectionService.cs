@@ -58,7 +58,7 @@ namespace Brimeto.Sally.DeflectionService
             {
                 // Error is recorded before the rethrow, so the status is set even though the
                 // caller still receives the exception.
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -97,7 +97,7 @@ namespace Brimeto.Sally.DeflectionService
             }
             catch (System.Exception)
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -154,7 +154,7 @@ namespace Brimeto.Sally.DeflectionService
             }
             catch (System.Exception)
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -238,7 +238,7 @@ namespace Brimeto.Sally.DeflectionService
             }
             catch (System.Exception)
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -317,7 +317,7 @@ namespace Brimeto.Sally.DeflectionService
             }
             catch (System.Exception)
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -360,7 +360,7 @@ namespace Brimeto.Sally.DeflectionService
             }
             catch (System.Exception)
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -402,7 +402,7 @@ namespace Brimeto.Sally.DeflectionService
             }
             catch (System.Exception)
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -441,7 +441,7 @@ namespace Brimeto.Sally.DeflectionService
             }
             catch (System.Exception)
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -532,7 +532,7 @@ namespace Brimeto.Sally.DeflectionService
             }
             catch (System.Exception)
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

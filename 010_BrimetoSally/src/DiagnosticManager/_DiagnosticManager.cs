@@ -98,7 +98,7 @@ namespace Brimeto.Sally.DiagnosticManager
             }
             catch (System.Exception)
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -187,7 +187,7 @@ namespace Brimeto.Sally.DiagnosticManager
             }
             catch (System.Exception)
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -261,7 +261,7 @@ namespace Brimeto.Sally.DiagnosticManager
             }
             catch (System.Exception)
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -355,7 +355,7 @@ namespace Brimeto.Sally.DiagnosticManager
             }
             catch (System.Exception)
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -488,7 +488,7 @@ namespace Brimeto.Sally.DiagnosticManager
             }
             catch (System.Exception)
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -170,14 +170,14 @@ namespace Brimeto.Sally.Edm
                 this.mode = (Brimeto.Sally.Edm.MeasureMode)Brimeto.Types.Devices.CalrivoSerializeRoot.ReadEnum<Brimeto.Sally.Edm.MeasureMode>(reader);
                 this.laserStatus = (Brimeto.Sally.Edm.SenderLaserStatus)Brimeto.Types.Devices.CalrivoSerializeRoot.ReadEnum<Brimeto.Sally.Edm.SenderLaserStatus>(reader);
                 this.measure = (Brimeto.Sally.Edm.MeasureStatus)Brimeto.Types.Devices.CalrivoSerializeRoot.ReadEnum<Brimeto.Sally.Edm.MeasureStatus>(reader);
-                this.Parsed = Brimeto.Types.ParsedStatus.Parsed;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // Parsed is marked Fail before the exception propagates, so the object records the
                 // failure. Fields read before the failing one keep their new values, and later
                 // fields keep their previous values.
-                this.Parsed = Brimeto.Types.ParsedStatus.Fail;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -288,11 +288,11 @@ namespace Brimeto.Sally.Edm
                 Brimeto.Types.Globals.UnPack(reader, out this.gwPosition);
                 Brimeto.Types.Globals.UnPack(reader, out this.receivedAmplitude);
                 Brimeto.Types.Globals.UnPack(reader, out this.valid);
-                this.Parsed = Brimeto.Types.ParsedStatus.Parsed;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Fail;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -357,11 +357,11 @@ namespace Brimeto.Sally.Edm
             try
             {
                 Brimeto.Types.Globals.UnPack(reader, out this.fileTransferSuccessful);
-                this.Parsed = Brimeto.Types.ParsedStatus.Parsed;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Fail;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -452,11 +452,11 @@ namespace Brimeto.Sally.Edm
                 Brimeto.Types.Globals.UnPack(reader, out this.scanPoints);
                 Brimeto.Types.Globals.UnPack(reader, out this.fragment);
                 Brimeto.Types.Globals.UnPack(reader, out this.last);
-                this.Parsed = Brimeto.Types.ParsedStatus.Parsed;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Fail;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -537,11 +537,11 @@ namespace Brimeto.Sally.Edm
                 Brimeto.Types.Globals.UnPack(reader, out this.firstMeasureTime);
                 Brimeto.Types.Globals.UnPack(reader, out this.measureDuration);
                 Brimeto.Types.Globals.UnPack(reader, out this.periodTime);
-                this.Parsed = Brimeto.Types.ParsedStatus.Parsed;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Fail;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -599,11 +599,11 @@ namespace Brimeto.Sally.Edm
         {
             try
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Parsed;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Fail;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -666,11 +666,11 @@ namespace Brimeto.Sally.Edm
             try
             {
                 this.mode = (Brimeto.Sally.Edm.MeasureMode)Brimeto.Types.Devices.CalrivoSerializeRoot.ReadEnum<Brimeto.Sally.Edm.MeasureMode>(reader);
-                this.Parsed = Brimeto.Types.ParsedStatus.Parsed;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Fail;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -724,11 +724,11 @@ namespace Brimeto.Sally.Edm
         {
             try
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Parsed;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Fail;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -781,11 +781,11 @@ namespace Brimeto.Sally.Edm
         {
             try
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Parsed;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Fail;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -836,11 +836,11 @@ namespace Brimeto.Sally.Edm
         {
             try
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Parsed;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Fail;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -909,11 +909,11 @@ namespace Brimeto.Sally.Edm
             try
             {
                 Brimeto.Types.Globals.UnPack(reader, out this.startTime);
-                this.Parsed = Brimeto.Types.ParsedStatus.Parsed;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Fail;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -968,11 +968,11 @@ namespace Brimeto.Sally.Edm
         {
             try
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Parsed;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Fail;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1046,11 +1046,11 @@ namespace Brimeto.Sally.Edm
             try
             {
                 Brimeto.Types.Globals.UnPack(reader, out this.sweepTimes);
-                this.Parsed = Brimeto.Types.ParsedStatus.Parsed;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Fail;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1101,11 +1101,11 @@ namespace Brimeto.Sally.Edm
         {
             try
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Parsed;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Fail;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1159,11 +1159,11 @@ namespace Brimeto.Sally.Edm
         {
             try
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Parsed;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Fail;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1227,12 +1227,12 @@ namespace Brimeto.Sally.Edm
             try
             {
                 this.mode = (Brimeto.Sally.Edm.MeasureMode)Brimeto.Types.Devices.CalrivoSerializeRoot.ReadEnum<Brimeto.Sally.Edm.MeasureMode>(reader);
-                this.Parsed = Brimeto.Types.ParsedStatus.Parsed;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // On failure, mode keeps the value it had before parsing and Parsed records Fail.
-                this.Parsed = Brimeto.Types.ParsedStatus.Fail;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }

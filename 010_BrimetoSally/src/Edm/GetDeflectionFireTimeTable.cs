@@ -84,7 +84,7 @@ namespace Brimeto.Sally.Edm
 				this.interleaveLevel = (InterleaveLevel)CalrivoSerializeRoot.ReadEnum<InterleaveLevel>(reader);
 				// Reached only when the level was read in full. Any read failure takes the catch
 				// path instead.
-				this.Parsed = ParsedStatus.Parsed;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (
 				#region Exception Handling
@@ -92,7 +92,7 @@ namespace Brimeto.Sally.Edm
 			{
 				// After catching the rethrown exception, callers can still check Parsed to see
 				// that this message is incomplete.
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 			#endregion
@@ -179,13 +179,13 @@ namespace Brimeto.Sally.Edm
 			try
 			{
 				Globals.UnPack(reader, out this.values);
-				this.Parsed = ParsedStatus.Parsed;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (
 				#region Exception Handling
 			  Exception e)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 			#endregion

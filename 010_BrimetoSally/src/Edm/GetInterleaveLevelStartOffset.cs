@@ -58,13 +58,13 @@ namespace Brimeto.Sally.Edm
 			try
 			{
 				// There is nothing to read, so this always reports Parsed.
-				this.Parsed = ParsedStatus.Parsed;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (
 				#region Exception Handling
 			  Exception e)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 			#endregion
@@ -149,7 +149,7 @@ namespace Brimeto.Sally.Edm
 			try
 			{
 				Globals.UnPack(reader, out this.startOffsets);
-				this.Parsed = ParsedStatus.Parsed;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (
 				#region Exception Handling
@@ -157,7 +157,7 @@ namespace Brimeto.Sally.Edm
 			{
 				// Parsed becomes Error before the rethrow, so a partly filled list is never marked
 				// Parsed.
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 			#endregion

@@ -92,11 +92,11 @@ namespace Brimeto.Sally.Edm
                 Globals.UnPack(reader, out m_TimeOffset);
                 Globals.UnPack(reader, out m_Distance);
                 Globals.UnPack(reader, out m_Intensity);
-                Parsed = ParsedStatus.PARSED_COMPLETE;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.PARSED_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -55,13 +55,13 @@ namespace Brimeto.Sally.Edm
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.Parsed;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (
 				#region Exception Handling
 			  Exception e)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 			#endregion
@@ -164,7 +164,7 @@ namespace Brimeto.Sally.Edm
 				Globals.UnPack(reader, out this.waveLength);
 				Globals.UnPack(reader, out this.groupRefractionIndex);
 				// Reached only after both values have been read.
-				this.Parsed = ParsedStatus.Parsed;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (
 				#region Exception Handling
@@ -172,7 +172,7 @@ namespace Brimeto.Sally.Edm
 			{
 				// Parsed becomes Error even when the wavelength was already read and only the
 				// index failed.
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 			#endregion

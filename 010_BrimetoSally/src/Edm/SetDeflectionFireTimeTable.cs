@@ -105,7 +105,7 @@ namespace Brimeto.Sally.Edm
 				Globals.UnPack(reader, out this.values);
 				// Set only after every field has been read, so a partial read never reports
 				// Parsed.
-				this.Parsed = ParsedStatus.Parsed;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (
 				#region Exception Handling
@@ -113,7 +113,7 @@ namespace Brimeto.Sally.Edm
 			{
 				// Mark the message as failed before rethrowing. The bare throw keeps the original
 				// stack trace.
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 			#endregion
@@ -171,13 +171,13 @@ namespace Brimeto.Sally.Edm
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.Parsed;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (
 				#region Exception Handling
 			  Exception e)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 			#endregion

@@ -83,7 +83,7 @@ namespace Brimeto.Sally.Edm
 			try
 			{
 				Globals.UnPack(reader, out this.startOffsets);
-				this.Parsed = ParsedStatus.Parsed;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (
 				#region Exception Handling
@@ -91,7 +91,7 @@ namespace Brimeto.Sally.Edm
 			{
 				// The failure is recorded before the exception propagates, so Parsed never stays
 				// at its earlier value.
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 			#endregion
@@ -149,13 +149,13 @@ namespace Brimeto.Sally.Edm
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.Parsed;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (
 				#region Exception Handling
 			  Exception e)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 			#endregion

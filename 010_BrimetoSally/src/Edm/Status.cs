@@ -55,13 +55,13 @@ namespace Brimeto.Sally.Edm
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.Parsed;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (
 				#region Exception Handling
 			  Exception e)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 			#endregion
@@ -146,7 +146,7 @@ namespace Brimeto.Sally.Edm
 			try
 			{
 				Globals.UnPack(reader, out this.status);
-				this.Parsed = ParsedStatus.Parsed;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (
 				#region Exception Handling
@@ -154,7 +154,7 @@ namespace Brimeto.Sally.Edm
 			{
 				// Parsed becomes Error before the exception is rethrown, whatever part of the
 				// status was already read.
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 			#endregion

@@ -82,14 +82,14 @@ namespace Brimeto.Sally.Edm
 			try
 			{
 				Globals.UnPack(reader, out this.debugReason);
-				this.Parsed = ParsedStatus.Parsed;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (
 				#region Exception Handling
 			  Exception e)
 			{
 				// Parsed becomes Error before the exception is rethrown.
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 			#endregion
@@ -147,13 +147,13 @@ namespace Brimeto.Sally.Edm
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.Parsed;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (
 				#region Exception Handling
 			  Exception e)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 			#endregion

@@ -111,14 +111,14 @@ namespace Brimeto.Sally.EdmService
 				Globals.UnPack<TS32>(reader, out excpectedReferenceAmplitude);
 				// Done is set only after every field has been read, so a short stream never leaves
 				// the message marked as fully parsed.
-				base.Parsed = ParsedStatus.Done;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
 				// Parsed is marked Error before rethrowing, so a caller that catches the exception
 				// can still tell this message holds partial data. Fields read before the failure
 				// keep their new values.
-				base.Parsed = ParsedStatus.Error;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -166,11 +166,11 @@ namespace Brimeto.Sally.EdmService
 		{
 			try
 			{
-				base.Parsed = ParsedStatus.Done;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.Error;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -276,11 +276,11 @@ namespace Brimeto.Sally.EdmService
 				Globals.UnPack<TU32>(reader, out firstLevel);
 				Globals.UnPack<TU32>(reader, out secondLevel);
 				Globals.UnPack<TU32>(reader, out changePosition);
-				base.Parsed = ParsedStatus.Done;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.Error;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -323,11 +323,11 @@ namespace Brimeto.Sally.EdmService
 		{
 			try
 			{
-				base.Parsed = ParsedStatus.Done;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.Error;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -371,11 +371,11 @@ namespace Brimeto.Sally.EdmService
 		{
 			try
 			{
-				base.Parsed = ParsedStatus.Done;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.Error;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -481,11 +481,11 @@ namespace Brimeto.Sally.EdmService
 				Globals.UnPack<TU32>(reader, out firstLevel);
 				Globals.UnPack<TU32>(reader, out secondLevel);
 				Globals.UnPack<TU32>(reader, out changePosition);
-				base.Parsed = ParsedStatus.Done;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.Error;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -528,11 +528,11 @@ namespace Brimeto.Sally.EdmService
 		{
 			try
 			{
-				base.Parsed = ParsedStatus.Done;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.Error;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -750,11 +750,11 @@ namespace Brimeto.Sally.EdmService
 				Globals.UnPack<TU32>(reader, out scanFirstLevel);
 				Globals.UnPack<TU32>(reader, out scanSecondLevel);
 				Globals.UnPack<TU32>(reader, out scanChangePosition);
-				base.Parsed = ParsedStatus.Done;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.Error;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -826,11 +826,11 @@ namespace Brimeto.Sally.EdmService
 				// The enum is read back through the same helper that writes it, so the wire width
 				// stays the same in both directions.
 				measureMode = (MeasureMode)CalrivoSerializeRoot.ReadEnum<MeasureMode>(reader);
-				base.Parsed = ParsedStatus.Done;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.Error;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -873,11 +873,11 @@ namespace Brimeto.Sally.EdmService
 		{
 			try
 			{
-				base.Parsed = ParsedStatus.Done;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.Error;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -946,11 +946,11 @@ namespace Brimeto.Sally.EdmService
 			try
 			{
 				level = (DafneAverageLevel)CalrivoSerializeRoot.ReadEnum<DafneAverageLevel>(reader);
-				base.Parsed = ParsedStatus.Done;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.Error;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -990,11 +990,11 @@ namespace Brimeto.Sally.EdmService
 		{
 			try
 			{
-				base.Parsed = ParsedStatus.Done;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.Error;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -1037,11 +1037,11 @@ namespace Brimeto.Sally.EdmService
 		{
 			try
 			{
-				base.Parsed = ParsedStatus.Done;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.Error;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -1107,11 +1107,11 @@ namespace Brimeto.Sally.EdmService
 			try
 			{
 				level = (DafneAverageLevel)CalrivoSerializeRoot.ReadEnum<DafneAverageLevel>(reader);
-				base.Parsed = ParsedStatus.Done;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.Error;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -1158,11 +1158,11 @@ namespace Brimeto.Sally.EdmService
 		{
 			try
 			{
-				base.Parsed = ParsedStatus.Done;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.Error;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

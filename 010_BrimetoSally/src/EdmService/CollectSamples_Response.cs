@@ -76,13 +76,13 @@ namespace Brimeto.Sally.EdmService
             {
                 // Parsed is set last, so it only reports success once every read above it has
                 // finished.
-                Parsed = ParsedStatus.ParsedSuccessful;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception ex)
             {
                 // Parsed is marked as an error before rethrowing, so a caller that catches the
                 // exception can still see that the message is incomplete.
-                Parsed = ParsedStatus.ParsedError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -82,11 +82,11 @@ namespace Brimeto.Sally.EdmService
                 // Reads exactly the one flag. Parsed is set to Error before the exception is
                 // passed on, so callers can still inspect the status.
                 Globals.UnPack(reader, out this.doRoll);
-                this.Parsed = ParsedStatus.OK;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -118,10 +118,10 @@ namespace Brimeto.Sally.EdmService
                 // filling it in.
                 Globals.UnPack(reader, out averageFactor);
                 Globals.UnPack(reader, out sample);
-                base.Parsed = ParsedStatus.Full;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
-                base.Parsed = ParsedStatus.NOK;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -208,10 +208,10 @@ namespace Brimeto.Sally.EdmService
         {
             try {
                 Globals.UnPack(reader, out samples);
-                base.Parsed = ParsedStatus.Full;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
-                base.Parsed = ParsedStatus.NOK;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -288,10 +288,10 @@ namespace Brimeto.Sally.EdmService
         public override void ParseBinaryStream(BinaryReader reader, int count)
         {
             try {
-                base.Parsed = ParsedStatus.Full;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
-                base.Parsed = ParsedStatus.NOK;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -378,10 +378,10 @@ namespace Brimeto.Sally.EdmService
         {
             try {
                 Globals.UnPack(reader, out maxClosed);
-                base.Parsed = ParsedStatus.Full;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
-                base.Parsed = ParsedStatus.NOK;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -446,10 +446,10 @@ namespace Brimeto.Sally.EdmService
         public override void ParseBinaryStream(BinaryReader reader, int count)
         {
             try {
-                base.Parsed = ParsedStatus.Full;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
-                base.Parsed = ParsedStatus.NOK;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -516,10 +516,10 @@ namespace Brimeto.Sally.EdmService
         public override void ParseBinaryStream(BinaryReader reader, int count)
         {
             try {
-                base.Parsed = ParsedStatus.Full;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
-                base.Parsed = ParsedStatus.NOK;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -583,10 +583,10 @@ namespace Brimeto.Sally.EdmService
         public override void ParseBinaryStream(BinaryReader reader, int count)
         {
             try {
-                base.Parsed = ParsedStatus.Full;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
-                base.Parsed = ParsedStatus.NOK;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -650,10 +650,10 @@ namespace Brimeto.Sally.EdmService
         public override void ParseBinaryStream(BinaryReader reader, int count)
         {
             try {
-                base.Parsed = ParsedStatus.Full;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
-                base.Parsed = ParsedStatus.NOK;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -746,10 +746,10 @@ namespace Brimeto.Sally.EdmService
         {
             try {
                 state = (SrxPowerState) CalrivoSerializeRoot.ReadEnum<SrxPowerState>(reader);
-                base.Parsed = ParsedStatus.Full;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
-                base.Parsed = ParsedStatus.NOK;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -814,10 +814,10 @@ namespace Brimeto.Sally.EdmService
         public override void ParseBinaryStream(BinaryReader reader, int count)
         {
             try {
-                base.Parsed = ParsedStatus.Full;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
-                base.Parsed = ParsedStatus.NOK;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -881,10 +881,10 @@ namespace Brimeto.Sally.EdmService
         public override void ParseBinaryStream(BinaryReader reader, int count)
         {
             try {
-                base.Parsed = ParsedStatus.Full;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
-                base.Parsed = ParsedStatus.NOK;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -968,10 +968,10 @@ namespace Brimeto.Sally.EdmService
         {
             try {
                 state = (SrxPowerState) CalrivoSerializeRoot.ReadEnum<SrxPowerState>(reader);
-                base.Parsed = ParsedStatus.Full;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
-                base.Parsed = ParsedStatus.NOK;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1058,10 +1058,10 @@ namespace Brimeto.Sally.EdmService
         {
             try {
                 state = (RfePowerState) CalrivoSerializeRoot.ReadEnum<RfePowerState>(reader);
-                base.Parsed = ParsedStatus.Full;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
-                base.Parsed = ParsedStatus.NOK;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1125,10 +1125,10 @@ namespace Brimeto.Sally.EdmService
         public override void ParseBinaryStream(BinaryReader reader, int count)
         {
             try {
-                base.Parsed = ParsedStatus.Full;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
-                base.Parsed = ParsedStatus.NOK;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1192,10 +1192,10 @@ namespace Brimeto.Sally.EdmService
         public override void ParseBinaryStream(BinaryReader reader, int count)
         {
             try {
-                base.Parsed = ParsedStatus.Full;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
-                base.Parsed = ParsedStatus.NOK;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1279,10 +1279,10 @@ namespace Brimeto.Sally.EdmService
         {
             try {
                 state = (RfePowerState) CalrivoSerializeRoot.ReadEnum<RfePowerState>(reader);
-                base.Parsed = ParsedStatus.Full;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
-                base.Parsed = ParsedStatus.NOK;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1366,10 +1366,10 @@ namespace Brimeto.Sally.EdmService
         {
             try {
                 state = (FatPowerState) CalrivoSerializeRoot.ReadEnum<FatPowerState>(reader);
-                base.Parsed = ParsedStatus.Full;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
-                base.Parsed = ParsedStatus.NOK;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1433,10 +1433,10 @@ namespace Brimeto.Sally.EdmService
         public override void ParseBinaryStream(BinaryReader reader, int count)
         {
             try {
-                base.Parsed = ParsedStatus.Full;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
-                base.Parsed = ParsedStatus.NOK;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1500,10 +1500,10 @@ namespace Brimeto.Sally.EdmService
         public override void ParseBinaryStream(BinaryReader reader, int count)
         {
             try {
-                base.Parsed = ParsedStatus.Full;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
-                base.Parsed = ParsedStatus.NOK;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1583,10 +1583,10 @@ namespace Brimeto.Sally.EdmService
         {
             try {
                 state = (FatPowerState) CalrivoSerializeRoot.ReadEnum<FatPowerState>(reader);
-                base.Parsed = ParsedStatus.Full;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
-                base.Parsed = ParsedStatus.NOK;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1725,10 +1725,10 @@ namespace Brimeto.Sally.EdmService
 
                 // Full is set only after all three values were read. An exception part way through
                 // leaves earlier fields replaced and marks the message NOK.
-                base.Parsed = ParsedStatus.Full;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
-                base.Parsed = ParsedStatus.NOK;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -103,13 +103,13 @@ namespace Brimeto.Sally.EdmService
             try
             {
                 Globals.UnPack(reader, out power);
-                Parsed = ParsedStatus.ParsedSuccessful;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception ex)
             {
                 // A failed UnPack can leave power partly updated. The ParsedError status flags
                 // that before the exception propagates.
-                Parsed = ParsedStatus.ParsedError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -73,13 +73,13 @@ namespace Brimeto.Sally.EdmService
             // reader.
             try
             {
-                Parsed = ParsedStatus.ParsedSuccessful;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception ex)
             {
                 // This state is set before the rethrow so the failure is visible even when the
                 // exception is swallowed higher up.
-                Parsed = ParsedStatus.ParsedError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

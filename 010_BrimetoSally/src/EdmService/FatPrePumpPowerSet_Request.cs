@@ -103,13 +103,13 @@ namespace Brimeto.Sally.EdmService
                 // This reads exactly one TU32. Bytes after it are left unread, and the count
                 // argument is not checked.
                 Globals.UnPack(reader, out power);
-                Parsed = ParsedStatus.ParsedSuccessful;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception ex)
             {
                 // If UnPack throws, power may already be overwritten with a partial value. Parsed
                 // being ParsedError is the marker a caller can rely on.
-                Parsed = ParsedStatus.ParsedError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -74,13 +74,13 @@ namespace Brimeto.Sally.EdmService
             // payload bytes are left in the stream.
             try
             {
-                Parsed = ParsedStatus.ParsedSuccessful;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception ex)
             {
                 // This state is kept so that callers that catch the exception can tell the parse
                 // failed.
-                Parsed = ParsedStatus.ParsedError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

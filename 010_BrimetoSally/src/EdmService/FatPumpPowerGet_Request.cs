@@ -72,12 +72,12 @@ namespace Brimeto.Sally.EdmService
             // An empty request parses successfully without consuming input.
             try
             {
-                Parsed = ParsedStatus.ParsedSuccessful;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception ex)
             {
                 // This is set before the rethrow so the failure stays visible.
-                Parsed = ParsedStatus.ParsedError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -124,13 +124,13 @@ namespace Brimeto.Sally.EdmService
             {
                 Globals.UnPack(reader, out prePumpPower);
                 Globals.UnPack(reader, out boostPumpPower);
-                Parsed = ParsedStatus.ParsedSuccessful;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception ex)
             {
                 // If the second UnPack fails, prePumpPower is already updated while boostPumpPower
                 // is not. ParsedError marks the object as inconsistent.
-                Parsed = ParsedStatus.ParsedError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -102,13 +102,13 @@ namespace Brimeto.Sally.EdmService
                 // The value comes back through ReadEnum<GwMode>. The cast gives the typed mode,
                 // and no membership check is made here.
                 mode = (GwMode)CalrivoSerializeRoot.ReadEnum<GwMode>(reader);
-                Parsed = ParsedStatus.ParsedSuccessful;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception ex)
             {
                 // If the enum read fails, mode keeps its previous value and Parsed is set to
                 // ParsedError.
-                Parsed = ParsedStatus.ParsedError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

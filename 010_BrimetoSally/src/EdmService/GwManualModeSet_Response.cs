@@ -72,12 +72,12 @@ namespace Brimeto.Sally.EdmService
             // There are no fields, so this reports success without reading any bytes.
             try
             {
-                Parsed = ParsedStatus.ParsedSuccessful;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception ex)
             {
                 // Callers that catch the exception can still see that the parse failed.
-                Parsed = ParsedStatus.ParsedError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -73,12 +73,12 @@ namespace Brimeto.Sally.EdmService
             // An empty request is always parsed successfully, and the reader is not advanced.
             try
             {
-                Parsed = ParsedStatus.ParsedSuccessful;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception ex)
             {
                 // This status is kept for callers that catch the exception.
-                Parsed = ParsedStatus.ParsedError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -102,13 +102,13 @@ namespace Brimeto.Sally.EdmService
             try
             {
                 Globals.UnPack(reader, out position);
-                Parsed = ParsedStatus.ParsedSuccessful;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception ex)
             {
                 // A failed read may leave position partly written. ParsedError marks the response
                 // as unreliable.
-                Parsed = ParsedStatus.ParsedError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

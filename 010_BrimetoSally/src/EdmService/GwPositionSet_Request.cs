@@ -101,13 +101,13 @@ namespace Brimeto.Sally.EdmService
             try
             {
                 Globals.UnPack(reader, out position);
-                Parsed = ParsedStatus.ParsedSuccessful;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception ex)
             {
                 // The position may be partly overwritten when UnPack fails. ParsedError marks the
                 // object as unusable.
-                Parsed = ParsedStatus.ParsedError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

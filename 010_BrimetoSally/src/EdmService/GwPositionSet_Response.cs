@@ -72,13 +72,13 @@ namespace Brimeto.Sally.EdmService
             // There are no fields to read, so parsing always succeeds and consumes no bytes.
             try
             {
-                Parsed = ParsedStatus.ParsedSuccessful;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception ex)
             {
                 // Marking the failure before rethrowing lets callers inspect Parsed after
                 // catching.
-                Parsed = ParsedStatus.ParsedError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -72,12 +72,12 @@ namespace Brimeto.Sally.EdmService
             // An empty request parses successfully without reading anything.
             try
             {
-                Parsed = ParsedStatus.ParsedSuccessful;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception ex)
             {
                 // Callers can check Parsed after catching the exception.
-                Parsed = ParsedStatus.ParsedError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

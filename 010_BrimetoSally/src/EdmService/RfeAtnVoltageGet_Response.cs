@@ -123,13 +123,13 @@ namespace Brimeto.Sally.EdmService
             {
                 Globals.UnPack(reader, out uatn1);
                 Globals.UnPack(reader, out uatn2);
-                Parsed = ParsedStatus.ParsedSuccessful;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception ex)
             {
                 // If the second read fails, uatn1 already holds the new value while uatn2 holds
                 // the old one. ParsedError flags that mixed state.
-                Parsed = ParsedStatus.ParsedError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -124,13 +124,13 @@ namespace Brimeto.Sally.EdmService
             {
                 Globals.UnPack(reader, out startAddress);
                 Globals.UnPack(reader, out endAddress);
-                Parsed = ParsedStatus.ParsedSuccessful;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception ex)
             {
                 // If the second read fails, startAddress may be updated while endAddress is not.
                 // ParsedError marks this.
-                Parsed = ParsedStatus.ParsedError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

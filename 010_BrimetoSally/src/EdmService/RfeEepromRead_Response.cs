@@ -106,13 +106,13 @@ namespace Brimeto.Sally.EdmService
             try
             {
                 Globals.UnPack(reader, out eepromData);
-                Parsed = ParsedStatus.ParsedSuccessful;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception ex)
             {
                 // A failed array read leaves eepromData in an unknown state, and Parsed marks the
                 // response as failed.
-                Parsed = ParsedStatus.ParsedError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

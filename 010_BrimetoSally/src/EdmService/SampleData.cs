@@ -131,13 +131,13 @@ namespace Brimeto.Sally.EdmService
 			{
 				Globals.UnPack(reader, out this.rawSample);
 				Globals.UnPack(reader, out this.filteredSample);
-				this.Parsed = ParsedStatus.Parsed;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (
 				#region Exception Handling
 			  Exception e)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 			#endregion

@@ -113,11 +113,11 @@ namespace Brimeto.Sally.EdmService
                 Globals.UnPack(reader, out this.start);
                 Globals.UnPack(reader, out this.stop);
                 Globals.UnPack(reader, out this.average);
-                this.Parsed = ParsedStatus.OK;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -65,11 +65,11 @@ namespace Brimeto.Sally.EdmService
         {
             try
             {
-                this.Parsed = ParsedStatus.OK;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -82,11 +82,11 @@ namespace Brimeto.Sally.EdmService
                 // A failed read leaves the previous mode in place or partly set, and Parsed
                 // becomes Error before the rethrow.
                 this.mode = (SaraAtnTemperatureCompMode)CalrivoSerializeRoot.ReadEnum<SaraAtnTemperatureCompMode>(reader);
-                this.Parsed = ParsedStatus.OK;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

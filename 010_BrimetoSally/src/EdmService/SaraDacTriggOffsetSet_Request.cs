@@ -88,12 +88,12 @@ namespace Brimeto.Sally.EdmService
                 Brimeto.Types.Globals.UnPack(reader, out offset);
 
                 // Set only after the offset has been fully read.
-                Parsed = ParsedStatus.Valid;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // Marks the message unusable and rethrows the read error.
-                Parsed = ParsedStatus.Corrupt;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

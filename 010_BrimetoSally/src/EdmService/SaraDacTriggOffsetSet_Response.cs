@@ -91,12 +91,12 @@ namespace Brimeto.Sally.EdmService
 
                 // Set only after the status has been fully read, so a partial read never reports
                 // Valid.
-                Parsed = ParsedStatus.Valid;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // Marks the reply unusable, then rethrows so the caller still sees the failure.
-                Parsed = ParsedStatus.Corrupt;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -116,12 +116,12 @@ namespace Brimeto.Sally.EdmService
                 Brimeto.Types.Globals.UnPack(reader, out end);
 
                 // Reached only after all three fields are read.
-                Parsed = ParsedStatus.Valid;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // Marks the message unusable and rethrows, so the read failure reaches the caller.
-                Parsed = ParsedStatus.Corrupt;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

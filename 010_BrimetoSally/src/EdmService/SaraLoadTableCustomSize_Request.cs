@@ -218,13 +218,13 @@ namespace Brimeto.Sally.EdmService
                 // tableSize.
                 Globals.UnPack(reader, out data);
                 Globals.UnPack(reader, out storeTable);
-                Parsed = ParsedStatus.ParsedSuccessful;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception ex)
             {
                 // The fields read before the failure keep their new values. Parsed is the only
                 // reliable sign that the request is incomplete.
-                Parsed = ParsedStatus.ParsedError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

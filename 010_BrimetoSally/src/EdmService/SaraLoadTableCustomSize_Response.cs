@@ -92,13 +92,13 @@ namespace Brimeto.Sally.EdmService
 
                 // Set only after the status has been read completely, so a partial read never
                 // reports Valid.
-                Parsed = ParsedStatus.Valid;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // Marks the message unusable, then rethrows so the caller still sees the read
                 // error.
-                Parsed = ParsedStatus.Corrupt;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -105,12 +105,12 @@ namespace Brimeto.Sally.EdmService
                 mode = (SaraFpgaDacMode)reader.ReadEnum<SaraFpgaDacMode>();
 
                 // Reached only after both enums are read.
-                Parsed = ParsedStatus.Valid;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // Marks the message unusable and rethrows the read error.
-                Parsed = ParsedStatus.Corrupt;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -106,12 +106,12 @@ namespace Brimeto.Sally.EdmService
 
                 // Reached only after both fields are read, so a truncated stream never reports
                 // Valid.
-                Parsed = ParsedStatus.Valid;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // Marks the message unusable and rethrows the read error.
-                Parsed = ParsedStatus.Corrupt;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

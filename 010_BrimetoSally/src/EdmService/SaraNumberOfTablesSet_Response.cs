@@ -90,12 +90,12 @@ namespace Brimeto.Sally.EdmService
                 Brimeto.Types.Globals.UnPack(reader, out status);
 
                 // Set only after the status has been fully read.
-                Parsed = ParsedStatus.Valid;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // Marks the reply unusable, then rethrows so the caller still sees the failure.
-                Parsed = ParsedStatus.Corrupt;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -105,12 +105,12 @@ namespace Brimeto.Sally.EdmService
                 Brimeto.Types.Globals.UnPack(reader, out index);
 
                 // Reached only after both fields are read.
-                Parsed = ParsedStatus.Valid;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // Marks the message unusable and rethrows, so the read failure reaches the caller.
-                Parsed = ParsedStatus.Corrupt;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

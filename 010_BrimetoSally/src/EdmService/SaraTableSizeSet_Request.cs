@@ -106,13 +106,13 @@ namespace Brimeto.Sally.EdmService
 
                 // Reached only after both fields are read, so a short stream never leaves the
                 // message marked Valid.
-                Parsed = ParsedStatus.Valid;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // Marks the message unusable and rethrows, so the read failure still reaches the
                 // caller.
-                Parsed = ParsedStatus.Corrupt;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -71,11 +71,11 @@ namespace Brimeto.Sally.EdmService
             try
             {
                 // No bytes are consumed, so parsing always succeeds whatever count is given.
-                Parsed = ParsedStatus.Valid;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                Parsed = ParsedStatus.Corrupt;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

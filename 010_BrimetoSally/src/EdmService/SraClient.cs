@@ -698,14 +698,14 @@ namespace Brimeto.Sally.EdmService
                 Brimeto.Types.Globals.UnPack(reader, out this.dac2SingleTableIndex);
                 // Parsed becomes Ok only after the last field has been read. An exception part-way
                 // through never reaches this line.
-                this.Parsed = Brimeto.Types.ParsedStatus.Ok;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception )
             {
                 // A failed read marks the record Error and rethrows. Fields unpacked before the
                 // failure keep their new values, so the record then holds a mix of new and
                 // previous data.
-                this.Parsed = Brimeto.Types.ParsedStatus.Error;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -850,11 +850,11 @@ namespace Brimeto.Sally.EdmService
                 // Same order as ToBinaryStream: frequency, then amplitude.
                 Brimeto.Types.Globals.UnPack(reader, out this.frequency);
                 Brimeto.Types.Globals.UnPack(reader, out this.amplitude);
-                this.Parsed = Brimeto.Types.ParsedStatus.Ok;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception )
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Error;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -999,11 +999,11 @@ namespace Brimeto.Sally.EdmService
                 // Same order as ToBinaryStream: time, then sample.
                 Brimeto.Types.Globals.UnPack(reader, out this.time);
                 Brimeto.Types.Globals.UnPack(reader, out this.sample);
-                this.Parsed = Brimeto.Types.ParsedStatus.Ok;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception )
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Error;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1118,11 +1118,11 @@ namespace Brimeto.Sally.EdmService
             try
             {
                 this.state = ((Brimeto.Sally.EdmService.SrxPowerState)(Brimeto.Types.Devices.CalrivoSerializeRoot.ReadEnum<Brimeto.Sally.EdmService.SrxPowerState>(reader)));
-                this.Parsed = Brimeto.Types.ParsedStatus.Ok;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception )
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Error;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1222,11 +1222,11 @@ namespace Brimeto.Sally.EdmService
             try
             {
                 this.state = ((Brimeto.Sally.EdmService.RfePowerState)(Brimeto.Types.Devices.CalrivoSerializeRoot.ReadEnum<Brimeto.Sally.EdmService.RfePowerState>(reader)));
-                this.Parsed = Brimeto.Types.ParsedStatus.Ok;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception )
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Error;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1326,11 +1326,11 @@ namespace Brimeto.Sally.EdmService
             try
             {
                 this.state = ((Brimeto.Sally.EdmService.FatPowerState)(Brimeto.Types.Devices.CalrivoSerializeRoot.ReadEnum<Brimeto.Sally.EdmService.FatPowerState>(reader)));
-                this.Parsed = Brimeto.Types.ParsedStatus.Ok;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception )
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Error;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }

@@ -114,11 +114,11 @@ namespace Brimeto.Sally.EdmService
                 Globals.UnPack(reader, out this.dcLevel);
                 Globals.UnPack(reader, out this.maxPeakPeak);
                 Globals.UnPack(reader, out this.freqComponents);
-                this.Parsed = ParsedStatus.OK;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

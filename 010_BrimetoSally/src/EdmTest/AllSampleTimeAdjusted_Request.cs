@@ -153,7 +153,7 @@ namespace Brimeto.Sally.EdmTest
                 Globals.UnPack(reader, out this.start);
                 Globals.UnPack(reader, out this.stop);
                 Globals.UnPack(reader, out this.average);
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
                 // Set before rethrowing, so a caller that catches can see the fields may be a mix

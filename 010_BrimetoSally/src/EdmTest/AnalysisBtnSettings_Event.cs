@@ -135,13 +135,13 @@ namespace Brimeto.Sally.EdmTest
 				// Reads the array back in the same shape ToBinaryStream wrote it. The count
 				// argument is not used.
 				Globals.UnPack<TArray<AnalysisBtnControl>>(reader, out btnSettings);
-				Parsed = ParsedStatus.Success;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
 				// Marks the event as failed before passing the exception on, so callers can check
 				// Parsed after catching it.
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

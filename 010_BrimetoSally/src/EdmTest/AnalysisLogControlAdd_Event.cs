@@ -160,12 +160,12 @@ namespace Brimeto.Sally.EdmTest
 				// pass through as they are.
 				color = (AnalysisColor) CalrivoSerializeRoot.ReadEnum<AnalysisColor>(reader);
 				Globals.UnPack<TStringA>(reader, out textLine);
-				Parsed = ParsedStatus.Success;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
 				// A failed read leaves the fields that were already parsed changed.
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

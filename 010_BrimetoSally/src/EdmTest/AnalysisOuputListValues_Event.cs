@@ -130,12 +130,12 @@ namespace Brimeto.Sally.EdmTest
 				// The count argument is ignored. The array's own encoding decides how much is
 				// read.
 				Globals.UnPack<TArray<AnalysisValues>>(reader, out values);
-				Parsed = ParsedStatus.Success;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
 				// Parsed records the failure before the exception is rethrown.
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -194,13 +194,13 @@ namespace Brimeto.Sally.EdmTest
 				Globals.UnPack<TStringA>(reader, out column2HeadingText);
 				Globals.UnPack<TStringA>(reader, out column3HeadingText);
 				// Success is set only after all five fields have been read.
-				Parsed = ParsedStatus.Success;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
 				// If reading fails partway, the fields read before the failure keep their new
 				// values while the rest keep their old ones.
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -269,12 +269,12 @@ namespace Brimeto.Sally.EdmTest
 				Globals.UnPack<TBool>(reader, out y1UseMarker);
 				Globals.UnPack<TBool>(reader, out y2UseMarker);
 				// Success is reported only after all ten fields have been read.
-				Parsed = ParsedStatus.Success;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
 				// A partial read leaves a mix of new and old field values.
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -128,12 +128,12 @@ namespace Brimeto.Sally.EdmTest
 			{
 				// The count argument is not used in reading.
 				Globals.UnPack<TArray<AnalysisValues>>(reader, out values);
-				Parsed = ParsedStatus.Success;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
 				// The failure status is set before rethrowing.
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

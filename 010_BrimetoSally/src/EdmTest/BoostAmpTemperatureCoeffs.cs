@@ -146,11 +146,11 @@ namespace Brimeto.Sally.EdmTest
                 // Reads straight into the field, since out cannot take a property. Parsed is set
                 // to ParseOk only after a successful read.
                 Globals.UnPack<PumpTemperatureCoeffs>(reader, out this.coeffs);
-                this.Parsed = ParsedStatus.ParseOk;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.ParseNotOk;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

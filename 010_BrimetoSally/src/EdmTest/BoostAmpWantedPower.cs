@@ -146,11 +146,11 @@ namespace Brimeto.Sally.EdmTest
                 // The field is the out target because a property cannot be passed as out. If the
                 // read throws, Parsed is ParseNotOk and the exception is rethrown.
                 Globals.UnPack<TU16>(reader, out this.power);
-                this.Parsed = ParsedStatus.ParseOk;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.ParseNotOk;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

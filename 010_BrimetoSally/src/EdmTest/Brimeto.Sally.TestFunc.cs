@@ -65,7 +65,7 @@ namespace Brimeto.Sally.EdmTest
 		{
 			try 
 			{
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception e0)
 			{
@@ -148,7 +148,7 @@ namespace Brimeto.Sally.EdmTest
 			{
 				// Read Property Members
 				Brimeto.Types.Globals.UnPack<SaraFpgaStatus>(reader, out status);
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception e0)
 			{
@@ -223,7 +223,7 @@ namespace Brimeto.Sally.EdmTest
 			{
 				// Read Property Members
 				Brimeto.Types.Globals.UnPack<TU32>(reader, out inBits);
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception e0)
 			{
@@ -312,7 +312,7 @@ namespace Brimeto.Sally.EdmTest
 				// Read Property Members
 				Brimeto.Types.Globals.UnPack<TU32>(reader, out inBits);
 				Brimeto.Types.Globals.UnPack<TU32>(reader, out outBits);
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception e0)
 			{
@@ -360,7 +360,7 @@ namespace Brimeto.Sally.EdmTest
 		{
 			try 
 			{
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception e0)
 			{
@@ -437,7 +437,7 @@ namespace Brimeto.Sally.EdmTest
 				// Read Property Members
 				Brimeto.Types.Globals.UnPack<TU32>(reader, out inBits);
 				Brimeto.Types.Globals.UnPack<TU32>(reader, out outBits);
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception e0)
 			{
@@ -485,7 +485,7 @@ namespace Brimeto.Sally.EdmTest
 		{
 			try 
 			{
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception e0)
 			{
@@ -555,7 +555,7 @@ namespace Brimeto.Sally.EdmTest
 			{
 				// Read Property Members
 				Brimeto.Types.Globals.UnPack<SaraFpgaStatus>(reader, out status);
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception e0)
 			{
@@ -603,7 +603,7 @@ namespace Brimeto.Sally.EdmTest
 		{
 			try 
 			{
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception e0)
 			{
@@ -672,7 +672,7 @@ namespace Brimeto.Sally.EdmTest
 			{
 				// Read Property Members
 				Brimeto.Types.Globals.UnPack<SaraFpgaStatus>(reader, out status);
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception e0)
 			{
@@ -750,7 +750,7 @@ namespace Brimeto.Sally.EdmTest
 			{
 				// Read Property Members
 				dac = (RfeFpgaDac)CalrivoSerializeRoot.ReadEnum<RfeFpgaDac>(reader);
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception e0)
 			{
@@ -853,7 +853,7 @@ namespace Brimeto.Sally.EdmTest
 				// UnPack replaces the empty TArray made by the default constructor, so after a
 				// parse Table refers to the array read from the stream.
 				Brimeto.Types.Globals.UnPack<TArray<TU16>>(reader, out table);
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception e0)
 			{
@@ -922,7 +922,7 @@ namespace Brimeto.Sally.EdmTest
 			{
 				// Read Property Members
 				Brimeto.Types.Globals.UnPack<TU32>(reader, out timeOut);
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception e0)
 			{
@@ -977,7 +977,7 @@ namespace Brimeto.Sally.EdmTest
 		{
 			try 
 			{
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception e0)
 			{
@@ -1025,7 +1025,7 @@ namespace Brimeto.Sally.EdmTest
 		{
 			try 
 			{
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception e0)
 			{
@@ -1094,7 +1094,7 @@ namespace Brimeto.Sally.EdmTest
 			{
 				// Read Property Members
 				Brimeto.Types.Globals.UnPack<TU32>(reader, out timeOut);
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception e0)
 			{
@@ -1196,7 +1196,7 @@ namespace Brimeto.Sally.EdmTest
 				Brimeto.Types.Globals.UnPack<TU32>(reader, out startSample);
 				Brimeto.Types.Globals.UnPack<TU32>(reader, out stopSample);
 				Brimeto.Types.Globals.UnPack<TU32>(reader, out averageShots);
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception e0)
 			{
@@ -1248,7 +1248,7 @@ namespace Brimeto.Sally.EdmTest
 		{
 			try 
 			{
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception e0)
 			{
@@ -1324,7 +1324,7 @@ namespace Brimeto.Sally.EdmTest
 			{
 				// Read Property Members
 				delay = (LaserTrigDelay)CalrivoSerializeRoot.ReadEnum<LaserTrigDelay>(reader);
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception e0)
 			{

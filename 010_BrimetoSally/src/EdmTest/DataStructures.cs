@@ -187,11 +187,11 @@ namespace Brimeto.Sally.EdmTest
         // Parsed becomes Ok only after the last field is read. On any failure it becomes Fail and
         // the exception is rethrown. Fields read before the failure keep their new values, and the
         // rest keep their old ones.
-        this.Parsed = ParsedStatus.Ok;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.Fail;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }
@@ -336,11 +336,11 @@ namespace Brimeto.Sally.EdmTest
         Globals.UnPack(reader, out y1Values);
         Globals.UnPack(reader, out y2Values);
         // Same rule as the other records: Ok is set only after all three series are read.
-        this.Parsed = ParsedStatus.Ok;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.Fail;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }
@@ -462,11 +462,11 @@ namespace Brimeto.Sally.EdmTest
       {
         Globals.UnPack(reader, out k);
         Globals.UnPack(reader, out m);
-        this.Parsed = ParsedStatus.Ok;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.Fail;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }
@@ -608,11 +608,11 @@ namespace Brimeto.Sally.EdmTest
         Globals.UnPack(reader, out filteredSample);
         // Ok is set only after all three fields are read. On failure it becomes Fail and the
         // exception is rethrown.
-        this.Parsed = ParsedStatus.Ok;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.Fail;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }
@@ -709,11 +709,11 @@ namespace Brimeto.Sally.EdmTest
 
         // Ok is set only after the enum is read. On failure it becomes Fail and the exception is
         // rethrown.
-        this.Parsed = ParsedStatus.Ok;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.Fail;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }
@@ -788,11 +788,11 @@ namespace Brimeto.Sally.EdmTest
       {
         state = (FatPowerState)(CalrivoSerializeRoot.ReadEnum<FatPowerState>(reader));
 
-        this.Parsed = ParsedStatus.Ok;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.Fail;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }
@@ -876,11 +876,11 @@ namespace Brimeto.Sally.EdmTest
         // after that read succeeds.
         Globals.UnPack(reader, out rawDistanceData);
 
-        this.Parsed = ParsedStatus.Ok;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.Fail;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }
@@ -954,11 +954,11 @@ namespace Brimeto.Sally.EdmTest
       {
         Globals.UnPack(reader, out rawDistanceData);
 
-        this.Parsed = ParsedStatus.Ok;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.Fail;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }
@@ -1034,11 +1034,11 @@ namespace Brimeto.Sally.EdmTest
       {
         Globals.UnPack(reader, out samples);
 
-        this.Parsed = ParsedStatus.Ok;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.Fail;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }
@@ -1113,11 +1113,11 @@ namespace Brimeto.Sally.EdmTest
       {
         state = (RfePowerState)(CalrivoSerializeRoot.ReadEnum<RfePowerState>(reader));
 
-        this.Parsed = ParsedStatus.Ok;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.Fail;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }
@@ -1198,11 +1198,11 @@ namespace Brimeto.Sally.EdmTest
       {
         Globals.UnPack(reader, out rawDistanceData);
 
-        this.Parsed = ParsedStatus.Ok;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.Fail;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }
@@ -1276,11 +1276,11 @@ namespace Brimeto.Sally.EdmTest
       {
         Globals.UnPack(reader, out rawDistanceData);
 
-        this.Parsed = ParsedStatus.Ok;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.Fail;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }
@@ -1411,11 +1411,11 @@ namespace Brimeto.Sally.EdmTest
 
         // Ok is set only after all five fields are read. Fields read before a failure keep their
         // new values.
-        this.Parsed = ParsedStatus.Ok;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.Fail;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }
@@ -1497,11 +1497,11 @@ namespace Brimeto.Sally.EdmTest
       {
         Globals.UnPack(reader, out sample);
 
-        this.Parsed = ParsedStatus.Ok;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.Fail;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }

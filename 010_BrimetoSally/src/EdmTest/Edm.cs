@@ -197,12 +197,12 @@ namespace Brimeto.Sally.EdmTest
                 
                 // Set only after every field has been read, so OK means the whole record came
                 // through.
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Marks the object as failed, then rethrows the original exception to the caller.
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -447,11 +447,11 @@ namespace Brimeto.Sally.EdmTest
                 Globals.UnPack(reader, out refSamples);
                 Globals.UnPack(reader, out targetSamples);
                 
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -568,11 +568,11 @@ namespace Brimeto.Sally.EdmTest
                 Globals.UnPack(reader, out status);
                 
                 // Set only after both values have been read.
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -685,11 +685,11 @@ namespace Brimeto.Sally.EdmTest
                 bit = (SaraStatusBit)CalrivoSerializeRoot.ReadEnum<SaraStatusBit>(reader);
                 Globals.UnPack(reader, out status);
                 
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -82,13 +82,13 @@ namespace Brimeto.Sally.EdmTest
 
                 // This response carries no payload. Parsing reads nothing, ignores count, and
                 // always reports OK.
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Parsed is set to ERROR before the rethrow, so the caller sees both the exception
                 // and a failed status. Fields assigned before the failure keep their new values.
-                Parsed = ParsedStatus.ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -144,11 +144,11 @@ namespace Brimeto.Sally.EdmTest
 
                 // The request carries no payload, so parsing never touches the reader and always
                 // reports OK.
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -231,13 +231,13 @@ namespace Brimeto.Sally.EdmTest
 				// referenced after a parse.
 				Globals.UnPack(reader, out deflTable);
 
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // A failed UnPack leaves Parsed at ERROR. deflTable keeps whatever value UnPack
                 // left in the out parameter.
-                Parsed = ParsedStatus.ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -315,11 +315,11 @@ namespace Brimeto.Sally.EdmTest
 				// method.
 				interleaveLevel = (InterleaveLevel)CalrivoSerializeRoot.ReadEnum<InterleaveLevel>(reader);
 
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -369,11 +369,11 @@ namespace Brimeto.Sally.EdmTest
             try
             {
 
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -423,11 +423,11 @@ namespace Brimeto.Sally.EdmTest
             try
             {
 
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -497,11 +497,11 @@ namespace Brimeto.Sally.EdmTest
 				// against Undefined is made in this method.
 				interleaveLevel = (InterleaveLevel)CalrivoSerializeRoot.ReadEnum<InterleaveLevel>(reader);
 
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -597,13 +597,13 @@ namespace Brimeto.Sally.EdmTest
 				// either side silently exchanges the two window bounds.
 				Globals.UnPack(reader, out stop);
 
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // If Stop fails to read after Start succeeded, start already holds the new value
                 // while Parsed is ERROR.
-                Parsed = ParsedStatus.ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -653,11 +653,11 @@ namespace Brimeto.Sally.EdmTest
             try
             {
 
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -707,11 +707,11 @@ namespace Brimeto.Sally.EdmTest
             try
             {
 
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -796,11 +796,11 @@ namespace Brimeto.Sally.EdmTest
 				Globals.UnPack(reader, out start);
 				Globals.UnPack(reader, out stop);
 
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -873,11 +873,11 @@ namespace Brimeto.Sally.EdmTest
 				// and this method does not reject it.
 				state = (RfePowerState)CalrivoSerializeRoot.ReadEnum<RfePowerState>(reader);
 
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -931,11 +931,11 @@ namespace Brimeto.Sally.EdmTest
             try
             {
 
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -985,11 +985,11 @@ namespace Brimeto.Sally.EdmTest
             try
             {
 
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1064,11 +1064,11 @@ namespace Brimeto.Sally.EdmTest
 				// array held by a caller is not updated.
 				Globals.UnPack(reader, out ioPins);
 
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1155,13 +1155,13 @@ namespace Brimeto.Sally.EdmTest
 				pin = (EdmIoPinId)CalrivoSerializeRoot.ReadEnum<EdmIoPinId>(reader);
 				Globals.UnPack(reader, out on);
 
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // If the on flag fails to read, pin already holds the newly read value while
                 // Parsed is ERROR.
-                Parsed = ParsedStatus.ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1211,11 +1211,11 @@ namespace Brimeto.Sally.EdmTest
             try
             {
 
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1304,13 +1304,13 @@ namespace Brimeto.Sally.EdmTest
 				Globals.UnPack(reader, out startAddress);
 				Globals.UnPack(reader, out endAddress);
 
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // If the end address fails to read, startAddress has already been replaced while
                 // Parsed is ERROR.
-                Parsed = ParsedStatus.ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1386,11 +1386,11 @@ namespace Brimeto.Sally.EdmTest
 				// from the stream, not from the requested address range.
 				Globals.UnPack(reader, out eepromData);
 
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -104,14 +104,14 @@ namespace Brimeto.Sally.EdmTest
 
                 // PARSED_OK is set only after every field has been read, so a partly read message
                 // is never marked as parsed.
-                this.Parsed = ParsedStatus.PARSED_OK;
+                this.Parsed = ParsedStatus.Complete;
             }
 		    catch (System.Exception)
 		    {
                 // The status is set to PARSED_ERROR before the rethrow, so callers that catch the
                 // exception can still inspect Parsed. The fields read before the failure keep
                 // their new values.
-                this.Parsed = ParsedStatus.PARSED_ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
 		    }
 	    }
@@ -229,11 +229,11 @@ namespace Brimeto.Sally.EdmTest
                 // constructor is no longer referenced after parsing.
                 Globals.UnPack<TU8>(reader, out readMask);
 
-                this.Parsed = ParsedStatus.PARSED_OK;
+                this.Parsed = ParsedStatus.Complete;
             }
 		    catch (System.Exception)
 		    {
-                this.Parsed = ParsedStatus.PARSED_ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
 		    }
 	    }
@@ -314,11 +314,11 @@ namespace Brimeto.Sally.EdmTest
 		    {
                 // Nothing is read here, so any payload bytes the device sends are ignored rather
                 // than treated as an error.
-                this.Parsed = ParsedStatus.PARSED_OK;
+                this.Parsed = ParsedStatus.Complete;
             }
 		    catch (System.Exception)
 		    {
-                this.Parsed = ParsedStatus.PARSED_ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
 		    }
 	    }
@@ -410,11 +410,11 @@ namespace Brimeto.Sally.EdmTest
 		    {
                 adc = (SrxAdId)CalrivoSerializeRoot.ReadEnum<SrxAdId>(reader);
 
-                this.Parsed = ParsedStatus.PARSED_OK;
+                this.Parsed = ParsedStatus.Complete;
             }
 		    catch (System.Exception)
 		    {
-                this.Parsed = ParsedStatus.PARSED_ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
 		    }
 	    }
@@ -519,11 +519,11 @@ namespace Brimeto.Sally.EdmTest
                 // This call replaces adData with a new instance.
                 Globals.UnPack<TArray<Ad7997ChannelData>>(reader, out adData);
 
-                this.Parsed = ParsedStatus.PARSED_OK;
+                this.Parsed = ParsedStatus.Complete;
             }
 		    catch (System.Exception)
 		    {
-                this.Parsed = ParsedStatus.PARSED_ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
 		    }
 	    }
@@ -620,11 +620,11 @@ namespace Brimeto.Sally.EdmTest
 		    {
                 Globals.UnPack<TU8>(reader, out readMask);
 
-                this.Parsed = ParsedStatus.PARSED_OK;
+                this.Parsed = ParsedStatus.Complete;
             }
 		    catch (System.Exception)
 		    {
-                this.Parsed = ParsedStatus.PARSED_ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
 		    }
 	    }
@@ -701,11 +701,11 @@ namespace Brimeto.Sally.EdmTest
         {
 		    try
 		    {
-                this.Parsed = ParsedStatus.PARSED_OK;
+                this.Parsed = ParsedStatus.Complete;
             }
 		    catch (System.Exception)
 		    {
-                this.Parsed = ParsedStatus.PARSED_ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
 		    }
 	    }
@@ -777,11 +777,11 @@ namespace Brimeto.Sally.EdmTest
         {
 		    try
 		    {
-                this.Parsed = ParsedStatus.PARSED_OK;
+                this.Parsed = ParsedStatus.Complete;
             }
 		    catch (System.Exception)
 		    {
-                this.Parsed = ParsedStatus.PARSED_ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
 		    }
 	    }
@@ -872,11 +872,11 @@ namespace Brimeto.Sally.EdmTest
 		    {
                 Globals.UnPack<TArray<Ad7997ChannelData>>(reader, out adData);
 
-                this.Parsed = ParsedStatus.PARSED_OK;
+                this.Parsed = ParsedStatus.Complete;
             }
 		    catch (System.Exception)
 		    {
-                this.Parsed = ParsedStatus.PARSED_ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
 		    }
 	    }
@@ -973,11 +973,11 @@ namespace Brimeto.Sally.EdmTest
 		    {
                 Globals.UnPack<TU8>(reader, out readMask);
 
-                this.Parsed = ParsedStatus.PARSED_OK;
+                this.Parsed = ParsedStatus.Complete;
             }
 		    catch (System.Exception)
 		    {
-                this.Parsed = ParsedStatus.PARSED_ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
 		    }
 	    }
@@ -1054,11 +1054,11 @@ namespace Brimeto.Sally.EdmTest
         {
 		    try
 		    {
-                this.Parsed = ParsedStatus.PARSED_OK;
+                this.Parsed = ParsedStatus.Complete;
             }
 		    catch (System.Exception)
 		    {
-                this.Parsed = ParsedStatus.PARSED_ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
 		    }
 	    }
@@ -1130,11 +1130,11 @@ namespace Brimeto.Sally.EdmTest
         {
 		    try
 		    {
-                this.Parsed = ParsedStatus.PARSED_OK;
+                this.Parsed = ParsedStatus.Complete;
             }
 		    catch (System.Exception)
 		    {
-                this.Parsed = ParsedStatus.PARSED_ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
 		    }
 	    }
@@ -1225,11 +1225,11 @@ namespace Brimeto.Sally.EdmTest
 		    {
                 Globals.UnPack<TArray<Ad7997ChannelData>>(reader, out adData);
 
-                this.Parsed = ParsedStatus.PARSED_OK;
+                this.Parsed = ParsedStatus.Complete;
             }
 		    catch (System.Exception)
 		    {
-                this.Parsed = ParsedStatus.PARSED_ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
 		    }
 	    }
@@ -1306,11 +1306,11 @@ namespace Brimeto.Sally.EdmTest
         {
 		    try
 		    {
-                this.Parsed = ParsedStatus.PARSED_OK;
+                this.Parsed = ParsedStatus.Complete;
             }
 		    catch (System.Exception)
 		    {
-                this.Parsed = ParsedStatus.PARSED_ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
 		    }
 	    }
@@ -1435,11 +1435,11 @@ namespace Brimeto.Sally.EdmTest
                 Globals.UnPack<TBool>(reader, out rfeConnected);
                 Globals.UnPack<TBool>(reader, out gwiConnected);
 
-                this.Parsed = ParsedStatus.PARSED_OK;
+                this.Parsed = ParsedStatus.Complete;
             }
 		    catch (System.Exception)
 		    {
-                this.Parsed = ParsedStatus.PARSED_ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
 		    }
 	    }
@@ -1519,11 +1519,11 @@ namespace Brimeto.Sally.EdmTest
         {
 		    try
 		    {
-                this.Parsed = ParsedStatus.PARSED_OK;
+                this.Parsed = ParsedStatus.Complete;
             }
 		    catch (System.Exception)
 		    {
-                this.Parsed = ParsedStatus.PARSED_ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
 		    }
 	    }
@@ -1616,11 +1616,11 @@ namespace Brimeto.Sally.EdmTest
                 // device's data rather than any fixed channel count.
                 Globals.UnPack<TArray<Mcp4728ChannelData>>(reader, out channelData);
 
-                this.Parsed = ParsedStatus.PARSED_OK;
+                this.Parsed = ParsedStatus.Complete;
             }
 		    catch (System.Exception)
 		    {
-                this.Parsed = ParsedStatus.PARSED_ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
 		    }
 	    }
@@ -1733,11 +1733,11 @@ namespace Brimeto.Sally.EdmTest
                 // sent as it is.
                 Globals.UnPack<TU16>(reader, out value);
 
-                this.Parsed = ParsedStatus.PARSED_OK;
+                this.Parsed = ParsedStatus.Complete;
             }
 		    catch (System.Exception)
 		    {
-                this.Parsed = ParsedStatus.PARSED_ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
 		    }
 	    }

@@ -130,7 +130,7 @@ namespace Brimeto.Sally.EdmTest
 
             try {
                 Globals.UnPack(reader, out this.newValueField);
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
                 this.Parsed = ParsedStatus.Failed;

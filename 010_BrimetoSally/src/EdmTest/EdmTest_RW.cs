@@ -58,9 +58,9 @@ namespace Brimeto.Sally.EdmTest {
         /// </summary>
         public override void ParseBinaryStream(BinaryReader reader, int count) {
             try {
-                this.Parsed = ParsedStatus.Ok;
+                this.Parsed = ParsedStatus.Complete;
             } catch (Exception) {
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -108,9 +108,9 @@ namespace Brimeto.Sally.EdmTest {
 
         public override void ParseBinaryStream(BinaryReader reader, int count) {
             try {
-                this.Parsed = ParsedStatus.Ok;
+                this.Parsed = ParsedStatus.Complete;
             } catch (Exception) {
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -314,12 +314,12 @@ namespace Brimeto.Sally.EdmTest {
                 Globals.UnPack(reader, out this.pll8Locked);
                 // Ok is set only after the last flag has been read, so a throw on any earlier
                 // field leaves Parsed at Error.
-                this.Parsed = ParsedStatus.Ok;
+                this.Parsed = ParsedStatus.Complete;
             } catch (Exception) {
                 // Parsed is marked Error before rethrowing so a caller that catches the exception
                 // can still tell the message was not filled in; fields read before the failure
                 // keep their new values.
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -366,9 +366,9 @@ namespace Brimeto.Sally.EdmTest {
 
         public override void ParseBinaryStream(BinaryReader reader, int count) {
             try {
-                this.Parsed = ParsedStatus.Ok;
+                this.Parsed = ParsedStatus.Complete;
             } catch (Exception) {
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -436,9 +436,9 @@ namespace Brimeto.Sally.EdmTest {
                 // The element count and layout come from the TArray unpacking; count from the
                 // caller is not used to bound it.
                 Globals.UnPack(reader, out this.bits);
-                this.Parsed = ParsedStatus.Ok;
+                this.Parsed = ParsedStatus.Complete;
             } catch (Exception) {
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -517,9 +517,9 @@ namespace Brimeto.Sally.EdmTest {
                 // Read after bitNumber to mirror the write order; the cast does not check that the
                 // value is a defined member of RegisterBitStatus.
                 this.wantedStatus = (Mx35Test.RegisterBitStatus) CalrivoSerializeRoot.ReadEnum<Mx35Test.RegisterBitStatus>(reader);
-                this.Parsed = ParsedStatus.Ok;
+                this.Parsed = ParsedStatus.Complete;
             } catch (Exception) {
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -565,9 +565,9 @@ namespace Brimeto.Sally.EdmTest {
 
         public override void ParseBinaryStream(BinaryReader reader, int count) {
             try {
-                this.Parsed = ParsedStatus.Ok;
+                this.Parsed = ParsedStatus.Complete;
             } catch (Exception) {
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -644,9 +644,9 @@ namespace Brimeto.Sally.EdmTest {
                 // Reads high then low, matching the write order above.
                 Globals.UnPack(reader, out this.high);
                 Globals.UnPack(reader, out this.low);
-                this.Parsed = ParsedStatus.Ok;
+                this.Parsed = ParsedStatus.Complete;
             } catch (Exception) {
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -692,9 +692,9 @@ namespace Brimeto.Sally.EdmTest {
 
         public override void ParseBinaryStream(BinaryReader reader, int count) {
             try {
-                this.Parsed = ParsedStatus.Ok;
+                this.Parsed = ParsedStatus.Complete;
             } catch (Exception) {
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -742,9 +742,9 @@ namespace Brimeto.Sally.EdmTest {
 
         public override void ParseBinaryStream(BinaryReader reader, int count) {
             try {
-                this.Parsed = ParsedStatus.Ok;
+                this.Parsed = ParsedStatus.Complete;
             } catch (Exception) {
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -816,9 +816,9 @@ namespace Brimeto.Sally.EdmTest {
             try {
                 Globals.UnPack(reader, out this.high);
                 Globals.UnPack(reader, out this.low);
-                this.Parsed = ParsedStatus.Ok;
+                this.Parsed = ParsedStatus.Complete;
             } catch (Exception) {
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -883,9 +883,9 @@ namespace Brimeto.Sally.EdmTest {
         public override void ParseBinaryStream(BinaryReader reader, int count) {
             try {
                 this.type = (FpgaResetType) CalrivoSerializeRoot.ReadEnum<FpgaResetType>(reader);
-                this.Parsed = ParsedStatus.Ok;
+                this.Parsed = ParsedStatus.Complete;
             } catch (Exception) {
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -930,9 +930,9 @@ namespace Brimeto.Sally.EdmTest {
 
         public override void ParseBinaryStream(BinaryReader reader, int count) {
             try {
-                this.Parsed = ParsedStatus.Ok;
+                this.Parsed = ParsedStatus.Complete;
             } catch (Exception) {
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -980,9 +980,9 @@ namespace Brimeto.Sally.EdmTest {
 
         public override void ParseBinaryStream(BinaryReader reader, int count) {
             try {
-                this.Parsed = ParsedStatus.Ok;
+                this.Parsed = ParsedStatus.Complete;
             } catch (Exception) {
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1043,9 +1043,9 @@ namespace Brimeto.Sally.EdmTest {
         public override void ParseBinaryStream(BinaryReader reader, int count) {
             try {
                 Globals.UnPack(reader, out this.registerValue);
-                this.Parsed = ParsedStatus.Ok;
+                this.Parsed = ParsedStatus.Complete;
             } catch (Exception) {
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1109,9 +1109,9 @@ namespace Brimeto.Sally.EdmTest {
         public override void ParseBinaryStream(BinaryReader reader, int count) {
             try {
                 Globals.UnPack(reader, out this.registerValue);
-                this.Parsed = ParsedStatus.Ok;
+                this.Parsed = ParsedStatus.Complete;
             } catch (Exception) {
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

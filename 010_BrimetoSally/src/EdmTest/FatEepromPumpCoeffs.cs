@@ -342,13 +342,13 @@ namespace Brimeto.Sally.EdmTest
                 Globals.UnPack(reader, out this.runtimeCounter);
                 // The record is marked valid only once every field, the counter included, has been
                 // read.
-                this.Parsed = ParsedStatus.ParsedValid;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // On failure the record is marked invalid and the exception is rethrown. Fields
                 // read before the failure keep their new values.
-                this.Parsed = ParsedStatus.ParsedInvalid;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

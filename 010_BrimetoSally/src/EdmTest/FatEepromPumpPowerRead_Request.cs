@@ -105,13 +105,13 @@ namespace Brimeto.Sally.EdmTest
 			{
 				// With no fields to read, parsing always succeeds and leaves the reader where it
 				// was.
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception)
 			{
 				// Marked as failed before rethrowing so callers can see that parsing stopped
 				// partway.
-				Parsed = ParsedStatus.Fail;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}		

@@ -185,13 +185,13 @@ namespace Brimeto.Sally.EdmTest
 				Globals.UnPack(reader, out ba2Kw);
 				// Reached only after all four values were read; a short stream throws before this
 				// line.
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception)
 			{
 				// Fields read before the failure keep their new values, so callers should check
 				// Parsed rather than trust the fields.
-				Parsed = ParsedStatus.Fail;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}	

@@ -138,12 +138,12 @@ namespace Brimeto.Sally.EdmTest
 			{
 				// The value is read and cast without validation.
 				state = (FatPowerState) CalrivoSerializeRoot.ReadEnum<FatPowerState>(reader);
-				Parsed = ParsedStatus.Success;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
 				// The failure status is recorded before rethrowing.
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

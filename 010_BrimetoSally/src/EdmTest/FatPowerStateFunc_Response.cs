@@ -111,11 +111,11 @@ namespace Brimeto.Sally.EdmTest
 			try
 			{
 				// Reports success without consuming any bytes from the reader.
-				Parsed = ParsedStatus.Success;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

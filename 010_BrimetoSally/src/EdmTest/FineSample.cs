@@ -174,11 +174,11 @@ namespace Brimeto.Sally.EdmTest
 
 			// Set only once both fields are read. On failure, PARSE_ERROR is set and the original
 			// exception is rethrown.
-			Parsed = ParsedStatus.FULLY_PARSED;
+			Parsed = ParsedStatus.Complete;
 		}
 		catch(Exception)
 		{
-			Parsed = ParsedStatus.PARSE_ERROR;
+			Parsed = ParsedStatus.Failed;
 			throw;
 		}
 	}

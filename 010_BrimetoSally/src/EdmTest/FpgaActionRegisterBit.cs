@@ -131,12 +131,12 @@ namespace Brimeto.Sally.EdmTest
         reader.UnPack(out name);
         status = (RegisterBitStatus)CalrivoSerializeRoot.ReadEnum<RegisterBitStatus>(reader);
         // The record is marked as parsed only after all three fields have been read.
-        Parsed = ParsedStatus.Parsed;
+        Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
         // Fields read before the failure keep their new values.
-        Parsed = ParsedStatus.ParseError;
+        Parsed = ParsedStatus.Failed;
         throw;
       }
     }

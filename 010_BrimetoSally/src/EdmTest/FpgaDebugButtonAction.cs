@@ -201,11 +201,11 @@ namespace Brimeto.Sally.EdmTest
                 button = (FpgaDebugButton)CalrivoSerializeRoot.ReadEnum<FpgaDebugButton>(reader);
                 action = (DebugButtonAction)CalrivoSerializeRoot.ReadEnum<DebugButtonAction>(reader);
 
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -324,11 +324,11 @@ namespace Brimeto.Sally.EdmTest
             try
             {
 
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -85,13 +85,13 @@ namespace Brimeto.Sally.EdmTest
 
                 // With nothing to read, an empty body parses as success. Extra bytes in the body
                 // are left unread here.
-                this.Parsed=ParsedStatus.CompleteWithSuccess;
+                this.Parsed=ParsedStatus.Complete;
            }
            catch (System.Exception)
            {
                // On failure, the status is recorded before rethrowing, so the caller sees both the
                // exception and CompleteWithFailure.
-               this.Parsed= ParsedStatus.CompleteWithFailure;
+               this.Parsed= ParsedStatus.Failed;
                throw;
            }
         }
@@ -164,11 +164,11 @@ namespace Brimeto.Sally.EdmTest
  	        try
             {
 
-                this.Parsed=ParsedStatus.CompleteWithSuccess;
+                this.Parsed=ParsedStatus.Complete;
            }
            catch (System.Exception)
            {
-               this.Parsed= ParsedStatus.CompleteWithFailure;
+               this.Parsed= ParsedStatus.Failed;
                throw;
            }
         }
@@ -255,11 +255,11 @@ namespace Brimeto.Sally.EdmTest
                 // The cast repeats the generic argument. What happens to a value outside the enum
                 // depends on ReadEnum.
                 this.delay = (LaserTrigDelay)CalrivoSerializeRoot.ReadEnum<LaserTrigDelay>(reader);
-                this.Parsed=ParsedStatus.CompleteWithSuccess;
+                this.Parsed=ParsedStatus.Complete;
            }
            catch (System.Exception)
            {
-               this.Parsed= ParsedStatus.CompleteWithFailure;
+               this.Parsed= ParsedStatus.Failed;
                throw;
            }
         }
@@ -329,11 +329,11 @@ namespace Brimeto.Sally.EdmTest
  	        try
             {
 
-                this.Parsed=ParsedStatus.CompleteWithSuccess;
+                this.Parsed=ParsedStatus.Complete;
            }
            catch (System.Exception)
            {
-               this.Parsed= ParsedStatus.CompleteWithFailure;
+               this.Parsed= ParsedStatus.Failed;
                throw;
            }
         }
@@ -474,11 +474,11 @@ namespace Brimeto.Sally.EdmTest
                 Globals.UnPack<TBool>(reader, out adcCalibrationDone);
                 Globals.UnPack<TBool>(reader, out pll200MhzLocked);
                 Globals.UnPack<TBool>(reader, out pll500MhzLocked);
-                this.Parsed=ParsedStatus.CompleteWithSuccess;
+                this.Parsed=ParsedStatus.Complete;
            }
            catch (System.Exception)
            {
-               this.Parsed= ParsedStatus.CompleteWithFailure;
+               this.Parsed= ParsedStatus.Failed;
                throw;
            }
         }
@@ -549,11 +549,11 @@ namespace Brimeto.Sally.EdmTest
  	        try
             {
 
-                this.Parsed=ParsedStatus.CompleteWithSuccess;
+                this.Parsed=ParsedStatus.Complete;
            }
            catch (System.Exception)
            {
-               this.Parsed= ParsedStatus.CompleteWithFailure;
+               this.Parsed= ParsedStatus.Failed;
                throw;
            }
         }
@@ -626,11 +626,11 @@ namespace Brimeto.Sally.EdmTest
  	        try
             {
 
-                this.Parsed=ParsedStatus.CompleteWithSuccess;
+                this.Parsed=ParsedStatus.Complete;
            }
            catch (System.Exception)
            {
-               this.Parsed= ParsedStatus.CompleteWithFailure;
+               this.Parsed= ParsedStatus.Failed;
                throw;
            }
         }
@@ -721,11 +721,11 @@ namespace Brimeto.Sally.EdmTest
                 // Unpacks the one value that ToBinaryStream writes. Nothing else follows in the
                 // body.
                 Globals.UnPack<TU32>(reader, out chunkPosition);
-                this.Parsed=ParsedStatus.CompleteWithSuccess;
+                this.Parsed=ParsedStatus.Complete;
            }
            catch (System.Exception)
            {
-               this.Parsed= ParsedStatus.CompleteWithFailure;
+               this.Parsed= ParsedStatus.Failed;
                throw;
            }
         }
@@ -797,11 +797,11 @@ namespace Brimeto.Sally.EdmTest
  	        try
             {
 
-                this.Parsed=ParsedStatus.CompleteWithSuccess;
+                this.Parsed=ParsedStatus.Complete;
            }
            catch (System.Exception)
            {
-               this.Parsed= ParsedStatus.CompleteWithFailure;
+               this.Parsed= ParsedStatus.Failed;
                throw;
            }
         }
@@ -872,11 +872,11 @@ namespace Brimeto.Sally.EdmTest
  	        try
             {
 
-                this.Parsed=ParsedStatus.CompleteWithSuccess;
+                this.Parsed=ParsedStatus.Complete;
            }
            catch (System.Exception)
            {
-               this.Parsed= ParsedStatus.CompleteWithFailure;
+               this.Parsed= ParsedStatus.Failed;
                throw;
            }
         }
@@ -961,11 +961,11 @@ namespace Brimeto.Sally.EdmTest
  	        try
             {
                 Globals.UnPack<TU32>(reader, out chunkPosition);
-                this.Parsed=ParsedStatus.CompleteWithSuccess;
+                this.Parsed=ParsedStatus.Complete;
            }
            catch (System.Exception)
            {
-               this.Parsed= ParsedStatus.CompleteWithFailure;
+               this.Parsed= ParsedStatus.Failed;
                throw;
            }
         }
@@ -1035,11 +1035,11 @@ namespace Brimeto.Sally.EdmTest
  	        try
             {
 
-                this.Parsed=ParsedStatus.CompleteWithSuccess;
+                this.Parsed=ParsedStatus.Complete;
            }
            catch (System.Exception)
            {
-               this.Parsed= ParsedStatus.CompleteWithFailure;
+               this.Parsed= ParsedStatus.Failed;
                throw;
            }
         }
@@ -1139,11 +1139,11 @@ namespace Brimeto.Sally.EdmTest
             {
                 Globals.UnPack<TStringA>(reader, out version);
                 Globals.UnPack<TStringA>(reader, out linkTime);
-                this.Parsed=ParsedStatus.CompleteWithSuccess;
+                this.Parsed=ParsedStatus.Complete;
            }
            catch (System.Exception)
            {
-               this.Parsed= ParsedStatus.CompleteWithFailure;
+               this.Parsed= ParsedStatus.Failed;
                throw;
            }
         }
@@ -1267,11 +1267,11 @@ namespace Brimeto.Sally.EdmTest
                 this.measureMode = (MeasureMode)CalrivoSerializeRoot.ReadEnum<MeasureMode>(reader);
                 Globals.UnPack<TS32>(reader, out wantedBaPower);
                 Globals.UnPack<TS32>(reader, out expectedRefPeak);
-                this.Parsed=ParsedStatus.CompleteWithSuccess;
+                this.Parsed=ParsedStatus.Complete;
            }
            catch (System.Exception)
            {
-               this.Parsed= ParsedStatus.CompleteWithFailure;
+               this.Parsed= ParsedStatus.Failed;
                throw;
            }
         }
@@ -1343,11 +1343,11 @@ namespace Brimeto.Sally.EdmTest
  	        try
             {
 
-                this.Parsed=ParsedStatus.CompleteWithSuccess;
+                this.Parsed=ParsedStatus.Complete;
            }
            catch (System.Exception)
            {
-               this.Parsed= ParsedStatus.CompleteWithFailure;
+               this.Parsed= ParsedStatus.Failed;
                throw;
            }
         }
@@ -1417,11 +1417,11 @@ namespace Brimeto.Sally.EdmTest
  	        try
             {
 
-                this.Parsed=ParsedStatus.CompleteWithSuccess;
+                this.Parsed=ParsedStatus.Complete;
            }
            catch (System.Exception)
            {
-               this.Parsed= ParsedStatus.CompleteWithFailure;
+               this.Parsed= ParsedStatus.Failed;
                throw;
            }
         }
@@ -1573,11 +1573,11 @@ namespace Brimeto.Sally.EdmTest
                 Globals.UnPack<TS32>(reader, out scanRefPeak);
                 Globals.UnPack<TS32>(reader, out drBaPower);
                 Globals.UnPack<TS32>(reader, out drRefPeak);
-                this.Parsed=ParsedStatus.CompleteWithSuccess;
+                this.Parsed=ParsedStatus.Complete;
            }
            catch (System.Exception)
            {
-               this.Parsed= ParsedStatus.CompleteWithFailure;
+               this.Parsed= ParsedStatus.Failed;
                throw;
            }
         }

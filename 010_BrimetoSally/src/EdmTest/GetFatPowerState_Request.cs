@@ -111,11 +111,11 @@ namespace Brimeto.Sally.EdmTest
 			try
 			{
 				// There is nothing to read, so parsing always succeeds.
-				Parsed = ParsedStatus.Success;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

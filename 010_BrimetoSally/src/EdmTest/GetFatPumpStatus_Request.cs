@@ -75,10 +75,10 @@ namespace Brimeto.Sally.EdmTest
 		{
 			// Consumes no bytes and always reports success.
 			try {
-				Parsed = ParsedStatus.Ok;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch ( Exception ex ) {
-				Parsed = ParsedStatus.Failure;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

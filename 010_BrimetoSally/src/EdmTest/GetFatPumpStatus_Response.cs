@@ -220,12 +220,12 @@ namespace Brimeto.Sally.EdmTest
 				//--- BaWantedPower
 				Globals.UnPack(reader, out baWantedPower);
 
-				Parsed = ParsedStatus.Ok;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch ( Exception ex ) {
 				// If any field fails to read, the fields already read keep their new values, but
 				// Parsed still reports Failure.
-				Parsed = ParsedStatus.Failure;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -47,11 +47,11 @@ namespace Brimeto.Sally.EdmTest
         {
 	        try
 	        {
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
 	        }
 	        catch (Exception)
 	        {
-                Parsed = ParsedStatus.Fail;
+                Parsed = ParsedStatus.Failed;
 		        throw;
 	        }
         }
@@ -117,11 +117,11 @@ namespace Brimeto.Sally.EdmTest
 	        try
 	        {
                 Globals.UnPack<TArray<FwCalculationSwitch>>(reader, out switchList); //PStructArr
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
 	        }
 	        catch (Exception)
 	        {
-                Parsed = ParsedStatus.Fail;
+                Parsed = ParsedStatus.Failed;
 		        throw;
 	        }
         }

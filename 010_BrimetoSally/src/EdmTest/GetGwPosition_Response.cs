@@ -131,11 +131,11 @@ namespace Brimeto.Sally.EdmTest
             {
                 Globals.UnPack<TU32>(reader, out this.position);
 
-                this.Parsed = ParsedStatus.OK;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                this.Parsed = ParsedStatus.FAIL;
+                this.Parsed = ParsedStatus.Failed;
 
                 throw;
             }

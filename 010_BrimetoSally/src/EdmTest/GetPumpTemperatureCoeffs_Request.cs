@@ -100,12 +100,12 @@ namespace Brimeto.Sally.EdmTest
 				Globals.UnPack<TBool>(reader, out this.staticStored);
 
 
-                this.Parsed = ParsedStatus.Ok;
+                this.Parsed = ParsedStatus.Complete;
 
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -257,12 +257,12 @@ namespace Brimeto.Sally.EdmTest
 				Globals.UnPack<TD64>(reader, out this.baThresholdC0);
 
 
-                this.Parsed = ParsedStatus.Ok;
+                this.Parsed = ParsedStatus.Complete;
 
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -48,11 +48,11 @@ namespace Brimeto.Sally.EdmTest
         {
 	        try
 	        {
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
 	        }
 	        catch (Exception)
 	        {
-                Parsed = ParsedStatus.Fail;
+                Parsed = ParsedStatus.Failed;
 		        throw;
 	        }
         }
@@ -115,11 +115,11 @@ namespace Brimeto.Sally.EdmTest
 	        try
 	        {
 		        Mode = (RawDistanceCollectMode)CalrivoSerializeRoot.ReadEnum<RawDistanceCollectMode>(reader); //PEnum
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
 	        }
 	        catch (Exception)
 	        {
-                Parsed = ParsedStatus.Fail;
+                Parsed = ParsedStatus.Failed;
 		        throw;
 	        }
         }

@@ -47,11 +47,11 @@ namespace Brimeto.Sally.EdmTest
         {
 	        try
 	        {
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
 	        }
 	        catch (Exception)
 	        {
-                Parsed = ParsedStatus.Fail;
+                Parsed = ParsedStatus.Failed;
 		        throw;
 	        }
         }
@@ -114,11 +114,11 @@ namespace Brimeto.Sally.EdmTest
 	        try
 	        {
 		        Mode = (RawDistanceMode)CalrivoSerializeRoot.ReadEnum<RawDistanceMode>(reader); //PEnum
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
 	        }
 	        catch (Exception)
 	        {
-                Parsed = ParsedStatus.Fail;
+                Parsed = ParsedStatus.Failed;
 		        throw;
 	        }
         }

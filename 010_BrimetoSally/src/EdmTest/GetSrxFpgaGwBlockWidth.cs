@@ -48,11 +48,11 @@ namespace Brimeto.Sally.EdmTest
         {
 	        try
 	        {
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
 	        }
 	        catch (Exception)
 	        {
-                Parsed = ParsedStatus.Fail;
+                Parsed = ParsedStatus.Failed;
 		        throw;
 	        }
         }
@@ -114,11 +114,11 @@ namespace Brimeto.Sally.EdmTest
 	        try
 	        {
                 Globals.UnPack<TU32>(reader, out width); //PType
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
 	        }
 	        catch (Exception)
 	        {
-                Parsed = ParsedStatus.Fail;
+                Parsed = ParsedStatus.Failed;
 		        throw;
 	        }
         }

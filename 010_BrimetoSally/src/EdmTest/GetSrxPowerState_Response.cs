@@ -139,13 +139,13 @@ namespace Brimeto.Sally.EdmTest
 			{
 				// The enum is read without a range check.
 				state = (SrxPowerState) CalrivoSerializeRoot.ReadEnum<SrxPowerState>(reader);
-				Parsed = ParsedStatus.Success;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
 				// A failed read sets Error, and the old state is kept because it is assigned only
 				// after a successful read.
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

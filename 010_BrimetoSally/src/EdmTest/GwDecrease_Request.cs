@@ -103,11 +103,11 @@ namespace Brimeto.Sally.EdmTest
             try
             {
 
-                this.Parsed = ParsedStatus.OK;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                this.Parsed = ParsedStatus.FAIL;
+                this.Parsed = ParsedStatus.Failed;
 
                 throw;
             }

@@ -129,12 +129,12 @@ namespace Brimeto.Sally.EdmTest
 			{
 				// Reads the array back. The count argument is ignored.
 				Globals.UnPack<TArray<TS32>>(reader, out indexLog);
-				Parsed = ParsedStatus.Success;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
 				// Parsed is set to Error before rethrowing.
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

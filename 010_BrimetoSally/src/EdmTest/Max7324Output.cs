@@ -142,13 +142,13 @@ namespace Brimeto.Sally.EdmTest
                 Globals.UnPack(reader, out this.name);
                 this.level = (Brimeto.Sally.Mx35Test.IoPinLevel)CalrivoSerializeRoot.ReadEnum<Brimeto.Sally.Mx35Test.IoPinLevel>(reader);
                 this.activation = (Brimeto.Sally.Mx35Test.IoPinStatus)CalrivoSerializeRoot.ReadEnum<Brimeto.Sally.Mx35Test.IoPinStatus>(reader);
-                this.Parsed = ParsedStatus.OK;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Fields read before the failure keep their new values; Parsed is the only sign
                 // the record is incomplete.
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

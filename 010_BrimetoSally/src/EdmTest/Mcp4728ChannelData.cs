@@ -143,13 +143,13 @@ namespace Brimeto.Sally.EdmTest
                 Globals.UnPack(reader, out this.channelName);
                 Globals.UnPack(reader, out this.value);
                 Globals.UnPack(reader, out this.storedValue);
-                this.Parsed = ParsedStatus.OK;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Fields read before the failure keep their new values; Parsed is the only sign
                 // the record is incomplete.
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -162,11 +162,11 @@ namespace Brimeto.Sally.EdmTest
                 // becomes ParseNotOk before the exception propagates.
                 Globals.UnPack<TD64>(reader, out this.modePrismSlowDac1);
                 Globals.UnPack<TD64>(reader, out this.modePrismSlowDac2);
-                this.Parsed = ParsedStatus.ParseOk;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.ParseNotOk;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

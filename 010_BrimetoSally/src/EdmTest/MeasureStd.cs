@@ -79,11 +79,11 @@ namespace Brimeto.Sally.EdmTest
                 Globals.UnPack<TD64>(reader, out wantedStd); //PType
                 Globals.UnPack<TS32>(reader, out minAmplitude); //PType
                 Globals.UnPack<TS32>(reader, out maxAmplitude); //PType
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
 	        }
 	        catch (Exception)
 	        {
-                Parsed = ParsedStatus.Fail;
+                Parsed = ParsedStatus.Failed;
 		        throw;
 	        }
         }
@@ -129,11 +129,11 @@ namespace Brimeto.Sally.EdmTest
         {
 	        try
 	        {
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
 	        }
 	        catch (Exception)
 	        {
-                Parsed = ParsedStatus.Fail;
+                Parsed = ParsedStatus.Failed;
 		        throw;
 	        }
         }

@@ -161,11 +161,11 @@ namespace Brimeto.Sally.EdmTest
                 // value. Parsed is then ParseNotOk.
                 Globals.UnPack<TU32>(reader, out this.low);
                 Globals.UnPack<TU32>(reader, out this.high);
-                this.Parsed = ParsedStatus.ParseOk;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.ParseNotOk;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -148,11 +148,11 @@ namespace Brimeto.Sally.EdmTest
                 // The result replaces the coeffs field through out. On failure Parsed is
                 // ParseNotOk and the exception propagates unchanged.
                 Globals.UnPack<PumpTemperatureCoeffs>(reader, out this.coeffs);
-                this.Parsed = ParsedStatus.ParseOk;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.ParseNotOk;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -147,11 +147,11 @@ namespace Brimeto.Sally.EdmTest
                 // becomes ParseOk only after the read succeeds. On failure it becomes ParseNotOk
                 // and the exception still reaches the caller.
                 Globals.UnPack<TU16>(reader, out this.power);
-                this.Parsed = ParsedStatus.ParseOk;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.ParseNotOk;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -170,11 +170,11 @@ namespace Brimeto.Sally.EdmTest
 
 			// Reached only after both reads succeed. A failure sets PARSE_ERROR and rethrows the
 			// original exception, and refDcOffset may already have been replaced by then.
-			Parsed = ParsedStatus.FULLY_PARSED;
+			Parsed = ParsedStatus.Complete;
 		}
 		catch(Exception)
 		{
-			Parsed = ParsedStatus.PARSE_ERROR;
+			Parsed = ParsedStatus.Failed;
 			throw;
 		}
 	}

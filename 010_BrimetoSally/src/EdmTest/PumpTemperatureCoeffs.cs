@@ -198,13 +198,13 @@ namespace Brimeto.Sally.EdmTest
                 Globals.UnPack(reader, out this.thresholdC1);
                 Globals.UnPack(reader, out this.thresholdC0);
                 // The record is marked valid only after all six values are read.
-                this.Parsed = ParsedStatus.ParsedValid;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Fields read before the failure keep their new values. The record is marked
                 // invalid and the exception is rethrown.
-                this.Parsed = ParsedStatus.ParsedInvalid;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

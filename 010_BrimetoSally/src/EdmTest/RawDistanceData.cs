@@ -270,13 +270,13 @@ namespace Brimeto.Sally.EdmTest
         reader.UnPack(out notUsed8);
         reader.UnPack(out notUsed9);
         // The record is marked as parsed only after all thirteen fields have been unpacked.
-        Parsed = ParsedStatus.Parsed;
+        Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
         // Fields read before the failure keep their new values, and later fields keep their old
         // ones.
-        Parsed = ParsedStatus.ParseError;
+        Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -586,13 +586,13 @@ namespace Brimeto.Sally.EdmTest
 				Globals.UnPack<TU16>(reader,out this.targetSample14);
 				Globals.UnPack<TU16>(reader,out this.targetSample15);
 				// Marked FULL only after all 36 fields have been read without an exception.
-				this.Parsed = ParsedStatus.FULL;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch
 			{
 				// The status is set before rethrowing, so a caller that catches the exception can
 				// still see that this record did not parse fully.
-				this.Parsed = ParsedStatus.ERROR;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -194,13 +194,13 @@ namespace Brimeto.Sally.EdmTest
         reader.UnPack(out sampleI0to9J0to9DivRestL0to11);
         reader.UnPack(out divRestH12to21Flags);
         // The record is marked as parsed only after all seven words have been unpacked.
-        Parsed = ParsedStatus.Parsed;
+        Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
         // The error status is set before rethrowing. Fields unpacked before the failing one keep
         // the values just read.
-        Parsed = ParsedStatus.ParseError;
+        Parsed = ParsedStatus.Failed;
         throw;
       }
     }

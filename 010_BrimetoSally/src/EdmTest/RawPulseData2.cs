@@ -107,11 +107,11 @@ namespace Brimeto.Sally.EdmTest
                 Globals.UnPack(reader, out m_CenterOfGravity);
                 Globals.UnPack(reader, out m_PositionWidth);
                 Globals.UnPack(reader, out m_Flags);
-                Parsed = ParsedStatus.PARSED_COMPLETE;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.PARSED_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

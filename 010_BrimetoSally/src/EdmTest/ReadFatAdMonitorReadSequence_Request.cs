@@ -75,10 +75,10 @@ namespace Brimeto.Sally.EdmTest
 		{
 			// With nothing to read, parsing always succeeds and never consumes bytes.
 			try {
-				Parsed = ParsedStatus.Ok;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch ( Exception ex ) {
-				Parsed = ParsedStatus.Failure;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

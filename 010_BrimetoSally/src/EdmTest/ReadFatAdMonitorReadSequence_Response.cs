@@ -98,11 +98,11 @@ namespace Brimeto.Sally.EdmTest
 				//--- ReadMask
 				Globals.UnPack(reader, out readMask);
 
-				Parsed = ParsedStatus.Ok;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch ( Exception ex ) {
 				// Parsed is marked Failure before the exception is rethrown.
-				Parsed = ParsedStatus.Failure;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -84,12 +84,12 @@ namespace Brimeto.Sally.EdmTest
 			{
 
 
-                this.Parsed = ParsedStatus.Ok;
+                this.Parsed = ParsedStatus.Complete;
 
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -101,12 +101,12 @@ namespace Brimeto.Sally.EdmTest
 				Globals.UnPack<I2cTemperatureData>(reader, out this.temperatureData);
 
 
-                this.Parsed = ParsedStatus.Ok;
+                this.Parsed = ParsedStatus.Complete;
 
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

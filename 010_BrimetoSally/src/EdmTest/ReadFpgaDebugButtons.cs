@@ -127,11 +127,11 @@ namespace Brimeto.Sally.EdmTest
             try
             {
 
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -386,11 +386,11 @@ namespace Brimeto.Sally.EdmTest
                 button2Level = (DebugButtonAction)CalrivoSerializeRoot.ReadEnum<DebugButtonAction>(reader);
                 button3Level = (DebugButtonAction)CalrivoSerializeRoot.ReadEnum<DebugButtonAction>(reader);
 
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -101,11 +101,11 @@ namespace Brimeto.Sally.EdmTest
 				//Parsing Adc
 				adc = (SrxAdId)CalrivoSerializeRoot.ReadEnum<SrxAdId>(reader);
 
-				Parsed = ParsedStatus.Ok;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch ( Exception ex ) {
 				// Set before rethrowing, so a partly read stream leaves the message marked failed.
-				Parsed = ParsedStatus.Failure;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -99,11 +99,11 @@ namespace Brimeto.Sally.EdmTest
 				//--- ReadMask
 				Globals.UnPack(reader, out readMask);
 
-				Parsed = ParsedStatus.Ok;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch ( Exception ex ) {
 				// The failure status is recorded before the exception propagates to the caller.
-				Parsed = ParsedStatus.Failure;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -148,12 +148,12 @@ namespace Brimeto.Sally.EdmTest
 				Globals.UnPack<I2cTemperatureData>(reader, out this.temperatureDataU2r2);
 
 
-                this.Parsed = ParsedStatus.Ok;
+                this.Parsed = ParsedStatus.Complete;
 
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

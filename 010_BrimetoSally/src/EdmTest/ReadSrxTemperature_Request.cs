@@ -101,12 +101,12 @@ namespace Brimeto.Sally.EdmTest
 				this.tempSensor = (SrxTempSensor) CalrivoSerializeRoot.ReadEnum<SrxTempSensor>(reader);
 
 
-                this.Parsed = ParsedStatus.Ok;
+                this.Parsed = ParsedStatus.Complete;
 
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

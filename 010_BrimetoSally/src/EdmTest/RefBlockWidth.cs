@@ -145,11 +145,11 @@ namespace Brimeto.Sally.EdmTest
                 // Fills the field through out because a property cannot be an out argument. Parsed
                 // reflects whether the read succeeded.
                 Globals.UnPack<TU32>(reader, out this.width);
-                this.Parsed = ParsedStatus.ParseOk;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.ParseNotOk;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

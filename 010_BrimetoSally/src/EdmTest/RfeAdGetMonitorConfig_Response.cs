@@ -131,11 +131,11 @@ namespace Brimeto.Sally.EdmTest
             {
                 Globals.UnPack<TU8>(reader, out this.readMask);
 
-                this.Parsed = ParsedStatus.OK;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                this.Parsed = ParsedStatus.FAIL;
+                this.Parsed = ParsedStatus.Failed;
 
                 throw;
             }

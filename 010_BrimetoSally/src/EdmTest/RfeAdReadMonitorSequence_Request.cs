@@ -130,11 +130,11 @@ namespace Brimeto.Sally.EdmTest
             {
                 this.adc = (RfeAdId)CalrivoSerializeRoot.ReadEnum<RfeAdId>(reader);
 
-                this.Parsed = ParsedStatus.OK;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                this.Parsed = ParsedStatus.FAIL;
+                this.Parsed = ParsedStatus.Failed;
 
                 throw;
             }

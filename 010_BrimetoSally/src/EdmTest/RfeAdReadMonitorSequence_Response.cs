@@ -131,11 +131,11 @@ namespace Brimeto.Sally.EdmTest
             {
                 Globals.UnPack<TArray<Brimeto.Sally.Mx35Test.Ad7997ChannelData>>(reader, out this.adData);
 
-                this.Parsed = ParsedStatus.OK;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                this.Parsed = ParsedStatus.FAIL;
+                this.Parsed = ParsedStatus.Failed;
 
                 throw;
             }

@@ -143,12 +143,12 @@ namespace Brimeto.Sally.EdmTest
             {
                 // The whole channel array is replaced, not merged, with the parsed one.
                 Globals.UnPack(reader, out this.channels);
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // The state is marked as failed before the error is rethrown.
-                this.Parsed = ParsedStatus.FailedToParse;
+                this.Parsed = ParsedStatus.Failed;
                 throw ;
             }
         }

@@ -193,13 +193,13 @@ namespace Brimeto.Sally.EdmTest
                 // order.
                 Globals.UnPack(reader, out this.value);
                 Globals.UnPack(reader, out this.eeProm);
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // Earlier fields may already be overwritten when a later read fails; Parsed marks
                 // the object as incomplete.
-                this.Parsed = ParsedStatus.FailedToParse;
+                this.Parsed = ParsedStatus.Failed;
                 throw ;
             }
         }

@@ -111,13 +111,13 @@ namespace Brimeto.Sally.EdmTest
             try
             {
                 // Parsing always succeeds without reading from the stream.
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // The state is marked as failed before the error is rethrown, so callers can see
                 // it.
-                this.Parsed = ParsedStatus.FailedToParse;
+                this.Parsed = ParsedStatus.Failed;
                 throw ;
             }
         }

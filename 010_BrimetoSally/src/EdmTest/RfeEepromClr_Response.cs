@@ -110,12 +110,12 @@ namespace Brimeto.Sally.EdmTest
             try
             {
                 // No bytes are consumed, and the count argument is ignored.
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // The state is marked as failed before the error is rethrown.
-                this.Parsed = ParsedStatus.FailedToParse;
+                this.Parsed = ParsedStatus.Failed;
                 throw ;
             }
         }

@@ -158,13 +158,13 @@ namespace Brimeto.Sally.EdmTest
                 // is not used, so any bytes after the data byte stay unread.
                 Globals.UnPack(reader, out this.address);
                 Globals.UnPack(reader, out this.data);
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // Parsed is marked as failed before rethrowing, so a caller that catches the error
                 // can still tell that the fields may hold partial values.
-                this.Parsed = ParsedStatus.FailedToParse;
+                this.Parsed = ParsedStatus.Failed;
                 throw ;
             }
         }

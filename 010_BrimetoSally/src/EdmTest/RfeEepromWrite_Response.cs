@@ -112,13 +112,13 @@ namespace Brimeto.Sally.EdmTest
             {
                 // A reply with no fields always parses successfully, and no bytes are consumed
                 // from the reader.
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // This is only reached if setting Parsed throws; the state is marked as failed
                 // before the error is rethrown.
-                this.Parsed = ParsedStatus.FailedToParse;
+                this.Parsed = ParsedStatus.Failed;
                 throw ;
             }
         }

@@ -165,13 +165,13 @@ namespace Brimeto.Sally.EdmTest
                 // full before the outputs begin.
                 Globals.UnPack(reader, out this.inputs);
                 Globals.UnPack(reader, out this.outputs);
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // The state is marked as failed before rethrowing, because inputs may already be
                 // replaced while outputs are not.
-                this.Parsed = ParsedStatus.FailedToParse;
+                this.Parsed = ParsedStatus.Failed;
                 throw ;
             }
         }

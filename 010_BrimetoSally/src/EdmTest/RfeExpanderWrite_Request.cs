@@ -170,13 +170,13 @@ namespace Brimeto.Sally.EdmTest
                 // IoPinStatus
                 this.Activation = (IoPinStatus) CalrivoSerializeRoot.ReadEnum<IoPinStatus>(reader);
 
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // If the second enum read fails, OutputId has already been replaced; the Parsed
                 // state shows that the object is incomplete.
-                this.Parsed = ParsedStatus.FailedToParse;
+                this.Parsed = ParsedStatus.Failed;
                 throw ;
             }
         }

@@ -134,7 +134,7 @@ namespace Brimeto.Sally.EdmTest
 			{
 				// Reads exactly one TU32. The count argument is not used to check the length.
 				Globals.UnPack(reader, out value);
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{
@@ -268,7 +268,7 @@ namespace Brimeto.Sally.EdmTest
 				// If the status cannot be unpacked, Parsed is set to Failed and the exception
 				// propagates.
 				Globals.UnPack(reader, out fpgaResponse);
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{

@@ -225,12 +225,12 @@ namespace Brimeto.Sally.EdmTest
 				Globals.UnPack(reader, out this.data);
 				Globals.UnPack(reader, out this.storeTable);
 				// Reached only when every field was read, including storeTable at the end.
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception)
 			{
 				// Fields read before the failure keep their new values.
-				Parsed = ParsedStatus.Fail;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}		

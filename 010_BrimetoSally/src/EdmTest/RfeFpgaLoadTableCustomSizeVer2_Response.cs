@@ -131,12 +131,12 @@ namespace Brimeto.Sally.EdmTest
 				// The status reads itself from the stream; how much it consumes is set by its
 				// type.
 				Globals.UnPack(reader, out this.status);
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception)
 			{
 				// Marks a failed parse before rethrowing.
-				Parsed = ParsedStatus.Fail;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}	

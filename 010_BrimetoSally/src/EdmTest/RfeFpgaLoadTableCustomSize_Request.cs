@@ -100,11 +100,11 @@ namespace Brimeto.Sally.EdmTest
                 Globals.UnPack<TU16>(reader, out tableSize); //PType
                 Globals.UnPack<TArray<TU16>>(reader, out data); //PArrCustom
                 Globals.UnPack<TBool>(reader, out storeTable); //PType
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
 	        }
 	        catch (Exception)
 	        {
-                Parsed = ParsedStatus.Fail;
+                Parsed = ParsedStatus.Failed;
 		        throw;
 	        }
         }

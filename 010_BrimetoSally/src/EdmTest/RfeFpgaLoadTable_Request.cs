@@ -222,13 +222,13 @@ namespace Brimeto.Sally.EdmTest
                 // The table length comes from the stream; count is not used to bound it.
                 Globals.UnPack(reader, out this.data);
                 Globals.UnPack(reader, out this.storeTable);
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // Earlier fields may already hold new values when a later read fails; Parsed marks
                 // the object as incomplete.
-                this.Parsed = ParsedStatus.FailedToParse;
+                this.Parsed = ParsedStatus.Failed;
                 throw ;
             }
         }

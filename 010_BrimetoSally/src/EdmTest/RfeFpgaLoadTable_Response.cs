@@ -141,7 +141,7 @@ namespace Brimeto.Sally.EdmTest
             {
                 // The field is replaced with the unpacked instance, not updated in place.
                 Globals.UnPack(reader, out this.fpgaResponse);
-                this.Parsed = ParsedStatus.Ok;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {

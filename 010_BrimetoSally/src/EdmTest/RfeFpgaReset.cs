@@ -104,7 +104,7 @@ namespace Brimeto.Sally.EdmTest
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{
@@ -217,7 +217,7 @@ namespace Brimeto.Sally.EdmTest
 			{
 				// Always Ok: no bytes are read, so any data that follows in the stream is left
 				// unread.
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{

@@ -78,11 +78,11 @@ namespace Brimeto.Sally.EdmTest
             {
                 Globals.UnPack(reader, out m_Status);
                 Globals.UnPack(reader, out m_Data);
-                Parsed = ParsedStatus.PARSED_COMPLETE;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.PARSED_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -236,7 +236,7 @@ namespace Brimeto.Sally.EdmTest
 				Globals.UnPack(reader, out dacTriggOffset);
 				// Parsed becomes Ok only after all five fields have been read. A short stream
 				// throws first and leaves Parsed as Failed.
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{
@@ -378,7 +378,7 @@ namespace Brimeto.Sally.EdmTest
 				// The count argument is not used; the amount read depends only on how
 				// RfeFpgaResponse unpacks itself.
 				Globals.UnPack(reader, out fpgaResponse);
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{

@@ -163,7 +163,7 @@ namespace Brimeto.Sally.EdmTest
 				// side corrupts both fields.
 				dac = (RfeFpgaDac)CalrivoSerializeRoot.ReadEnum<RfeFpgaDac>(reader);
 				Globals.UnPack(reader, out value);
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{
@@ -297,7 +297,7 @@ namespace Brimeto.Sally.EdmTest
 				// The count argument is not used. On any failure Parsed becomes Failed and the
 				// exception is rethrown.
 				Globals.UnPack(reader, out fpgaResponse);
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{

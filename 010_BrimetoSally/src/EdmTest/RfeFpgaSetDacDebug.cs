@@ -232,7 +232,7 @@ namespace Brimeto.Sally.EdmTest
 				Globals.UnPack(reader, out tableIndex);
 				// Set only after the last field is read. A partial stream leaves Failed and the
 				// earlier fields overwritten.
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{
@@ -366,7 +366,7 @@ namespace Brimeto.Sally.EdmTest
 				// The count argument is ignored. RfeFpgaResponse alone decides how many bytes are
 				// consumed.
 				Globals.UnPack(reader, out fpgaResponse);
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{

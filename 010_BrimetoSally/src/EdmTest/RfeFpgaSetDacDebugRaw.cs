@@ -72,13 +72,13 @@ namespace Brimeto.Sally.EdmTest
 	        {
 		        Dac = (RfeFpgaDac)CalrivoSerializeRoot.ReadEnum<RfeFpgaDac>(reader); //PEnum
                 Globals.UnPack<TU32>(reader, out value); //PType
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
 	        }
 	        catch (Exception)
 	        {
                 // Parsed is marked Fail before rethrowing, so callers that catch the exception can
                 // still see the message was not decoded.
-                Parsed = ParsedStatus.Fail;
+                Parsed = ParsedStatus.Failed;
 		        throw;
 	        }
         }
@@ -134,11 +134,11 @@ namespace Brimeto.Sally.EdmTest
 	        try
 	        {
                 Globals.UnPack<RfeFpgaResponse>(reader, out fpgaResponse); //PType
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
 	        }
 	        catch (Exception)
 	        {
-                Parsed = ParsedStatus.Fail;
+                Parsed = ParsedStatus.Failed;
 		        throw;
 	        }
         }

@@ -107,7 +107,7 @@ namespace Brimeto.Sally.EdmTest
 			try
 			{
 				// Nothing is read, so the parse always reports Ok and never touches the reader.
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{
@@ -242,7 +242,7 @@ namespace Brimeto.Sally.EdmTest
 				// Reading the status is the only step. A failure in it marks the reply Failed and
 				// rethrows.
 				Globals.UnPack(reader, out fpgaResponse);
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{

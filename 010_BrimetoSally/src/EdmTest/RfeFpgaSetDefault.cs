@@ -107,7 +107,7 @@ namespace Brimeto.Sally.EdmTest
 			try
 			{
 				// With no fields to read, parsing cannot fail here and always reports Ok.
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{
@@ -241,7 +241,7 @@ namespace Brimeto.Sally.EdmTest
 			{
 				// The count argument is not checked against the bytes consumed.
 				Globals.UnPack(reader, out fpgaResponse);
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{

@@ -259,11 +259,11 @@ namespace Brimeto.Sally.EdmTest
                 Globals.UnPack<TU8>(reader, out this.dacTriggOffset);
                 // Reached only when all nine reads succeed. A failure part way leaves the earlier
                 // fields replaced and the later ones unchanged, with Parsed set to ParseNotOk.
-                this.Parsed = ParsedStatus.ParseOk;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.ParseNotOk;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

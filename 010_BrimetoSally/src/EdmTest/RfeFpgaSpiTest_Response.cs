@@ -140,12 +140,12 @@ namespace Brimeto.Sally.EdmTest
             {
                 // The number of values comes from the stream, not from the count argument.
                 Globals.UnPack(reader, out this.rxData);
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // The state is marked as failed before the error is rethrown.
-                this.Parsed = ParsedStatus.FailedToParse;
+                this.Parsed = ParsedStatus.Failed;
                 throw ;
             }
         }

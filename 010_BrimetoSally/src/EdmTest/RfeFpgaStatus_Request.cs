@@ -111,12 +111,12 @@ namespace Brimeto.Sally.EdmTest
             try
             {
                 // Parsing always succeeds and reads nothing from the stream.
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // The state is marked as failed before the error is rethrown.
-                this.Parsed = ParsedStatus.FailedToParse;
+                this.Parsed = ParsedStatus.Failed;
                 throw ;
             }
         }

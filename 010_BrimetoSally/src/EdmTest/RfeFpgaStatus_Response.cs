@@ -140,12 +140,12 @@ namespace Brimeto.Sally.EdmTest
                 // The field is replaced with the unpacked instance, so references taken from
                 // FpgaResponse before parsing keep the old values.
                 Globals.UnPack(reader, out this.fpgaResponse);
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // The state is marked as failed before the error is rethrown.
-                this.Parsed = ParsedStatus.FailedToParse;
+                this.Parsed = ParsedStatus.Failed;
                 throw ;
             }
         }

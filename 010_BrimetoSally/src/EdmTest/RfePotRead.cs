@@ -238,11 +238,11 @@ namespace Brimeto.Sally.EdmTest
                 internalPotIndex = (RfeInternalPotentiometerId)CalrivoSerializeRoot.ReadEnum<RfeInternalPotentiometerId>(reader);
                 Globals.UnPack(reader,out eeProm);
 
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -406,11 +406,11 @@ namespace Brimeto.Sally.EdmTest
 
                 Globals.UnPack(reader, out value);
 
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

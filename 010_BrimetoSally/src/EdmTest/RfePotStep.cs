@@ -238,11 +238,11 @@ namespace Brimeto.Sally.EdmTest
                 internalPotIndex = (RfeInternalPotentiometerId)CalrivoSerializeRoot.ReadEnum<RfeInternalPotentiometerId>(reader);
                 direction = (PotentiometerDirection)CalrivoSerializeRoot.ReadEnum<PotentiometerDirection>(reader);
 
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -361,11 +361,11 @@ namespace Brimeto.Sally.EdmTest
             try
             {
 
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -271,11 +271,11 @@ namespace Brimeto.Sally.EdmTest
                 Globals.UnPack(reader,out eeProm);
                 Globals.UnPack(reader,out value);
 
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -394,11 +394,11 @@ namespace Brimeto.Sally.EdmTest
             try
             {
 
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

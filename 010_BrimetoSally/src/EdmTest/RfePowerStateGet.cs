@@ -106,7 +106,7 @@ namespace Brimeto.Sally.EdmTest
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{
@@ -244,7 +244,7 @@ namespace Brimeto.Sally.EdmTest
 				// The cast is applied to whatever ReadEnum returns. A value outside the declared
 				// members is not rejected here.
 				state = (RfePowerState)CalrivoSerializeRoot.ReadEnum<RfePowerState>(reader);
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{

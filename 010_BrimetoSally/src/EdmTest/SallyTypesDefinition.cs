@@ -416,14 +416,14 @@ public class CompletePulseData : global::Brimeto.Types.Devices.DeviceValueType
 
             // This is reached only after all 25 fields have been read. A caller that sees OK knows
             // the whole record was unpacked.
-            this.Parsed = global::Brimeto.Types.ParsedStatus.OK;
+            this.Parsed = global::Brimeto.Types.ParsedStatus.Complete;
         }
         catch (System.Exception)
         {
             // Fields unpacked before the failure already hold new values, so the object can be a
             // mix of new and old data. Parsed marks it ERROR and the exception still reaches the
             // caller.
-            this.Parsed = global::Brimeto.Types.ParsedStatus.ERROR;
+            this.Parsed = global::Brimeto.Types.ParsedStatus.Failed;
             throw;
         }
     }
@@ -636,13 +636,13 @@ public class CompleteOneShootData : global::Brimeto.Types.Devices.DeviceValueTyp
 
             // This is reached only after both pulses and all five remaining fields have been
             // unpacked.
-            this.Parsed = global::Brimeto.Types.ParsedStatus.OK;
+            this.Parsed = global::Brimeto.Types.ParsedStatus.Complete;
         }
         catch (System.Exception)
         {
             // The pulses and fields read before the failure keep their new values. Parsed marks
             // the record ERROR and the exception is rethrown.
-            this.Parsed = global::Brimeto.Types.ParsedStatus.ERROR;
+            this.Parsed = global::Brimeto.Types.ParsedStatus.Failed;
             throw;
         }
     }
@@ -782,11 +782,11 @@ public class AdrData : global::Brimeto.Types.Devices.DeviceValueType
             Brimeto.Types.Globals.UnPack<global::Brimeto.Types.TU32>(reader, out this.address);
             Brimeto.Types.Globals.UnPack<global::Brimeto.Types.TU32>(reader, out this.data);
 
-            this.Parsed = global::Brimeto.Types.ParsedStatus.OK;
+            this.Parsed = global::Brimeto.Types.ParsedStatus.Complete;
         }
         catch (System.Exception)
         {
-            this.Parsed = global::Brimeto.Types.ParsedStatus.ERROR;
+            this.Parsed = global::Brimeto.Types.ParsedStatus.Failed;
             throw;
         }
     }
@@ -964,11 +964,11 @@ public class GwDebugData : global::Brimeto.Types.Devices.DeviceValueType
             Brimeto.Types.Globals.UnPack<global::Brimeto.Types.TS32>(reader, out this.circuitStepRegister);
             Brimeto.Types.Globals.UnPack<global::Brimeto.Core.CommonTypes.TSyncTime>(reader, out this.timeStamp);
 
-            this.Parsed = global::Brimeto.Types.ParsedStatus.OK;
+            this.Parsed = global::Brimeto.Types.ParsedStatus.Complete;
         }
         catch (System.Exception)
         {
-            this.Parsed = global::Brimeto.Types.ParsedStatus.ERROR;
+            this.Parsed = global::Brimeto.Types.ParsedStatus.Failed;
             throw;
         }
     }

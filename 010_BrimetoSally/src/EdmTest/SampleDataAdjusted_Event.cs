@@ -129,12 +129,12 @@ namespace Brimeto.Sally.EdmTest
 			{
 				// The array is read by its encoded length, not by searching for the terminator.
 				Globals.UnPack<TArray<SampleTimeAdjusted>>(reader, out samples);
-				Parsed = ParsedStatus.Success;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
 				// The failure status is set before rethrowing.
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

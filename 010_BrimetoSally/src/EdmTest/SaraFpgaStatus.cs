@@ -372,13 +372,13 @@ namespace Brimeto.Sally.EdmTest{
                     Globals.UnPack<TU32>(reader, out this.dac2SingleTableIndex);
                     // Ok is set only after the last field has been read, so a record that fails
                     // part-way never reports Ok.
-                    Parsed = ParsedStatus.Ok;
+                    Parsed = ParsedStatus.Complete;
                 }
                 catch (Exception)
                 {
                     // The record is marked Error before rethrowing, so a caller that catches the
                     // exception can still see that the parse failed.
-                    Parsed = ParsedStatus.Error;
+                    Parsed = ParsedStatus.Failed;
                     throw;
                 }
             }

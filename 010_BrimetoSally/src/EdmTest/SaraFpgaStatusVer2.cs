@@ -857,13 +857,13 @@ namespace Brimeto.Sally.EdmTest
 
 			// This is set only after every field has been read, so FULLY_PARSED means the whole
 			// record arrived.
-			Parsed = ParsedStatus.FULLY_PARSED;
+			Parsed = ParsedStatus.Complete;
 		}
 		catch(Exception)
 		{
 			// The object is marked as failed before the rethrow, and the caller still receives the
 			// original exception.
-			Parsed = ParsedStatus.PARSE_ERROR;
+			Parsed = ParsedStatus.Failed;
 			throw;
 		}
 	}

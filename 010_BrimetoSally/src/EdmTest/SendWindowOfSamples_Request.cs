@@ -144,11 +144,11 @@ namespace Brimeto.Sally.EdmTest
                 Globals.UnPack<TU32>(reader, out this.startSampleIndex);
                 Globals.UnPack<TU32>(reader, out this.stopSampleIndex);
 
-                this.Parsed = ParsedStatus.OK;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                this.Parsed = ParsedStatus.FAIL;
+                this.Parsed = ParsedStatus.Failed;
 
                 throw;
             }

@@ -172,12 +172,12 @@ namespace Brimeto.Sally.EdmTest
 				Globals.UnPack<TD64>(reader, out this.thresholdC0);
 
 
-                this.Parsed = ParsedStatus.Ok;
+                this.Parsed = ParsedStatus.Complete;
 
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -171,11 +171,11 @@ namespace Brimeto.Sally.EdmTest
 
                 Globals.UnPack(reader, out values);
 
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -75,11 +75,11 @@ namespace Brimeto.Sally.EdmTest
 	        try
 	        {
                 Globals.UnPack<TArray<FwCalculationSwitch>>(reader, out switchList); //PStructArr
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
 	        }
 	        catch (Exception)
 	        {
-                Parsed = ParsedStatus.Fail;
+                Parsed = ParsedStatus.Failed;
 		        throw;
 	        }
         }
@@ -141,11 +141,11 @@ namespace Brimeto.Sally.EdmTest
 	        try
 	        {
                 Globals.UnPack<TArray<FwCalculationSwitch>>(reader, out switchList); //PStructArr
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
 	        }
 	        catch (Exception)
 	        {
-                Parsed = ParsedStatus.Fail;
+                Parsed = ParsedStatus.Failed;
 		        throw;
 	        }
         }

@@ -137,12 +137,12 @@ namespace Brimeto.Sally.EdmTest
 				// Must use the same enum type as WriteEnum, otherwise the reader consumes a
 				// different number of bytes.
 				this.mode = (GwAmplitudeSim)CalrivoSerializeRoot.ReadEnum<GwAmplitudeSim>(reader);
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception)
 			{
 				// Marks the request as unparsed before the exception propagates.
-				Parsed = ParsedStatus.Fail;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}		

@@ -103,12 +103,12 @@ namespace Brimeto.Sally.EdmTest
 			{
 				// No bytes are consumed, so any payload that is present is left unread in the
 				// reader.
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception)
 			{
 				// Marks a failed parse before rethrowing.
-				Parsed = ParsedStatus.Fail;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}	

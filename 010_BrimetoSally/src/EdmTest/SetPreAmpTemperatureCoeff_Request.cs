@@ -193,11 +193,11 @@ namespace Brimeto.Sally.EdmTest
 				//--- ThresholdC0
 				Globals.UnPack(reader, out thresholdC0);
 
-				Parsed = ParsedStatus.Ok;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch ( Exception ex ) {
 				// Coefficients already read keep their new values; Parsed still reports Failure.
-				Parsed = ParsedStatus.Failure;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

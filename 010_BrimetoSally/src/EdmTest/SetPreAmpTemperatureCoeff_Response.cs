@@ -75,10 +75,10 @@ namespace Brimeto.Sally.EdmTest
 		{
 			// Reads nothing and always reports Ok.
 			try {
-				Parsed = ParsedStatus.Ok;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch ( Exception ex ) {
-				Parsed = ParsedStatus.Failure;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -117,10 +117,10 @@ namespace Brimeto.Sally.EdmTest
 				//--- Power
 				Globals.UnPack(reader, out power);
 
-				Parsed = ParsedStatus.Ok;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch ( Exception ex ) {
-				Parsed = ParsedStatus.Failure;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -75,10 +75,10 @@ namespace Brimeto.Sally.EdmTest
 		{
 			// Reads nothing, so parsing always succeeds.
 			try {
-				Parsed = ParsedStatus.Ok;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch ( Exception ex ) {
-				Parsed = ParsedStatus.Failure;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

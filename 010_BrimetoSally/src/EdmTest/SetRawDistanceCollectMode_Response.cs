@@ -46,13 +46,13 @@ namespace Brimeto.Sally.EdmTest
             try
             {
                 // Reads nothing from the stream, so any response body is accepted as parsed.
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception ex)
             {
                 // Marks the message as failed before rethrowing, so callers can inspect Parsed
                 // after the exception.
-                Parsed = ParsedStatus.Failure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

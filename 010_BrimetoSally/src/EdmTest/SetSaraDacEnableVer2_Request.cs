@@ -149,12 +149,12 @@ namespace Brimeto.Sally.EdmTest
 				// Mirrors the write order, enum before flag.
 				this.dac = (RfeFpgaDac)CalrivoSerializeRoot.ReadEnum<RfeFpgaDac>(reader);
 				Globals.UnPack(reader, out this.enable);
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception)
 			{
 				// Marks a failed parse before rethrowing.
-				Parsed = ParsedStatus.Fail;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}		

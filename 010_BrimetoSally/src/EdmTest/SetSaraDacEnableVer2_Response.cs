@@ -129,12 +129,12 @@ namespace Brimeto.Sally.EdmTest
 			{
 				// Reads one status value.
 				Globals.UnPack(reader, out this.status);
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception)
 			{
 				// Marks a failed parse before rethrowing.
-				Parsed = ParsedStatus.Fail;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}	

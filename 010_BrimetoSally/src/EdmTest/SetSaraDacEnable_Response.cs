@@ -117,7 +117,7 @@ namespace Brimeto.Sally.EdmTest
 				Globals.UnPack(reader, out this.status);
 				#region Whatever actions may come
 				
-				this.Parsed = ParsedStatus.Succeeded;
+				this.Parsed = ParsedStatus.Complete;
     			#endregion
             }
     		catch (Exception x)

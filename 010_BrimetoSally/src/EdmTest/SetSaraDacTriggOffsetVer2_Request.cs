@@ -134,12 +134,12 @@ namespace Brimeto.Sally.EdmTest
 			{
 				// Reads back the single TU16 that ToBinaryStream writes.
 				Globals.UnPack(reader, out this.offset);
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception)
 			{
 				// Marks a failed parse before rethrowing.
-				Parsed = ParsedStatus.Fail;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}		

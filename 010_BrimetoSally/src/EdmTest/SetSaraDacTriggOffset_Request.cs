@@ -119,7 +119,7 @@ namespace Brimeto.Sally.EdmTest
 				#region Whatever actions may come
 				
 				// Reached only after the offset is read.
-				this.Parsed = ParsedStatus.Succeeded;
+				this.Parsed = ParsedStatus.Complete;
     			#endregion
             }
     		catch (Exception x)

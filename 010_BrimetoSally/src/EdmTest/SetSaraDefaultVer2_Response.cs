@@ -102,7 +102,7 @@ namespace Brimeto.Sally.EdmTest
 
             try {
                 Globals.UnPack(reader, out this.status);
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
                 // Marked failed before rethrowing, so a caller that catches can still see the read

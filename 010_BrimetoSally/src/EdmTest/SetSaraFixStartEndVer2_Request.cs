@@ -167,12 +167,12 @@ namespace Brimeto.Sally.EdmTest
 				this.dac = (RfeFpgaDac)CalrivoSerializeRoot.ReadEnum<RfeFpgaDac>(reader);
 				Globals.UnPack(reader, out this.fixStart);
 				Globals.UnPack(reader, out this.end);
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception)
 			{
 				// Fields read before the failure keep their new values.
-				Parsed = ParsedStatus.Fail;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}		

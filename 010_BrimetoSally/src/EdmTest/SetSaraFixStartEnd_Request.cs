@@ -160,7 +160,7 @@ namespace Brimeto.Sally.EdmTest
 				#region Whatever actions may come
 				
 				// Set only after all three fields have been read.
-				this.Parsed = ParsedStatus.Succeeded;
+				this.Parsed = ParsedStatus.Complete;
     			#endregion
             }
     		catch (Exception x)

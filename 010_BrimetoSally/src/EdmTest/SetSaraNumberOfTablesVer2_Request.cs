@@ -124,7 +124,7 @@ namespace Brimeto.Sally.EdmTest
                 // encoding match ToBinaryStream.
                 this.dac = ((RfeFpgaDac)(CalrivoSerializeRoot.ReadEnum<RfeFpgaDac>(reader)));
                 Globals.UnPack(reader, out this.tables);
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
                 // Set before rethrowing. Dac may already hold the new value while tables still

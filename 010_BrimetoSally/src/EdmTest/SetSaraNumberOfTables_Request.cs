@@ -140,7 +140,7 @@ namespace Brimeto.Sally.EdmTest
 				#region Whatever actions may come
 				
 				// Both fields have been read at this point.
-				this.Parsed = ParsedStatus.Succeeded;
+				this.Parsed = ParsedStatus.Complete;
     			#endregion
             }
     		catch (Exception x)

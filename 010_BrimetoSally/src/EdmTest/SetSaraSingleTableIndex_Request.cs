@@ -140,7 +140,7 @@ namespace Brimeto.Sally.EdmTest
 				#region Whatever actions may come
 				
 				// Reached only with both fields read.
-				this.Parsed = ParsedStatus.Succeeded;
+				this.Parsed = ParsedStatus.Complete;
     			#endregion
             }
     		catch (Exception x)

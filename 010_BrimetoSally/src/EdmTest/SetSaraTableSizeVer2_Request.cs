@@ -149,12 +149,12 @@ namespace Brimeto.Sally.EdmTest
 				// The enum is read before the size, mirroring the write order.
 				this.dac = (RfeFpgaDac)CalrivoSerializeRoot.ReadEnum<RfeFpgaDac>(reader);
 				Globals.UnPack(reader, out this.size);
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception)
 			{
 				// Marks a failed parse before rethrowing.
-				Parsed = ParsedStatus.Fail;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}		

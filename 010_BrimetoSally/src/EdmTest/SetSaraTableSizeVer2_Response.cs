@@ -129,12 +129,12 @@ namespace Brimeto.Sally.EdmTest
 			{
 				// Reads the single status value; anything after it in the stream is left unread.
 				Globals.UnPack(reader, out this.status);
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception)
 			{
 				// Marks a failed parse before rethrowing.
-				Parsed = ParsedStatus.Fail;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}	

@@ -142,7 +142,7 @@ namespace Brimeto.Sally.EdmTest
 				#region Whatever actions may come
 				
 				// Reached only when both fields were read without error.
-				this.Parsed = ParsedStatus.Succeeded;
+				this.Parsed = ParsedStatus.Complete;
     			#endregion
             }
     		catch (Exception x)

@@ -79,7 +79,7 @@ namespace Brimeto.Sally.EdmTest
 
             try {
                 // With nothing to read, parsing always succeeds whatever the stream holds.
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
                 this.Parsed = ParsedStatus.Failed;

@@ -62,11 +62,11 @@ namespace Brimeto.Sally.EdmTest
 	        try
 	        {
                 Globals.UnPack<TU32>(reader, out width); //PType
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
 	        }
 	        catch (Exception)
 	        {
-                Parsed = ParsedStatus.Fail;
+                Parsed = ParsedStatus.Failed;
 		        throw;
 	        }
         }
@@ -113,11 +113,11 @@ namespace Brimeto.Sally.EdmTest
 	        try
 	        {
                 // With nothing to read, parsing always succeeds.
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
 	        }
 	        catch (Exception)
 	        {
-                Parsed = ParsedStatus.Fail;
+                Parsed = ParsedStatus.Failed;
 		        throw;
 	        }
         }

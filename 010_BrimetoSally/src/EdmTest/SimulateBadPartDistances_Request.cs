@@ -149,7 +149,7 @@ namespace Brimeto.Sally.EdmTest
                 Globals.UnPack(reader, out this.on);
                 Globals.UnPack(reader, out this.numberOfBad);
                 Globals.UnPack(reader, out this.numberOfGood);
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
                 // Set before rethrowing, so a caller that catches can see the fields may be a mix

@@ -145,11 +145,11 @@ namespace Brimeto.Sally.EdmTest
                 // Reads into the field, since out cannot target a property. On failure Parsed is
                 // ParseNotOk and the exception is rethrown.
                 Globals.UnPack<TBool>(reader, out this.cgSwOn);
-                this.Parsed = ParsedStatus.ParseOk;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.ParseNotOk;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -140,12 +140,12 @@ namespace Brimeto.Sally.EdmTest
 			{
 				// The value is cast without a range check, so out-of-range values are kept.
 				state = (SrxPowerState) CalrivoSerializeRoot.ReadEnum<SrxPowerState>(reader);
-				Parsed = ParsedStatus.Success;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
 				// Parsed is set to Error before rethrowing.
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -112,11 +112,11 @@ namespace Brimeto.Sally.EdmTest
 			{
 				// Always succeeds without reading. Any bytes that remain in the reader are left
 				// unread.
-				Parsed = ParsedStatus.Success;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -289,11 +289,11 @@ namespace Brimeto.Sally.EdmTest
                 Globals.UnPack(reader, out skipSamples);
                 Globals.UnPack(reader, out sendOnlyDistances);
 
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -430,11 +430,11 @@ namespace Brimeto.Sally.EdmTest
             try
             {
 
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.Error;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -145,11 +145,11 @@ namespace Brimeto.Sally.EdmTest
                 // The out target must be the field. On failure Parsed becomes ParseNotOk before
                 // the exception is rethrown.
                 Globals.UnPack<TD64>(reader, out this.distanceOffset);
-                this.Parsed = ParsedStatus.ParseOk;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.ParseNotOk;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

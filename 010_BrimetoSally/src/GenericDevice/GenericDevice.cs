@@ -366,7 +366,7 @@ namespace Brimeto.Sally.GenericDevice
                 Globals.UnPack(reader, out hwInterface);
                 // This is set only after the last field unpacks, so an object from a partial read
                 // is never marked complete.
-                Parsed = ParsedStatus.ValidAndComplete;
+                Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception ex)
 			{
@@ -525,7 +525,7 @@ namespace Brimeto.Sally.GenericDevice
                 // Same order as ToBinaryStream.
                 Globals.UnPack(reader, out capabilityId);
                 Globals.UnPack(reader, out oneWireAddress);
-                Parsed = ParsedStatus.ValidAndComplete;
+                Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception ex)
 			{
@@ -696,7 +696,7 @@ namespace Brimeto.Sally.GenericDevice
                 Globals.UnPack(reader, out variableId);
                 Globals.UnPack(reader, out calibrationTime);
                 Globals.UnPack(reader, out hardwareCapabilityList);
-                Parsed = ParsedStatus.ValidAndComplete;
+                Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception ex)
 			{
@@ -807,7 +807,7 @@ namespace Brimeto.Sally.GenericDevice
 			try
 			{
 				// There are no fields to read, so parsing always ends as complete.
-				Parsed = ParsedStatus.ValidAndComplete;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception ex)
 			{
@@ -929,7 +929,7 @@ namespace Brimeto.Sally.GenericDevice
 			{
 				// Reads the one field that ToBinaryStream writes.
 				Globals.UnPack(reader, out addressArray);
-				Parsed = ParsedStatus.ValidAndComplete;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception ex)
 			{
@@ -1052,7 +1052,7 @@ namespace Brimeto.Sally.GenericDevice
 			{
                 // Reads the one field that ToBinaryStream writes.
                 Globals.UnPack(reader, out oneWireAddress);
-                Parsed = ParsedStatus.ValidAndComplete;
+                Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception ex)
 			{
@@ -1174,7 +1174,7 @@ namespace Brimeto.Sally.GenericDevice
 			{
                 // Reads back what ToBinaryStream writes, in OneWireData's field order.
                 Globals.UnPack(reader, out data);
-                Parsed = ParsedStatus.ValidAndComplete;
+                Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception ex)
 			{
@@ -1276,7 +1276,7 @@ namespace Brimeto.Sally.GenericDevice
 			try
 			{
 				// There are no fields to read, so parsing always ends as complete.
-				Parsed = ParsedStatus.ValidAndComplete;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception ex)
 			{
@@ -1449,7 +1449,7 @@ namespace Brimeto.Sally.GenericDevice
 				Globals.UnPack(reader, out allocationSize);
 				Globals.UnPack(reader, out allocationSizeMax);
 				// This is reached only when all six counters were read.
-				Parsed = ParsedStatus.ValidAndComplete;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception ex)
 			{

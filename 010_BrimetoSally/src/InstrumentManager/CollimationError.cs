@@ -78,11 +78,11 @@ namespace Brimeto.Sally.InstrumentManager
             {
                 Globals.UnPack(reader, out m_HAngle);
                 Globals.UnPack(reader, out m_VAngle);
-                Parsed = ParsedStatus.PARSED_COMPLETE;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.PARSED_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -77,11 +77,11 @@ namespace Brimeto.Sally.InstrumentManager
             {
                 Globals.UnPack(reader, out m_Distance);
                 m_Status = (DistStatus)CalrivoSerializeRoot.ReadEnum<DistStatus>(reader);
-                Parsed = ParsedStatus.PARSED_COMPLETE;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.PARSED_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

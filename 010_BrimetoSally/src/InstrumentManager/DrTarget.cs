@@ -64,11 +64,11 @@ namespace Brimeto.Sally.InstrumentManager
             try
             {
                 Globals.UnPack(reader, out m_Constant);
-                Parsed = ParsedStatus.PARSED_COMPLETE;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.PARSED_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

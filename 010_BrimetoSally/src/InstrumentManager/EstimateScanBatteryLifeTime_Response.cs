@@ -153,12 +153,12 @@ namespace Brimeto.Sally.InstrumentManager
                 Globals.UnPack<TU32>(reader, out this.lifeTime);
 
                 // parse default command code 
-                Parsed = ParsedStatus.InProgress;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // Parsed becomes Error, while lifeTime may keep its value from before the call.
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -225,12 +225,12 @@ namespace Brimeto.Sally.InstrumentManager
                 Globals.UnPack<TArray<SphericalAngle>>(reader, out this.vertices);
 
                 // parse default command code 
-                Parsed = ParsedStatus.InProgress;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // Error is set before rethrowing; values already read are kept.
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -153,12 +153,12 @@ namespace Brimeto.Sally.InstrumentManager
                 Globals.UnPack<ScanEstimation>(reader, out this.estimation);
 
                 // parse default command code 
-                Parsed = ParsedStatus.Succeeded;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // Parsed marks the failure; estimation may keep its earlier value.
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

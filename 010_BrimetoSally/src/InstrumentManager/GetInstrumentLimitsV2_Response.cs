@@ -203,7 +203,7 @@ namespace Brimeto.Sally.InstrumentManager
 				Globals.UnPack(reader, out iF2ScanLimit);
 				Globals.UnPack(reader, out iJoystickHaSpeedLimit);
 				Globals.UnPack(reader, out iJoystickVaSpeedLimit);
-				Parsed = ParsedStatus.Succeeded;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception ex)
 			{

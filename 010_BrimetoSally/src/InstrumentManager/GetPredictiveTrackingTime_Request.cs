@@ -125,12 +125,12 @@ namespace Brimeto.Sally.InstrumentManager
             try
             {
                 // parse default command code 
-                Parsed = ParsedStatus.InProgress;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // Error is set before the exception propagates.
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

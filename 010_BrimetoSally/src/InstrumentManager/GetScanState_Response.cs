@@ -152,12 +152,12 @@ namespace Brimeto.Sally.InstrumentManager
                 this.state = (SuspendableTaskState)CalrivoSerializeRoot.ReadEnum<SuspendableTaskState>(reader);
 
                 // parse default command code 
-                Parsed = ParsedStatus.InProgress;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // Parsed becomes Error; state may still hold its previous value.
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -127,7 +127,7 @@ namespace Brimeto.Sally.InstrumentManager
 				// Reads the single field in the same place ToBinaryStream writes it. Any field
 				// added later must be written and read in the same order.
 				Globals.UnPack(reader, out iError);
-				Parsed = ParsedStatus.Succeeded;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception ex)
 			{

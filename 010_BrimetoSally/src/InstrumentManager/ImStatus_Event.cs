@@ -87,11 +87,11 @@ namespace Brimeto.Sally.InstrumentManager
         Globals.UnPack<TS16>(reader, out this.temperature);
         Globals.UnPack<TU16>(reader, out this.airPressure);
         // Reached only when all three fields were read without an exception.
-        this.Parsed = ParsedStatus.Ok;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.NotParsed;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -63,11 +63,11 @@ namespace Brimeto.Sally.InstrumentManager
             try
             {
                 m_Task = (ImTask)CalrivoSerializeRoot.ReadEnum<ImTask>(reader);
-                Parsed = ParsedStatus.PARSED_COMPLETE;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.PARSED_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

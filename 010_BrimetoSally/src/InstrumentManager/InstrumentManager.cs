@@ -46,11 +46,11 @@ namespace Brimeto.Sally.InstrumentManager
 			{
 				// The response body is empty, so nothing is read and count is ignored. Any bytes
 				// the stream holds for this message stay unread.
-				this.Parsed = ParsedStatus.Success;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(System.Exception e)
 			{
-				this.Parsed = ParsedStatus.Fail;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -93,11 +93,11 @@ namespace Brimeto.Sally.InstrumentManager
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.Success;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(System.Exception e)
 			{
-				this.Parsed = ParsedStatus.Fail;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -161,11 +161,11 @@ namespace Brimeto.Sally.InstrumentManager
 				// UnPack replaces the field with a new array. If it throws, Parsed becomes Fail
 				// and the exception passes on to the caller.
 				Globals.UnPack(reader, out imTasks);
-				this.Parsed = ParsedStatus.Success;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(System.Exception e)
 			{
-				this.Parsed = ParsedStatus.Fail;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -200,11 +200,11 @@ namespace Brimeto.Sally.InstrumentManager
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.Success;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(System.Exception e)
 			{
-				this.Parsed = ParsedStatus.Fail;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -287,11 +287,11 @@ namespace Brimeto.Sally.InstrumentManager
 				this.mode = (TrackingMode)Brimeto.Types.Devices.CalrivoSerializeRoot.ReadEnum<TrackingMode>(reader);
 				// Success is set only after all three fields are read. A short stream throws
 				// partway through, and any fields read before the failure keep their new values.
-				this.Parsed = ParsedStatus.Success;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(System.Exception e)
 			{
-				this.Parsed = ParsedStatus.Fail;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -352,11 +352,11 @@ namespace Brimeto.Sally.InstrumentManager
 				// A request is parsed back only when the program plays the device side or replays
 				// a message. It reads the same single enum that ToBinaryStream writes.
 				this.numberOfPoints = (CalibrationPoints)Brimeto.Types.Devices.CalrivoSerializeRoot.ReadEnum<CalibrationPoints>(reader);
-				this.Parsed = ParsedStatus.Success;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(System.Exception e)
 			{
-				this.Parsed = ParsedStatus.Fail;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -390,11 +390,11 @@ namespace Brimeto.Sally.InstrumentManager
 			try
 			{
 				// An empty response only confirms the call; it carries no calibration result.
-				this.Parsed = ParsedStatus.Success;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(System.Exception e)
 			{
-				this.Parsed = ParsedStatus.Fail;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -432,11 +432,11 @@ namespace Brimeto.Sally.InstrumentManager
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.Success;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(System.Exception e)
 			{
-				this.Parsed = ParsedStatus.Fail;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -469,11 +469,11 @@ namespace Brimeto.Sally.InstrumentManager
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.Success;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(System.Exception e)
 			{
-				this.Parsed = ParsedStatus.Fail;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -511,11 +511,11 @@ namespace Brimeto.Sally.InstrumentManager
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.Success;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(System.Exception e)
 			{
-				this.Parsed = ParsedStatus.Fail;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -548,11 +548,11 @@ namespace Brimeto.Sally.InstrumentManager
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.Success;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(System.Exception e)
 			{
-				this.Parsed = ParsedStatus.Fail;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -587,11 +587,11 @@ namespace Brimeto.Sally.InstrumentManager
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.Success;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(System.Exception e)
 			{
-				this.Parsed = ParsedStatus.Fail;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -648,11 +648,11 @@ namespace Brimeto.Sally.InstrumentManager
 			try
 			{
 				Globals.UnPack(reader, out offset);
-				this.Parsed = ParsedStatus.Success;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(System.Exception e)
 			{
-				this.Parsed = ParsedStatus.Fail;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -712,11 +712,11 @@ namespace Brimeto.Sally.InstrumentManager
 				// The value read is cast without a range check, so an unknown number from the
 				// device is kept as an unnamed enum value instead of causing an error.
 				this.mode = (VideoDistanceMode)Brimeto.Types.Devices.CalrivoSerializeRoot.ReadEnum<VideoDistanceMode>(reader);
-				this.Parsed = ParsedStatus.Success;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(System.Exception e)
 			{
-				this.Parsed = ParsedStatus.Fail;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -749,11 +749,11 @@ namespace Brimeto.Sally.InstrumentManager
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.Success;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(System.Exception e)
 			{
-				this.Parsed = ParsedStatus.Fail;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -788,11 +788,11 @@ namespace Brimeto.Sally.InstrumentManager
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.Success;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(System.Exception e)
 			{
-				this.Parsed = ParsedStatus.Fail;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -845,11 +845,11 @@ namespace Brimeto.Sally.InstrumentManager
 			try
 			{
 				this.mode = (VideoDistanceMode)Brimeto.Types.Devices.CalrivoSerializeRoot.ReadEnum<VideoDistanceMode>(reader);
-				this.Parsed = ParsedStatus.Success;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(System.Exception e)
 			{
-				this.Parsed = ParsedStatus.Fail;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -888,11 +888,11 @@ namespace Brimeto.Sally.InstrumentManager
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.Success;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(System.Exception e)
 			{
-				this.Parsed = ParsedStatus.Fail;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -925,11 +925,11 @@ namespace Brimeto.Sally.InstrumentManager
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.Success;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(System.Exception e)
 			{
-				this.Parsed = ParsedStatus.Fail;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -967,11 +967,11 @@ namespace Brimeto.Sally.InstrumentManager
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.Success;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(System.Exception e)
 			{
-				this.Parsed = ParsedStatus.Fail;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -1004,11 +1004,11 @@ namespace Brimeto.Sally.InstrumentManager
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.Success;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(System.Exception e)
 			{
-				this.Parsed = ParsedStatus.Fail;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -1049,11 +1049,11 @@ namespace Brimeto.Sally.InstrumentManager
 			{
 				// As with every other empty message here, Success is set without reading, so a
 				// reply with extra bytes is still counted as parsed.
-				this.Parsed = ParsedStatus.Success;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch(System.Exception e)
 			{
-				this.Parsed = ParsedStatus.Fail;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -73,7 +73,7 @@ namespace Brimeto.Sally.InstrumentManager
             {
                 // This response carries no fields, so parsing reads nothing from the stream and
                 // always succeeds.
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -197,7 +197,7 @@ namespace Brimeto.Sally.InstrumentManager
                 Globals.UnPack(reader, out vAngle);
                 // Parsed becomes OK only after all three values have been read, so a stream that
                 // ends partway leaves the earlier fields filled but the status Failed.
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -265,7 +265,7 @@ namespace Brimeto.Sally.InstrumentManager
         {
             try
             {
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -329,7 +329,7 @@ namespace Brimeto.Sally.InstrumentManager
         {
             try
             {
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -393,7 +393,7 @@ namespace Brimeto.Sally.InstrumentManager
         {
             try
             {
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -456,7 +456,7 @@ namespace Brimeto.Sally.InstrumentManager
         {
             try
             {
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -519,7 +519,7 @@ namespace Brimeto.Sally.InstrumentManager
         {
             try
             {
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -582,7 +582,7 @@ namespace Brimeto.Sally.InstrumentManager
         {
             try
             {
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -671,7 +671,7 @@ namespace Brimeto.Sally.InstrumentManager
                 // The enum is read back through the same helper that writes it in ToBinaryStream,
                 // so both sides agree on its encoding width.
                 state = (State)CalrivoSerializeRoot.ReadEnum<State>(reader);
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -735,7 +735,7 @@ namespace Brimeto.Sally.InstrumentManager
         {
             try
             {
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -822,7 +822,7 @@ namespace Brimeto.Sally.InstrumentManager
                 // The whole prism target is unpacked as one value, in the layout its own
                 // ToBinaryStream writes.
                 Globals.UnPack(reader, out prismTarget);
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -912,7 +912,7 @@ namespace Brimeto.Sally.InstrumentManager
                 // The target is unpacked as one value, matching the single drTarget write in
                 // ToBinaryStream.
                 Globals.UnPack(reader, out drTarget);
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -977,7 +977,7 @@ namespace Brimeto.Sally.InstrumentManager
         {
             try
             {
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -1040,7 +1040,7 @@ namespace Brimeto.Sally.InstrumentManager
         {
             try
             {
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -1127,7 +1127,7 @@ namespace Brimeto.Sally.InstrumentManager
                 // Reads the single target value that ToBinaryStream writes; nothing else follows
                 // it in the payload.
                 Globals.UnPack(reader, out drTarget);
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -1216,7 +1216,7 @@ namespace Brimeto.Sally.InstrumentManager
                 // The cast restores the enum type after ReadEnum; any value the helper returns is
                 // stored as is.
                 mode = (InstrumentStatusMode)CalrivoSerializeRoot.ReadEnum<InstrumentStatusMode>(reader);
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -1279,7 +1279,7 @@ namespace Brimeto.Sally.InstrumentManager
         {
             try
             {
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -1342,7 +1342,7 @@ namespace Brimeto.Sally.InstrumentManager
         {
             try
             {
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -1405,7 +1405,7 @@ namespace Brimeto.Sally.InstrumentManager
         {
             try
             {
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -1506,7 +1506,7 @@ namespace Brimeto.Sally.InstrumentManager
                 // would swap the two axes.
                 Globals.UnPack(reader, out hSpeed);
                 Globals.UnPack(reader, out vSpeed);
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -1570,7 +1570,7 @@ namespace Brimeto.Sally.InstrumentManager
         {
             try
             {
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

@@ -140,7 +140,7 @@ namespace Brimeto.Sally.InstrumentManager
 				// Must read in the same order ToBinaryStream writes: HSpeed, then VSpeed.
 				Globals.UnPack(reader, out iHSpeed);
 				Globals.UnPack(reader, out iVSpeed);
-				Parsed = ParsedStatus.Succeeded;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception ex)
 			{

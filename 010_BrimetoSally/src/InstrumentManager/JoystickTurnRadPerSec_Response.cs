@@ -98,7 +98,7 @@ namespace Brimeto.Sally.InstrumentManager
 			try
 			{
 				// No bytes are read. The message counts as parsed as soon as it is received.
-				Parsed = ParsedStatus.Succeeded;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception ex)
 			{

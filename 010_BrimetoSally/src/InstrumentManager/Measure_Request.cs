@@ -76,11 +76,11 @@ namespace Brimeto.Sally.InstrumentManager
         // StdDev's byte size comes from its own type, so nothing here checks it against count.
         Globals.UnPack<StdDev>(reader, out this.stdDev);
         // Reached only after both fields parse without an exception.
-        this.Parsed = ParsedStatus.Ok;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.NotParsed;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -45,11 +45,11 @@ namespace Brimeto.Sally.InstrumentManager
       try
       {
         // No bytes are read, so Parsed is always Ok.
-        this.Parsed = ParsedStatus.Ok;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.NotParsed;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }

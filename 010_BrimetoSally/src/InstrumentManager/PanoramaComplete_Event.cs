@@ -58,11 +58,11 @@ namespace Brimeto.Sally.InstrumentManager
         // The payload is a single TU32; any failure to read it marks the event NotParsed and
         // rethrows.
         Globals.UnPack<TU32>(reader, out this.imageCount);
-        this.Parsed = ParsedStatus.Ok;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.NotParsed;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -105,11 +105,11 @@ namespace Brimeto.Sally.InstrumentManager
         this.fileArea = CalrivoSerializeRoot.ReadEnum<FileArea>(reader);
         // Parsed is set to Ok only after every field has been read, so a short or malformed stream
         // leaves NotParsed and rethrows.
-        this.Parsed = ParsedStatus.Ok;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.NotParsed;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -226,13 +226,13 @@ namespace Brimeto.Sally.InstrumentManager
                 Globals.UnPack<TD64>(reader, out this.vAngle);
 
                 // parse default command code 
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // Fields read before the failure keep their new values; only Parsed marks the
                 // object as invalid.
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

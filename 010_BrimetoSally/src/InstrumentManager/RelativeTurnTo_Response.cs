@@ -115,12 +115,12 @@ namespace Brimeto.Sally.InstrumentManager
             try
             {
                 // parse default command code 
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // Error is set before rethrowing.
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

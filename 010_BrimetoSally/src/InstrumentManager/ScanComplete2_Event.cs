@@ -91,11 +91,11 @@ namespace Brimeto.Sally.InstrumentManager
         Globals.UnPack<TiltAngles>(reader, out this.tiltAnglesDifference);
         this.tiltAnglesDifferenceStatus = CalrivoSerializeRoot.ReadEnum<TiltAnglesDifferenceStatus>(reader);
         // Ok is set only once all three reads succeed; any exception sets NotParsed and rethrows.
-        this.Parsed = ParsedStatus.Ok;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.NotParsed;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -105,11 +105,11 @@ namespace Brimeto.Sally.InstrumentManager
         this.tiltAnglesDifferenceStatus = CalrivoSerializeRoot.ReadEnum<TiltAnglesDifferenceStatus>(reader);
         this.scanCompletionStatus = CalrivoSerializeRoot.ReadEnum<CompletionStatus>(reader);
         // Set only after the completion status has been read.
-        this.Parsed = ParsedStatus.Ok;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.NotParsed;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -90,11 +90,11 @@ namespace Brimeto.Sally.InstrumentManager
         // Reading a tilt status here would misalign the stream, because this layout has none.
         this.scanCompletionStatus = CalrivoSerializeRoot.ReadEnum<CompletionStatus>(reader);
         // Ok is set only after all three fields parse; a failure marks NotParsed and rethrows.
-        this.Parsed = ParsedStatus.Ok;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.NotParsed;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }

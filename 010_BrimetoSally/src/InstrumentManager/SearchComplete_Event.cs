@@ -60,11 +60,11 @@ namespace Brimeto.Sally.InstrumentManager
       {
         // If this read fails, Parsed stays NotParsed and the exception propagates to the caller.
         this.result = CalrivoSerializeRoot.ReadEnum<SearchResult>(reader);
-        this.Parsed = ParsedStatus.Ok;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.NotParsed;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }

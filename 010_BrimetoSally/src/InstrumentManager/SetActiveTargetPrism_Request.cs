@@ -60,11 +60,11 @@ namespace Brimeto.Sally.InstrumentManager
         // Unpacks into the field in place; on failure Parsed becomes NotParsed and the exception
         // is rethrown.
         Globals.UnPack<PrismTarget>(reader, out this.prismTarget);
-        this.Parsed = ParsedStatus.Ok;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.NotParsed;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -45,11 +45,11 @@ namespace Brimeto.Sally.InstrumentManager
       try
       {
         // There is nothing to read, so any payload is marked Ok without reading the stream.
-        this.Parsed = ParsedStatus.Ok;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.NotParsed;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }

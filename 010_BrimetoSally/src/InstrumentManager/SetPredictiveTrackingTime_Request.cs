@@ -160,12 +160,12 @@ namespace Brimeto.Sally.InstrumentManager
                 Globals.UnPack<TU32>(reader, out this.time);
 
                 // parse default command code 
-                Parsed = ParsedStatus.InProgress;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // Error is set before rethrowing; time may already be overwritten.
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

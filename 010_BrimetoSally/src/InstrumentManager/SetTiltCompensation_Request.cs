@@ -59,11 +59,11 @@ namespace Brimeto.Sally.InstrumentManager
       {
         // If this read fails, Parsed is set to NotParsed and the exception is rethrown.
         this.state = CalrivoSerializeRoot.ReadEnum<State>(reader);
-        this.Parsed = ParsedStatus.Ok;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.NotParsed;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -126,7 +126,7 @@ namespace Brimeto.Sally.InstrumentManager
 			{
 				// Mirrors ToBinaryStream: one CollimationError and nothing else.
 				Globals.UnPack(reader, out iError);
-				Parsed = ParsedStatus.Succeeded;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception ex)
 			{

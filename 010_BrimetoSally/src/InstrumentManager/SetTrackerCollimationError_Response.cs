@@ -99,7 +99,7 @@ namespace Brimeto.Sally.InstrumentManager
 			{
 				// Reads no bytes and always marks the message as parsed, because there is no body
 				// to read.
-				Parsed = ParsedStatus.Succeeded;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception ex)
 			{

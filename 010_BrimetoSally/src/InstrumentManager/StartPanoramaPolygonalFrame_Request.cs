@@ -153,7 +153,7 @@ namespace Brimeto.Sally.InstrumentManager
 				// Read in the write order: the resolution enum, then the vertex array.
 				iResolution = (PanoramaResolution)CalrivoSerializeRoot.ReadEnum<PanoramaResolution>(reader);
 				Globals.UnPack(reader, out iVertices);
-				Parsed = ParsedStatus.Succeeded;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception ex)
 			{

@@ -167,7 +167,7 @@ namespace Brimeto.Sally.InstrumentManager
 				iResolution = (PanoramaResolution)CalrivoSerializeRoot.ReadEnum<PanoramaResolution>(reader);
 				Globals.UnPack(reader, out iUpperLeftCorner);
 				Globals.UnPack(reader, out iLowerRightCorner);
-				Parsed = ParsedStatus.Succeeded;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception ex)
 			{

@@ -231,13 +231,13 @@ namespace Brimeto.Sally.InstrumentManager
                 Globals.UnPack<TArray<SphericalAngle>>(reader, out this.vertices);
 
                 // parse default command code 
-                Parsed = ParsedStatus.InProgress;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // Fields read before the failure remain assigned; only Parsed marks the request as
                 // invalid.
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -153,12 +153,12 @@ namespace Brimeto.Sally.InstrumentManager
                 Globals.UnPack<TStringA>(reader, out this.scanHeaderFileName);
 
                 // parse default command code 
-                Parsed = ParsedStatus.InProgress;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // Parsed is set to Error; the previous file name may still be held.
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

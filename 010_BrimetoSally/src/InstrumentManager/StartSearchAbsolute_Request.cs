@@ -143,7 +143,7 @@ namespace Brimeto.Sally.InstrumentManager
 				// Must read in the write order: TopLeft, then BottomRight.
 				Globals.UnPack(reader, out iTopLeft);
 				Globals.UnPack(reader, out iBottomRight);
-				Parsed = ParsedStatus.Succeeded;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception ex)
 			{

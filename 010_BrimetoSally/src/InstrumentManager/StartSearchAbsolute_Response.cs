@@ -97,7 +97,7 @@ namespace Brimeto.Sally.InstrumentManager
 			try
 			{
 				// Reads no bytes and always marks the message as parsed.
-				Parsed = ParsedStatus.Succeeded;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception ex)
 			{

@@ -143,7 +143,7 @@ namespace Brimeto.Sally.InstrumentManager
 				// Must read in the write order: Width, then Height.
 				Globals.UnPack(reader, out iWidth);
 				Globals.UnPack(reader, out iHeight);
-				Parsed = ParsedStatus.Succeeded;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception ex)
 			{

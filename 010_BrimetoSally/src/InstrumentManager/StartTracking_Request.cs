@@ -78,11 +78,11 @@ namespace Brimeto.Sally.InstrumentManager
         this.outputRate = CalrivoSerializeRoot.ReadEnum<TrackingRate>(reader);
         this.mode = CalrivoSerializeRoot.ReadEnum<TrackingMode>(reader);
         // Set only after both enums are read; failures leave NotParsed and rethrow.
-        this.Parsed = ParsedStatus.Ok;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.NotParsed;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -46,11 +46,11 @@ namespace Brimeto.Sally.InstrumentManager
       try
       {
         // The payload is never read, so the result is Ok whatever the count is.
-        this.Parsed = ParsedStatus.Ok;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.NotParsed;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -130,13 +130,13 @@ namespace Brimeto.Sally.InstrumentManager
             try
             {
                 // parse default command code 
-                Parsed = ParsedStatus.InProgress;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // Parsed is set to Error first, so a thrown parse never leaves a stale InProgress
                 // state.
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -130,12 +130,12 @@ namespace Brimeto.Sally.InstrumentManager
             try
             {
                 // parse default command code 
-                Parsed = ParsedStatus.InProgress;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // The status is set to Error before the exception propagates.
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -118,13 +118,13 @@ namespace Brimeto.Sally.InstrumentManager
             try
             {
                 // parse default command code 
-                Parsed = ParsedStatus.InProgress;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // The status is marked Error before rethrowing so the failure stays visible
                 // through Parsed.
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

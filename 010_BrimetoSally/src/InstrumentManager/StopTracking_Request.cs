@@ -45,11 +45,11 @@ namespace Brimeto.Sally.InstrumentManager
       try
       {
         // With no fields to read, parsing always succeeds.
-        this.Parsed = ParsedStatus.Ok;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.NotParsed;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -45,11 +45,11 @@ namespace Brimeto.Sally.InstrumentManager
       try
       {
         // Always marked Ok; the stream and count are ignored.
-        this.Parsed = ParsedStatus.Ok;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.NotParsed;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -78,11 +78,11 @@ namespace Brimeto.Sally.InstrumentManager
             {
                 Globals.UnPack(reader, out m_Trunnion);
                 Globals.UnPack(reader, out m_Sighting);
-                Parsed = ParsedStatus.PARSED_COMPLETE;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.PARSED_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

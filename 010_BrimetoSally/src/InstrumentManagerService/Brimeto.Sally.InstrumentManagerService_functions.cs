@@ -73,13 +73,13 @@ namespace Brimeto.Sally.InstrumentManagerService
 			{
 				// No payload is expected, so any bytes given through count are left unread, and
 				// the message is marked parsed straight away.
-				this.Parsed = ParsedStatus.PARSED;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
 				// On failure the status becomes ERROR before the exception is rethrown, so callers
 				// that catch it can still see that parsing failed.
-				this.Parsed = ParsedStatus.ERROR;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -140,11 +140,11 @@ namespace Brimeto.Sally.InstrumentManagerService
 			try
 			{
 				// The request has an empty body, so parsing only marks the status.
-				this.Parsed = ParsedStatus.PARSED;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.ERROR;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -325,11 +325,11 @@ namespace Brimeto.Sally.InstrumentManagerService
 				Globals.UnPack<TD64>(reader, out groupRefractionIndex);
 				// Marked PARSED only after all eight fields are read; a short stream throws before
 				// this, leaving ERROR.
-				this.Parsed = ParsedStatus.PARSED;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.ERROR;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -411,11 +411,11 @@ namespace Brimeto.Sally.InstrumentManagerService
 				// radians. The set request sends a delta; the get response reads back the same
 				// field name.
 				Globals.UnPack<TD64>(reader, out haDeltaRadians);
-				this.Parsed = ParsedStatus.PARSED;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.ERROR;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -471,11 +471,11 @@ namespace Brimeto.Sally.InstrumentManagerService
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.PARSED;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.ERROR;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -534,11 +534,11 @@ namespace Brimeto.Sally.InstrumentManagerService
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.PARSED;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.ERROR;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -615,11 +615,11 @@ namespace Brimeto.Sally.InstrumentManagerService
 				// Read side of the single TD64 written in ToBinaryStream; the count is not checked
 				// against the bytes consumed.
 				Globals.UnPack<TD64>(reader, out haDeltaRadians);
-				this.Parsed = ParsedStatus.PARSED;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.ERROR;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -679,11 +679,11 @@ namespace Brimeto.Sally.InstrumentManagerService
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.PARSED;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.ERROR;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -739,11 +739,11 @@ namespace Brimeto.Sally.InstrumentManagerService
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.PARSED;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.ERROR;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -799,11 +799,11 @@ namespace Brimeto.Sally.InstrumentManagerService
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.PARSED;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.ERROR;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -859,11 +859,11 @@ namespace Brimeto.Sally.InstrumentManagerService
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.PARSED;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.ERROR;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -945,11 +945,11 @@ namespace Brimeto.Sally.InstrumentManagerService
 				// The enum is read with the same helper family that writes it, so the wire width
 				// of CameraTransformMode is set by CalrivoSerializeRoot and not by this class.
 				mode = (CameraTransformMode)CalrivoSerializeRoot.ReadEnum<CameraTransformMode>(reader);
-				this.Parsed = ParsedStatus.PARSED;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.ERROR;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -1005,11 +1005,11 @@ namespace Brimeto.Sally.InstrumentManagerService
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.PARSED;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.ERROR;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -1092,11 +1092,11 @@ namespace Brimeto.Sally.InstrumentManagerService
 				// A single TBool is the whole payload; it pairs with the single write in
 				// ToBinaryStream.
 				Globals.UnPack<TBool>(reader, out enable);
-				this.Parsed = ParsedStatus.PARSED;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.ERROR;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -1152,11 +1152,11 @@ namespace Brimeto.Sally.InstrumentManagerService
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.PARSED;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.ERROR;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -1275,11 +1275,11 @@ namespace Brimeto.Sally.InstrumentManagerService
 				Globals.UnPack<TBool>(reader, out edm);
 				Globals.UnPack<TBool>(reader, out deflection);
 				Globals.UnPack<TBool>(reader, out tracker);
-				this.Parsed = ParsedStatus.PARSED;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.ERROR;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -1335,11 +1335,11 @@ namespace Brimeto.Sally.InstrumentManagerService
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.PARSED;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.ERROR;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -1405,11 +1405,11 @@ namespace Brimeto.Sally.InstrumentManagerService
 		{
 			try
 			{
-				this.Parsed = ParsedStatus.PARSED;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.ERROR;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

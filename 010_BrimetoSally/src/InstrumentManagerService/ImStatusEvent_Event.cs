@@ -150,12 +150,12 @@ namespace Brimeto.Sally.InstrumentManagerService
                 this.status = (ImMeasureStatus)CalrivoSerializeRoot.ReadEnum<ImMeasureStatus>(reader); // TDSC : "ImMeasureStatus"
                 Globals.UnPack(reader, out this.temperature);
                 Globals.UnPack(reader, out this.airPressure);
-                this.Parsed = ParsedStatus.OK;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Fields already read before a failure keep their new values.
-                this.Parsed = ParsedStatus.ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }        
         }

@@ -140,12 +140,12 @@ namespace Brimeto.Sally.InstrumentManagerService
                 // values.
                 Globals.UnPack(reader, out this.temperature);
                 Globals.UnPack(reader, out this.airPressure);
-                this.Parsed = ParsedStatus.OK;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Fields already unpacked before a failure keep their new values.
-                this.Parsed = ParsedStatus.ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }        
         }

@@ -105,11 +105,11 @@ namespace Brimeto.Sally.InstrumentManagerService
             try
             {
                 // No bytes are consumed, so Parsed is always OK.
-                this.Parsed = ParsedStatus.OK;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }        
         }

@@ -131,12 +131,12 @@ namespace Brimeto.Sally.InstrumentManagerService
                 // The count argument is not used; UnPack decides how many bytes to consume.
                 Globals.UnPack(reader, out this.measureData);
                 // Parsed is marked OK only once the read has finished without throwing.
-                this.Parsed = ParsedStatus.OK;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // On failure the status becomes ERROR and the exception still reaches the caller.
-                this.Parsed = ParsedStatus.ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }        
         }

@@ -120,11 +120,11 @@ namespace Brimeto.Sally.InstrumentManagerService
                 m_AngleStatus = (AngleStatus)CalrivoSerializeRoot.ReadEnum<AngleStatus>(reader);
                 Globals.UnPack(reader, out m_Distance);
                 m_DistStatus = (DistStatus)CalrivoSerializeRoot.ReadEnum<DistStatus>(reader);
-                Parsed = ParsedStatus.PARSED_COMPLETE;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.PARSED_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -93,11 +93,11 @@ namespace Brimeto.Sally.InstrumentManagerService
                 Globals.UnPack(reader, out m_Angle);
                 Globals.UnPack(reader, out m_Distance);
                 Globals.UnPack(reader, out m_DistancePpm);
-                Parsed = ParsedStatus.PARSED_COMPLETE;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.PARSED_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -126,12 +126,12 @@ namespace Brimeto.Sally.InstrumentManagerService
                 // The count argument is ignored; the read length comes from the MeasureData
                 // layout.
                 Globals.UnPack(reader, out this.measureData);
-                this.Parsed = ParsedStatus.OK;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // ERROR is set first and the exception is then passed on.
-                this.Parsed = ParsedStatus.ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }        
         }

@@ -150,12 +150,12 @@ namespace Brimeto.Sally.InstrumentManagerService
                 // The enum is read before the StdDev, mirroring ToBinaryStream.
                 this.mode = (MeasureMode)CalrivoSerializeRoot.ReadEnum<MeasureMode>(reader); // TDSC : "MeasureMode"
                 Globals.UnPack(reader, out this.stdDev);
-                this.Parsed = ParsedStatus.OK;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // If the StdDev read fails, the mode has already been overwritten.
-                this.Parsed = ParsedStatus.ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }        
         }

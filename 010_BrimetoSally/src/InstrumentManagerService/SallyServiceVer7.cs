@@ -30,7 +30,7 @@ namespace Brimeto.Sally.InstrumentManagerService
             {
                 // There is no payload, so nothing is read and the parse is always marked Success,
                 // whatever the count.
-                this.Parsed = Brimeto.Types.ParsedStatus.Success;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
@@ -66,7 +66,7 @@ namespace Brimeto.Sally.InstrumentManagerService
             try
             {
                 // The payload is empty, so the parse is marked Success without reading any bytes.
-                this.Parsed = Brimeto.Types.ParsedStatus.Success;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
@@ -101,7 +101,7 @@ namespace Brimeto.Sally.InstrumentManagerService
         {
             try
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Success;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
@@ -162,7 +162,7 @@ namespace Brimeto.Sally.InstrumentManagerService
                 // Reading fills the field through an out parameter. If the stream is short, the
                 // exception reaches the catch block before Success is set.
                 Brimeto.Types.Globals.UnPack<Brimeto.Types.TD64>(reader, out accuracy);
-                this.Parsed = Brimeto.Types.ParsedStatus.Success;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
@@ -200,7 +200,7 @@ namespace Brimeto.Sally.InstrumentManagerService
         {
             try
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Success;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
@@ -235,7 +235,7 @@ namespace Brimeto.Sally.InstrumentManagerService
         {
             try
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Success;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
@@ -287,7 +287,7 @@ namespace Brimeto.Sally.InstrumentManagerService
                 // The reader must decode the same enum type the writer used, or the byte count
                 // read from the stream will not match.
                 state = (Brimeto.Sally.InstrumentManager.State)Brimeto.Types.Devices.CalrivoSerializeRoot.ReadEnum<Brimeto.Sally.InstrumentManager.State>(reader);
-                this.Parsed = Brimeto.Types.ParsedStatus.Success;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
@@ -343,7 +343,7 @@ namespace Brimeto.Sally.InstrumentManagerService
                 mode = (Brimeto.Sally.InstrumentManager.InstrumentStatusMode)Brimeto.Types.Devices.CalrivoSerializeRoot.ReadEnum<Brimeto.Sally.InstrumentManager.InstrumentStatusMode>(reader);
                 // Success is set only after the enum has been read. A short stream throws before
                 // this line and leaves the status Failed.
-                this.Parsed = Brimeto.Types.ParsedStatus.Success;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
@@ -378,7 +378,7 @@ namespace Brimeto.Sally.InstrumentManagerService
         {
             try
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Success;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
@@ -411,7 +411,7 @@ namespace Brimeto.Sally.InstrumentManagerService
         {
             try
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Success;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
@@ -444,7 +444,7 @@ namespace Brimeto.Sally.InstrumentManagerService
         {
             try
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Success;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
@@ -510,7 +510,7 @@ namespace Brimeto.Sally.InstrumentManagerService
                 // one value throws on the second read and marks the parse Failed.
                 Brimeto.Types.Globals.UnPack<Brimeto.Types.TS8>(reader, out hSpeed);
                 Brimeto.Types.Globals.UnPack<Brimeto.Types.TS8>(reader, out vSpeed);
-                this.Parsed = Brimeto.Types.ParsedStatus.Success;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
@@ -546,7 +546,7 @@ namespace Brimeto.Sally.InstrumentManagerService
         {
             try
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Success;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
@@ -582,7 +582,7 @@ namespace Brimeto.Sally.InstrumentManagerService
         {
             try
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Success;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
@@ -674,7 +674,7 @@ namespace Brimeto.Sally.InstrumentManagerService
                 Brimeto.Types.Globals.UnPack<Brimeto.Types.TD64>(reader, out f1ScanLimit);
                 Brimeto.Types.Globals.UnPack<Brimeto.Types.TD64>(reader, out f2ScanLimit);
                 // This line is reached only after all four values have been read.
-                this.Parsed = Brimeto.Types.ParsedStatus.Success;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
@@ -744,7 +744,7 @@ namespace Brimeto.Sally.InstrumentManagerService
                 // the telescope to the accuracy value.
                 Brimeto.Types.Globals.UnPack<Brimeto.Types.TD64>(reader, out hAngle);
                 Brimeto.Types.Globals.UnPack<Brimeto.Types.TD64>(reader, out accuracy);
-                this.Parsed = Brimeto.Types.ParsedStatus.Success;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
@@ -779,7 +779,7 @@ namespace Brimeto.Sally.InstrumentManagerService
         {
             try
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Success;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
@@ -847,7 +847,7 @@ namespace Brimeto.Sally.InstrumentManagerService
                 // The fields are read in write order: first the angle, then the accuracy.
                 Brimeto.Types.Globals.UnPack<Brimeto.Types.TD64>(reader, out vAngle);
                 Brimeto.Types.Globals.UnPack<Brimeto.Types.TD64>(reader, out accuracy);
-                this.Parsed = Brimeto.Types.ParsedStatus.Success;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
@@ -882,7 +882,7 @@ namespace Brimeto.Sally.InstrumentManagerService
         {
             try
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.Success;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
@@ -935,7 +935,7 @@ namespace Brimeto.Sally.InstrumentManagerService
                 // same width.
                 state = (Brimeto.Sally.InstrumentManager.State)Brimeto.Types.Devices.CalrivoSerializeRoot.ReadEnum<Brimeto.Sally.InstrumentManager.State>(reader);
                 // Success is set only after the state has been decoded.
-                this.Parsed = Brimeto.Types.ParsedStatus.Success;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {

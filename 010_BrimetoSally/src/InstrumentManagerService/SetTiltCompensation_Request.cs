@@ -135,12 +135,12 @@ namespace Brimeto.Sally.InstrumentManagerService
             {
                 // The count argument is ignored; exactly one enum is read.
                 this.state = (State)CalrivoSerializeRoot.ReadEnum<State>(reader); // TDSC : "State"
-                this.Parsed = ParsedStatus.OK;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // ERROR is set and the exception is then rethrown.
-                this.Parsed = ParsedStatus.ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }        
         }

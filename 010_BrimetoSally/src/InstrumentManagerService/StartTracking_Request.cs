@@ -148,12 +148,12 @@ namespace Brimeto.Sally.InstrumentManagerService
                 // The rate is read first and the mode second, mirroring ToBinaryStream.
                 this.outputRate = (TrackingRate)CalrivoSerializeRoot.ReadEnum<TrackingRate>(reader); // TDSC : "TrackingRate"
                 this.mode = (TrackingMode)CalrivoSerializeRoot.ReadEnum<TrackingMode>(reader); // TDSC : "TrackingMode"
-                this.Parsed = ParsedStatus.OK;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // If the mode read fails, the rate has already been overwritten.
-                this.Parsed = ParsedStatus.ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }        
         }

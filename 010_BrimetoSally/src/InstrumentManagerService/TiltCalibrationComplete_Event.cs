@@ -124,12 +124,12 @@ namespace Brimeto.Sally.InstrumentManagerService
             {
                 // The count argument is ignored here.
                 Globals.UnPack(reader, out this.offset);
-                this.Parsed = ParsedStatus.OK;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // ERROR is set and the exception is then rethrown.
-                this.Parsed = ParsedStatus.ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }        
         }

@@ -92,11 +92,11 @@ namespace Brimeto.Sally.InstrumentManagerService
                 Globals.UnPack(reader, out m_Trunnion);
                 Globals.UnPack(reader, out m_Sighting);
                 m_Status = (TiltStatus)CalrivoSerializeRoot.ReadEnum<TiltStatus>(reader);
-                Parsed = ParsedStatus.PARSED_COMPLETE;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.PARSED_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

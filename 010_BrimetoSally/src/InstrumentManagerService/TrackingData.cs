@@ -106,11 +106,11 @@ namespace Brimeto.Sally.InstrumentManagerService
                 Globals.UnPack(reader, out m_VAngle);
                 Globals.UnPack(reader, out m_Distance);
                 m_DistStatus = (DistStatus)CalrivoSerializeRoot.ReadEnum<DistStatus>(reader);
-                Parsed = ParsedStatus.PARSED_COMPLETE;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.PARSED_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -125,13 +125,13 @@ namespace Brimeto.Sally.InstrumentManagerService
             {
                 // The count argument is ignored here.
                 Globals.UnPack(reader, out this.data);
-                this.Parsed = ParsedStatus.OK;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // ERROR is recorded before the rethrow, so a caller can inspect Parsed after
                 // catching.
-                this.Parsed = ParsedStatus.ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }        
         }

@@ -107,11 +107,11 @@ namespace Brimeto.Sally.InstrumentManagerService
             {
                 // Parsing always succeeds because no bytes are read; any bytes given in count are
                 // left unread.
-                this.Parsed = ParsedStatus.OK;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }        
         }

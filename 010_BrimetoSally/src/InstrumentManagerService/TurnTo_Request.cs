@@ -165,12 +165,12 @@ namespace Brimeto.Sally.InstrumentManagerService
                 Globals.UnPack(reader, out this.accuracy);
                 Globals.UnPack(reader, out this.hAngle);
                 Globals.UnPack(reader, out this.vAngle);
-                this.Parsed = ParsedStatus.OK;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Values already read before a failure keep their new contents.
-                this.Parsed = ParsedStatus.ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }        
         }

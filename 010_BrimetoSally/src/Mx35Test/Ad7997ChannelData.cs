@@ -157,11 +157,11 @@ namespace Brimeto.Sally.Mx35Test {
         Globals.UnPack<TStringA>(reader, out this.name);
         Globals.UnPack<TStringA>(reader, out this.unitLabel);
         // This is set only after every field has been read.
-        this.Parsed = ParsedStatus.ParseComplete;
+        this.Parsed = ParsedStatus.Complete;
       } catch (Exception) {
         // Fields read before the failure keep their new values, and the exception still reaches
         // the caller.
-        this.Parsed = ParsedStatus.HadError;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }

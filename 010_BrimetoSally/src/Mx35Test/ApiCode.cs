@@ -144,7 +144,7 @@ namespace Brimeto.Sally.Mx35Test
 			{
 				// The status is set before rethrowing so the caller can see the failed state. The
 				// bare throw keeps the original stack trace, and ex itself is never used.
-				Parsed = ParsedStatus.ParseError;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -258,7 +258,7 @@ namespace Brimeto.Sally.Mx35Test
 			}
 			catch (Exception ex)
 			{
-				Parsed = ParsedStatus.ParseError;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -337,7 +337,7 @@ namespace Brimeto.Sally.Mx35Test
 			}
 			catch (Exception ex)
 			{
-				Parsed = ParsedStatus.ParseError;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -427,7 +427,7 @@ namespace Brimeto.Sally.Mx35Test
 			}
 			catch (Exception ex)
 			{
-				Parsed = ParsedStatus.ParseError;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -517,7 +517,7 @@ namespace Brimeto.Sally.Mx35Test
 			}
 			catch (Exception ex)
 			{
-				Parsed = ParsedStatus.ParseError;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -631,7 +631,7 @@ namespace Brimeto.Sally.Mx35Test
 			}
 			catch (Exception ex)
 			{
-				Parsed = ParsedStatus.ParseError;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -743,7 +743,7 @@ namespace Brimeto.Sally.Mx35Test
 			}
 			catch (Exception ex)
 			{
-				Parsed = ParsedStatus.ParseError;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -856,7 +856,7 @@ namespace Brimeto.Sally.Mx35Test
 			}
 			catch (Exception ex)
 			{
-				Parsed = ParsedStatus.ParseError;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -967,7 +967,7 @@ namespace Brimeto.Sally.Mx35Test
 			}
 			catch (Exception ex)
 			{
-				Parsed = ParsedStatus.ParseError;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -1057,7 +1057,7 @@ namespace Brimeto.Sally.Mx35Test
 			}
 			catch (Exception ex)
 			{
-				Parsed = ParsedStatus.ParseError;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -1146,7 +1146,7 @@ namespace Brimeto.Sally.Mx35Test
 			}
 			catch (Exception ex)
 			{
-				Parsed = ParsedStatus.ParseError;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -1219,7 +1219,7 @@ namespace Brimeto.Sally.Mx35Test
 			}
 			catch (Exception ex)
 			{
-				Parsed = ParsedStatus.ParseError;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -1315,7 +1315,7 @@ namespace Brimeto.Sally.Mx35Test
 			}
 			catch (Exception ex)
 			{
-				Parsed = ParsedStatus.ParseError;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -1429,7 +1429,7 @@ namespace Brimeto.Sally.Mx35Test
 			}
 			catch (Exception ex)
 			{
-				Parsed = ParsedStatus.ParseError;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -224,7 +224,7 @@ public override void ParseBinaryStream(BinaryReader reader, int count) {
 	status = CalrivoSerializeRoot.ReadEnum<OseProcessStatus> (reader);
 	Globals.UnPack<TStringA>(reader , out name );
 	Globals.UnPack<TBool>(reader , out stopped );
-	Parsed = ParsedStatus.Full;
+	Parsed = ParsedStatus.Complete;
 	}
 	catch (System.Exception) {
 		Parsed = ParsedStatus.Failed;
@@ -361,7 +361,7 @@ public override void ParseBinaryStream(BinaryReader reader, int count) {
 	Globals.UnPack<TU32>(reader , out number );
 	Globals.UnPack<TS32>(reader , out size );
 	Globals.UnPack<TU32>(reader , out address );
-	Parsed = ParsedStatus.Full;
+	Parsed = ParsedStatus.Complete;
 	}
 	catch (System.Exception) {
 		Parsed = ParsedStatus.Failed;
@@ -480,7 +480,7 @@ public override void ParseBinaryStream(BinaryReader reader, int count) {
 	Globals.UnPack<TU64>(reader , out id );
 	Globals.UnPack<TBlob>(reader , out rawData );
 	Globals.UnPack<OneWireGenericDataV2>(reader , out parsedData );
-	Parsed = ParsedStatus.Full;
+	Parsed = ParsedStatus.Complete;
 	}
 	catch (System.Exception) {
 		Parsed = ParsedStatus.Failed;
@@ -538,7 +538,7 @@ public override void ToBinaryStream(BinaryWriter writer) {
 }
 public override void ParseBinaryStream(BinaryReader reader, int count) {
 	try {
-	Parsed = ParsedStatus.Full;
+	Parsed = ParsedStatus.Complete;
 	}
 	catch (Exception) {
 		Parsed = ParsedStatus.Failed;
@@ -584,7 +584,7 @@ public override void ToBinaryStream(BinaryWriter writer) {
 }
 public override void ParseBinaryStream(BinaryReader reader, int count) {
 	try {
-	Parsed = ParsedStatus.Full;
+	Parsed = ParsedStatus.Complete;
 	}
 	catch (Exception) {
 		Parsed = ParsedStatus.Failed;
@@ -650,7 +650,7 @@ public override void ToBinaryStream(BinaryWriter writer) {
 public override void ParseBinaryStream(BinaryReader reader, int count) {
 	try {
 	Globals.UnPack<TStringA>(reader , out testOutput );
-	Parsed = ParsedStatus.Full;
+	Parsed = ParsedStatus.Complete;
 	}
 	catch (Exception) {
 		Parsed = ParsedStatus.Failed;
@@ -732,7 +732,7 @@ public override void ParseBinaryStream(BinaryReader reader, int count) {
 	try {
 	Globals.UnPack<TBool>(reader , out successful );
 	Globals.UnPack<TStringA>(reader , out resultText );
-	Parsed = ParsedStatus.Full;
+	Parsed = ParsedStatus.Complete;
 	}
 	catch (Exception) {
 		Parsed = ParsedStatus.Failed;
@@ -797,7 +797,7 @@ public override void ToBinaryStream(BinaryWriter writer) {
 public override void ParseBinaryStream(BinaryReader reader, int count) {
 	try {
 	Globals.UnPack<TU32>(reader , out mask );
-	Parsed = ParsedStatus.Full;
+	Parsed = ParsedStatus.Complete;
 	}
 	catch (Exception) {
 		Parsed = ParsedStatus.Failed;
@@ -888,7 +888,7 @@ public override void ParseBinaryStream(BinaryReader reader, int count) {
 	try {
 	Globals.UnPack<TU32>(reader , out loops );
 	Globals.UnPack<TU8>(reader , out tRec0 );
-	Parsed = ParsedStatus.Full;
+	Parsed = ParsedStatus.Complete;
 	}
 	catch (Exception) {
 		Parsed = ParsedStatus.Failed;
@@ -942,7 +942,7 @@ public override void ToBinaryStream(BinaryWriter writer) {
 }
 public override void ParseBinaryStream(BinaryReader reader, int count) {
 	try {
-	Parsed = ParsedStatus.Full;
+	Parsed = ParsedStatus.Complete;
 	}
 	catch (Exception) {
 		Parsed = ParsedStatus.Failed;
@@ -996,7 +996,7 @@ public override void ToBinaryStream(BinaryWriter writer) {
 }
 public override void ParseBinaryStream(BinaryReader reader, int count) {
 	try {
-	Parsed = ParsedStatus.Full;
+	Parsed = ParsedStatus.Complete;
 	}
 	catch (Exception) {
 		Parsed = ParsedStatus.Failed;
@@ -1070,7 +1070,7 @@ public override void ToBinaryStream(BinaryWriter writer) {
 public override void ParseBinaryStream(BinaryReader reader, int count) {
 	try {
 	Globals.UnPack<TArray<OneWireId>>(reader , out idArray );
-	Parsed = ParsedStatus.Full;
+	Parsed = ParsedStatus.Complete;
 	}
 	catch (Exception) {
 		Parsed = ParsedStatus.Failed;
@@ -1180,7 +1180,7 @@ public override void ParseBinaryStream(BinaryReader reader, int count) {
 	Globals.UnPack<OneWireId>(reader , out owId );
 	Globals.UnPack<TU16>(reader , out address );
 	Globals.UnPack<TU8>(reader , out length );
-	Parsed = ParsedStatus.Full;
+	Parsed = ParsedStatus.Complete;
 	}
 	catch (Exception) {
 		Parsed = ParsedStatus.Failed;
@@ -1255,7 +1255,7 @@ public override void ParseBinaryStream(BinaryReader reader, int count) {
 	// The number of bytes is whatever the TArray encoding in the stream holds. Nothing in this
 	// class ties it to the request's Length.
 	Globals.UnPack<TArray<TU8>>(reader , out data );
-	Parsed = ParsedStatus.Full;
+	Parsed = ParsedStatus.Complete;
 	}
 	catch (Exception) {
 		Parsed = ParsedStatus.Failed;
@@ -1327,7 +1327,7 @@ public override void ToBinaryStream(BinaryWriter writer) {
 public override void ParseBinaryStream(BinaryReader reader, int count) {
 	try {
 	Globals.UnPack<OneWireId>(reader , out owId );
-	Parsed = ParsedStatus.Full;
+	Parsed = ParsedStatus.Complete;
 	}
 	catch (Exception) {
 		Parsed = ParsedStatus.Failed;

@@ -97,9 +97,9 @@ namespace Brimeto.Sally.Mx35Test {
       try {
         Globals.UnPack<TU32>(reader, out this.frequency);
         Globals.UnPack<TStringA>(reader, out this.name);
-        this.Parsed = ParsedStatus.ParseComplete;
+        this.Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-        this.Parsed = ParsedStatus.HadError;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -232,12 +232,12 @@ namespace Brimeto.Sally.Mx35Test
             Globals.UnPack(reader,out this.minute);
             Globals.UnPack(reader,out this.second);
 
-               Parsed = ParsedStatus.Parsed;
+               Parsed = ParsedStatus.Complete;
             }
             catch (Exception )
             {
                // Error is set before rethrowing, so the record is marked as not fully parsed.
-               Parsed = ParsedStatus.Error;
+               Parsed = ParsedStatus.Failed;
                 throw; 
             }
         }

@@ -97,11 +97,11 @@ namespace Brimeto.Sally.Mx35Test
 		{
 			try
 			{
-				Parsed = ParsedStatus.Ok;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -249,11 +249,11 @@ namespace Brimeto.Sally.Mx35Test
 			{
 				Globals.UnPack(reader, out this.rawValue);
 				Globals.UnPack(reader, out this.resultText);
-				Parsed = ParsedStatus.Ok;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -178,11 +178,11 @@ namespace Brimeto.Sally.Mx35Test
 				Globals.UnPack(reader, out this.iterations);
 				Globals.UnPack(reader, out this.resetAfterTest);
 				// Ok is set only after every field has been read.
-				Parsed = ParsedStatus.Ok;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -285,11 +285,11 @@ namespace Brimeto.Sally.Mx35Test
 		{
 			try
 			{
-				Parsed = ParsedStatus.Ok;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -187,13 +187,13 @@ namespace Brimeto.Sally.Mx35Test
             Globals.UnPack(reader,out this.line);
             Globals.UnPack(reader,out this.file);
 
-               Parsed = ParsedStatus.Parsed;
+               Parsed = ParsedStatus.Complete;
             }
             catch (Exception )
             {
                // Error is set before rethrowing. Fields unpacked before the failure keep their new
                // values.
-               Parsed = ParsedStatus.Error;
+               Parsed = ParsedStatus.Failed;
                 throw; 
             }
         }

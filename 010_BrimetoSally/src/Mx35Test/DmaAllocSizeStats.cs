@@ -234,12 +234,12 @@ namespace Brimeto.Sally.Mx35Test
             Globals.UnPack(reader,out this.lockedFilled);
             Globals.UnPack(reader,out this.lockedEmpty);
 
-               Parsed = ParsedStatus.Parsed;
+               Parsed = ParsedStatus.Complete;
             }
             catch (Exception )
             {
                // Error is set before the exception goes on to the caller.
-               Parsed = ParsedStatus.Error;
+               Parsed = ParsedStatus.Failed;
                 throw; 
             }
         }

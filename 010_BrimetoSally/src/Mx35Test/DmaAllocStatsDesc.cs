@@ -143,13 +143,13 @@ namespace Brimeto.Sally.Mx35Test
             Globals.UnPack(reader,out this.sizeStats);
             Globals.UnPack(reader,out this.bufferStats);
 
-               Parsed = ParsedStatus.Parsed;
+               Parsed = ParsedStatus.Complete;
             }
             catch (Exception )
             {
                // Error is set before rethrowing. If bufferStats fails, sizeStats already holds its
                // new value.
-               Parsed = ParsedStatus.Error;
+               Parsed = ParsedStatus.Failed;
                 throw; 
             }
         }

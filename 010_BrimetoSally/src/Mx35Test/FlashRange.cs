@@ -122,10 +122,10 @@ namespace Brimeto.Sally.Mx35Test {
         Globals.UnPack<TU16>(reader, out this.numberOfBlocks);
         Globals.UnPack<TBool>(reader, out this.used);
         // This is set only after all four fields are read.
-        this.Parsed = ParsedStatus.ParseComplete;
+        this.Parsed = ParsedStatus.Complete;
       } catch (Exception) {
         // Fields read before the failure keep their new values, and the exception is rethrown.
-        this.Parsed = ParsedStatus.HadError;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -100,11 +100,11 @@ namespace Brimeto.Sally.Mx35Test
 		{
 			try
 			{
-				Parsed = ParsedStatus.Ok;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -306,11 +306,11 @@ namespace Brimeto.Sally.Mx35Test
 				Globals.UnPack(reader, out this.flashRanges);
 				Globals.UnPack(reader, out this.flashNumberOfBlocks);
 				Globals.UnPack(reader, out this.flashNumberOfUsedBlocks);
-				Parsed = ParsedStatus.Ok;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -79,9 +79,9 @@ namespace Brimeto.Sally.Mx35Test
 				Globals.UnPack(reader, out testBaseAddress);
 				Globals.UnPack(reader, out testSize);
 
-				Parsed = ParsedStatus.FullParse;
+				Parsed = ParsedStatus.Complete;
 			} catch (Exception) {
-				Parsed = ParsedStatus.ParseError;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

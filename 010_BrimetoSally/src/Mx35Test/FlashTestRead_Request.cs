@@ -80,9 +80,9 @@ namespace Brimeto.Sally.Mx35Test
 				Globals.UnPack(reader, out readBaseAddress);
 				Globals.UnPack(reader, out readSize);
 
-				Parsed = ParsedStatus.FullParse;
+				Parsed = ParsedStatus.Complete;
 			} catch (Exception) {
-				Parsed = ParsedStatus.ParseError;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -67,9 +67,9 @@ namespace Brimeto.Sally.Mx35Test
 				// caller.
 				Globals.UnPack(reader, out readData);
 
-				Parsed = ParsedStatus.FullParse;
+				Parsed = ParsedStatus.Complete;
 			} catch (Exception) {
-				Parsed = ParsedStatus.ParseError;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -92,11 +92,11 @@ namespace Brimeto.Sally.Mx35Test
                 Globals.UnPack(reader, out m_InterfaceId);
                 Globals.UnPack(reader, out m_FunctionId);
                 Globals.UnPack(reader, out m_Name);
-                Parsed = ParsedStatus.PARSED_COMPLETE;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.PARSED_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -60,10 +60,10 @@ namespace Brimeto.Sally.Mx35Test {
         public override void ParseBinaryStream(BinaryReader reader, int count) {
             try {
                 Types.Globals.UnPack<Brimeto.Types.TU32>(reader, out processId);
-                Parsed = Brimeto.Types.ParsedStatus.Success;
+                Parsed = Brimeto.Types.ParsedStatus.Complete;
             } catch ( Exception ex) {
                 // Parsed is set to Failure before rethrowing so callers can check the outcome.
-                Parsed = Brimeto.Types.ParsedStatus.Failure;
+                Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }

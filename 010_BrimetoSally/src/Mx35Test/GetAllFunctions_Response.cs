@@ -75,11 +75,11 @@ namespace Brimeto.Sally.Mx35Test {
                 // The list is unpacked as a whole TArray, so its length comes from the stream, not
                 // from count.
                 Types.Globals.UnPack<Brimeto.Types.TArray<FunctionRequestInfo>>(reader, out functionList);
-                Parsed = Brimeto.Types.ParsedStatus.Success;
+                Parsed = Brimeto.Types.ParsedStatus.Complete;
             } catch ( Exception ex) {
                 // Failure is recorded before the rethrow; process may already hold newly read
                 // data.
-                Parsed = Brimeto.Types.ParsedStatus.Failure;
+                Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }

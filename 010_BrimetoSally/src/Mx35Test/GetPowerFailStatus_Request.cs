@@ -50,9 +50,9 @@ namespace Brimeto.Sally.Mx35Test
 			// With no fields to read, every parse is marked FullParse.
 			try {
 
-				Parsed = ParsedStatus.FullParse;
+				Parsed = ParsedStatus.Complete;
 			} catch (Exception) {
-				Parsed = ParsedStatus.ParseError;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

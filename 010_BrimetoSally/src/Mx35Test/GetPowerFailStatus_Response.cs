@@ -79,9 +79,9 @@ namespace Brimeto.Sally.Mx35Test
 				Globals.UnPack(reader, out currentlyAlerted);
 				Globals.UnPack(reader, out hasAlerted);
 
-				Parsed = ParsedStatus.FullParse;
+				Parsed = ParsedStatus.Complete;
 			} catch (Exception) {
-				Parsed = ParsedStatus.ParseError;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -65,9 +65,9 @@ namespace Brimeto.Sally.Mx35Test
 				// Reads the value written by WriteEnum in ToBinaryStream.
 				sort = (ProcessDebugSortOption)CalrivoSerializeRoot.ReadEnum<ProcessDebugSortOption>(reader);
 
-				Parsed = ParsedStatus.FullParse;
+				Parsed = ParsedStatus.Complete;
 			} catch (Exception) {
-				Parsed = ParsedStatus.ParseError;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -66,9 +66,9 @@ namespace Brimeto.Sally.Mx35Test
 				// Reads the pid written by ToBinaryStream.
 				Globals.UnPack(reader, out pid);
 
-				Parsed = ParsedStatus.FullParse;
+				Parsed = ParsedStatus.Complete;
 			} catch (Exception) {
-				Parsed = ParsedStatus.ParseError;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -66,9 +66,9 @@ namespace Brimeto.Sally.Mx35Test
 				// If this fails, Parsed is set to ParseError and the exception is rethrown.
 				Globals.UnPack(reader, out signalList);
 
-				Parsed = ParsedStatus.FullParse;
+				Parsed = ParsedStatus.Complete;
 			} catch (Exception) {
-				Parsed = ParsedStatus.ParseError;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

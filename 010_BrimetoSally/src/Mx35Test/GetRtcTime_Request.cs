@@ -126,14 +126,14 @@ namespace Brimeto.Sally.Mx35Test
             {
                 // Nothing is read and count is not checked, so parsing always succeeds unless the
                 // base raises.
-                base.Parsed = ParsedStatus.Success;
+                base.Parsed = ParsedStatus.Complete;
             }
 
             catch (Exception)
             {
                 // Parsed is set before the rethrow so the handler can tell a parse error from
                 // other failures.
-                base.Parsed = ParsedStatus.Exception;
+                base.Parsed = ParsedStatus.Failed;
 
                 // The method that handles the messages may
                 // want to be informed of this parsing error

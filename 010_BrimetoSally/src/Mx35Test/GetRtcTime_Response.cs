@@ -150,14 +150,14 @@ namespace Brimeto.Sally.Mx35Test
                 Globals.UnPack<DateAndTime>(reader, out _currentTime);
 
                 // Reached only when the unpack returned without throwing.
-                base.Parsed = ParsedStatus.Success;
+                base.Parsed = ParsedStatus.Complete;
             }
 
             catch (Exception)
             {
                 // Parsed is set before the rethrow; _currentTime may be left holding the value
                 // unpack gave it.
-                base.Parsed = ParsedStatus.Exception;
+                base.Parsed = ParsedStatus.Failed;
 
                 // The method that handles the messages may
                 // want to be informed of this parsing error

@@ -227,13 +227,13 @@ namespace Brimeto.Sally.Mx35Test
                 Globals.UnPack<TBool>(reader, out _pllLocked);
 
                 // Set only after all five fields unpack.
-                base.Parsed = ParsedStatus.Success;
+                base.Parsed = ParsedStatus.Complete;
             }
 
             catch (Exception)
             {
                 // Fields read before the failure keep their new values; the rest keep old ones.
-                base.Parsed = ParsedStatus.Exception;
+                base.Parsed = ParsedStatus.Failed;
 
                 // The method that handles the messages may
                 // want to be informed of this parsing error

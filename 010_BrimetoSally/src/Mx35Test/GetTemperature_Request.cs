@@ -47,10 +47,10 @@ namespace Brimeto.Sally.Mx35Test {
         /// </summary>
         public override void ParseBinaryStream(BinaryReader reader, int count) {
             try {
-                Parsed = Brimeto.Types.ParsedStatus.Success;
+                Parsed = Brimeto.Types.ParsedStatus.Complete;
             } catch ( Exception ex) {
                 // Failure is set before rethrowing.
-                Parsed = Brimeto.Types.ParsedStatus.Failure;
+                Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }

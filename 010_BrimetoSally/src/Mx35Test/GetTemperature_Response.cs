@@ -60,10 +60,10 @@ namespace Brimeto.Sally.Mx35Test {
         public override void ParseBinaryStream(BinaryReader reader, int count) {
             try {
                 Types.Globals.UnPack<I2cTemperatureData>(reader, out temperatureData);
-                Parsed = Brimeto.Types.ParsedStatus.Success;
+                Parsed = Brimeto.Types.ParsedStatus.Complete;
             } catch ( Exception ex) {
                 // Failure is recorded before the rethrow so callers can check the outcome.
-                Parsed = Brimeto.Types.ParsedStatus.Failure;
+                Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }

@@ -166,12 +166,12 @@ namespace Brimeto.Sally.Mx35Test
             Globals.UnPack(reader,out this.used);
             Globals.UnPack(reader,out this.free);
 
-               Parsed = ParsedStatus.Parsed;
+               Parsed = ParsedStatus.Complete;
             }
             catch (Exception )
             {
                // Set before rethrowing. Fields unpacked before the failure keep their new values.
-               Parsed = ParsedStatus.Error;
+               Parsed = ParsedStatus.Failed;
                 throw; 
             }
         }

@@ -274,13 +274,13 @@ namespace Brimeto.Sally.Mx35Test
             // The list is unpacked after all seven fixed fields, matching the write order.
             Globals.UnPack(reader,out this.bufferStats);
 
-               Parsed = ParsedStatus.Parsed;
+               Parsed = ParsedStatus.Complete;
             }
             catch (Exception )
             {
                // Error is set before rethrowing. Totals unpacked before the failure keep their new
                // values.
-               Parsed = ParsedStatus.Error;
+               Parsed = ParsedStatus.Failed;
                 throw; 
             }
         }

@@ -163,11 +163,11 @@ namespace Brimeto.Sally.Mx35Test
 				Globals.UnPack(reader, out this.addr);
 				Globals.UnPack(reader, out this.length);
 				Globals.UnPack(reader, out this.withRestart);
-				Parsed = ParsedStatus.Ok;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -352,11 +352,11 @@ namespace Brimeto.Sally.Mx35Test
 				Globals.UnPack(reader, out this.length);
 				Globals.UnPack(reader, out this.status);
 				Globals.UnPack(reader, out this.data);
-				Parsed = ParsedStatus.Ok;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

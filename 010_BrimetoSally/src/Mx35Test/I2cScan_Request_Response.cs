@@ -130,11 +130,11 @@ namespace Brimeto.Sally.Mx35Test
 			try
 			{
 				this.bus = (I2cBus)CalrivoSerializeRoot.ReadEnum<I2cBus>(reader);
-				Parsed = ParsedStatus.Ok;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -274,11 +274,11 @@ namespace Brimeto.Sally.Mx35Test
 			try
 			{
 				Globals.UnPack(reader, out this.deviceAddressArray);
-				Parsed = ParsedStatus.Ok;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -136,10 +136,10 @@ namespace Brimeto.Sally.Mx35Test {
         Globals.UnPack<TStringA>(reader, out this.unitLabel);
         Globals.UnPack<TBool>(reader, out this.alerted);
         // This is set only after the last field is read.
-        this.Parsed = ParsedStatus.ParseComplete;
+        this.Parsed = ParsedStatus.Complete;
       } catch (Exception) {
         // Earlier fields keep the values read before the failure, and the exception is rethrown.
-        this.Parsed = ParsedStatus.HadError;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -168,11 +168,11 @@ namespace Brimeto.Sally.Mx35Test
 				Globals.UnPack(reader, out this.addr);
 				Globals.UnPack(reader, out this.data);
 				Globals.UnPack(reader, out this.noStop);
-				Parsed = ParsedStatus.Ok;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -342,11 +342,11 @@ namespace Brimeto.Sally.Mx35Test
 				Globals.UnPack(reader, out this.addr);
 				Globals.UnPack(reader, out this.length);
 				Globals.UnPack(reader, out this.status);
-				Parsed = ParsedStatus.Ok;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

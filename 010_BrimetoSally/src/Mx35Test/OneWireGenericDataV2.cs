@@ -277,12 +277,12 @@ namespace Brimeto.Sally.Mx35Test {
         Globals.UnPack<TU8>(reader, out this.hwInterface);
         // This is set only after the last field is read, so ParseComplete means every field came
         // from this stream.
-        this.Parsed = ParsedStatus.ParseComplete;
+        this.Parsed = ParsedStatus.Complete;
       } catch (Exception) {
         // Fields unpacked before the failure keep their new values and the rest keep their
         // previous ones. HadError marks the record as mixed before the exception goes on to the
         // caller.
-        this.Parsed = ParsedStatus.HadError;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -125,13 +125,13 @@ namespace Brimeto.Sally.Mx35Test
             try
             {
                 // Nothing is read.
-                base.Parsed = ParsedStatus.Success;
+                base.Parsed = ParsedStatus.Complete;
             }
 
             catch (Exception)
             {
                 // Parsed is set before the rethrow.
-                base.Parsed = ParsedStatus.Exception;
+                base.Parsed = ParsedStatus.Failed;
 
                 // The method that handles the messages may
                 // want to be informed of this parsing error

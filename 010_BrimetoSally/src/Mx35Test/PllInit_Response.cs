@@ -124,14 +124,14 @@ namespace Brimeto.Sally.Mx35Test
             {
                 // No bytes are read, and count is ignored, so any payload that arrives with this
                 // id is left unread in the stream.
-                base.Parsed = ParsedStatus.Success;
+                base.Parsed = ParsedStatus.Complete;
             }
 
             catch (Exception)
             {
                 // Marks the failure before rethrowing, so a handler that catches the exception can
                 // still inspect Parsed.
-                base.Parsed = ParsedStatus.Exception;
+                base.Parsed = ParsedStatus.Failed;
 
                 // The method that handles the messages may
                 // want to be informed of this parsing error

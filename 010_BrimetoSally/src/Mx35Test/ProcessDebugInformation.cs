@@ -211,13 +211,13 @@ namespace Brimeto.Sally.Mx35Test
             Globals.UnPack(reader,out this.owned);
             Globals.UnPack(reader,out this.info);
 
-               Parsed = ParsedStatus.Parsed;
+               Parsed = ParsedStatus.Complete;
             }
             catch (Exception )
             {
                // Error is recorded before the exception goes on, so callers can tell the record is
                // only partly filled.
-               Parsed = ParsedStatus.Error;
+               Parsed = ParsedStatus.Failed;
                 throw; 
             }
         }

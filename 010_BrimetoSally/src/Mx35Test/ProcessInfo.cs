@@ -78,11 +78,11 @@ namespace Brimeto.Sally.Mx35Test
             {
                 Globals.UnPack(reader, out m_ProcessId);
                 Globals.UnPack(reader, out m_Name);
-                Parsed = ParsedStatus.PARSED_COMPLETE;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.PARSED_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

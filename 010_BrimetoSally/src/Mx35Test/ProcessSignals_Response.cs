@@ -153,13 +153,13 @@ namespace Brimeto.Sally.Mx35Test
                 Globals.UnPack<TArray<OseSignalInfo>>(reader, out _signalList);
 
                 // Set after the array is read.
-                base.Parsed = ParsedStatus.Success;
+                base.Parsed = ParsedStatus.Complete;
             }
 
             catch (Exception)
             {
                 // Parsed is set before the rethrow.
-                base.Parsed = ParsedStatus.Exception;
+                base.Parsed = ParsedStatus.Failed;
 
                 // The method that handles the messages may
                 // want to be informed of this parsing error

@@ -60,11 +60,11 @@ namespace Brimeto.Sally.Mx35Test {
             try {
                 // The element count is taken from the stream; count is not used.
                 Types.Globals.UnPack<Brimeto.Types.TArray<Brimeto.Core.Supervisor.ClientInfo>>(reader, out clientId);
-                Parsed = Brimeto.Types.ParsedStatus.Success;
+                Parsed = Brimeto.Types.ParsedStatus.Complete;
             } catch ( Exception ex) {
                 // Failure is recorded before the rethrow so callers can see the parse did not
                 // complete.
-                Parsed = Brimeto.Types.ParsedStatus.Failure;
+                Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }

@@ -50,11 +50,11 @@ namespace Brimeto.Sally.Mx35Test {
         /// </summary>
         public override void ParseBinaryStream(BinaryReader reader, int count) {
             try {
-                Parsed = Brimeto.Types.ParsedStatus.Success;
+                Parsed = Brimeto.Types.ParsedStatus.Complete;
             } catch ( Exception ex) {
                 // Parsed is set to Failure before rethrowing so callers can inspect the status
                 // after an exception.
-                Parsed = Brimeto.Types.ParsedStatus.Failure;
+                Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }

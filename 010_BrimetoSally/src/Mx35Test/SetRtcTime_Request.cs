@@ -153,13 +153,13 @@ namespace Brimeto.Sally.Mx35Test
                 Globals.UnPack<DateAndTime>(reader, out _newTime);
 
                 // Success is recorded only after the time has been unpacked.
-                base.Parsed = ParsedStatus.Success;
+                base.Parsed = ParsedStatus.Complete;
             }
 
             catch (Exception)
             {
                 // Parsed is set before the rethrow so handlers can see that parsing failed.
-                base.Parsed = ParsedStatus.Exception;
+                base.Parsed = ParsedStatus.Failed;
 
                 // The method that handles the messages may
                 // want to be informed of this parsing error

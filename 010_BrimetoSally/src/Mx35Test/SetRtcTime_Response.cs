@@ -120,13 +120,13 @@ namespace Brimeto.Sally.Mx35Test
             try
             {
                 // No bytes are consumed, whatever count says.
-                base.Parsed = ParsedStatus.Success;
+                base.Parsed = ParsedStatus.Complete;
             }
 
             catch (Exception)
             {
                 // Parsed is set before the rethrow for the benefit of the handler.
-                base.Parsed = ParsedStatus.Exception;
+                base.Parsed = ParsedStatus.Failed;
 
                 // The method that handles the messages may
                 // want to be informed of this parsing error

@@ -59,11 +59,11 @@ namespace Brimeto.Sally.Mx35Test {
         public override void ParseBinaryStream(BinaryReader reader, int count) {
             try {
                 Types.Globals.UnPack<Brimeto.Types.TU8>(reader, out resolution);
-                Parsed = Brimeto.Types.ParsedStatus.Success;
+                Parsed = Brimeto.Types.ParsedStatus.Complete;
             } catch ( Exception ex) {
                 // Failure is set before rethrowing; resolution keeps its old value if the read
                 // fails.
-                Parsed = Brimeto.Types.ParsedStatus.Failure;
+                Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }

@@ -59,10 +59,10 @@ namespace Brimeto.Sally.Mx35Test {
         public override void ParseBinaryStream(BinaryReader reader, int count) {
             try {
                 Types.Globals.UnPack<Brimeto.Types.TU8>(reader, out readMask);
-                Parsed = Brimeto.Types.ParsedStatus.Success;
+                Parsed = Brimeto.Types.ParsedStatus.Complete;
             } catch ( Exception ex) {
                 // Failure is recorded before the rethrow.
-                Parsed = Brimeto.Types.ParsedStatus.Failure;
+                Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }

@@ -67,11 +67,11 @@ namespace Brimeto.Sally.Mx35Test {
             try {
                 Types.Globals.UnPack<Brimeto.Types.TD32>(reader, out td32Value);
                 Types.Globals.UnPack<Brimeto.Types.TD64>(reader, out td64Value);
-                Parsed = Brimeto.Types.ParsedStatus.Success;
+                Parsed = Brimeto.Types.ParsedStatus.Complete;
             } catch ( Exception ex) {
                 // Parsed becomes Failure before rethrowing; td32Value may already be updated when
                 // td64Value fails.
-                Parsed = Brimeto.Types.ParsedStatus.Failure;
+                Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }

@@ -65,10 +65,10 @@ namespace Brimeto.Sally.Mx35Test {
             try {
                 Types.Globals.UnPack<Brimeto.Types.TD32>(reader, out td32Value);
                 Types.Globals.UnPack<Brimeto.Types.TD64>(reader, out td64Value);
-                Parsed = Brimeto.Types.ParsedStatus.Success;
+                Parsed = Brimeto.Types.ParsedStatus.Complete;
             } catch ( Exception ex) {
                 // Failure is set before rethrowing so partial parses are flagged.
-                Parsed = Brimeto.Types.ParsedStatus.Failure;
+                Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }

@@ -63,11 +63,11 @@ namespace Brimeto.Sally.Mx35Test {
             try {
                 Types.Globals.UnPack<Brimeto.Types.TU8>(reader, out fiClass);
                 Types.Globals.UnPack<Brimeto.Types.TU8>(reader, out functionId);
-                Parsed = Brimeto.Types.ParsedStatus.Success;
+                Parsed = Brimeto.Types.ParsedStatus.Complete;
             } catch ( Exception ex) {
                 // On a read failure Parsed becomes Failure and the exception still propagates, so
                 // fields may hold partly read data.
-                Parsed = Brimeto.Types.ParsedStatus.Failure;
+                Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }

@@ -48,10 +48,10 @@ namespace Brimeto.Sally.Mx35Test {
         /// </summary>
         public override void ParseBinaryStream(BinaryReader reader, int count) {
             try {
-                Parsed = Brimeto.Types.ParsedStatus.Success;
+                Parsed = Brimeto.Types.ParsedStatus.Complete;
             } catch ( Exception ex) {
                 // Failure is recorded before rethrowing so the status is visible to the caller.
-                Parsed = Brimeto.Types.ParsedStatus.Failure;
+                Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }

@@ -59,10 +59,10 @@ namespace Brimeto.Sally.Mx35Test {
             try {
                 // The element count comes from the stream, not from count.
                 Types.Globals.UnPack<Brimeto.Types.TArray<Ad7997ChannelData>>(reader, out adData);
-                Parsed = Brimeto.Types.ParsedStatus.Success;
+                Parsed = Brimeto.Types.ParsedStatus.Complete;
             } catch ( Exception ex) {
                 // Failure is recorded before the rethrow so partial reads are flagged.
-                Parsed = Brimeto.Types.ParsedStatus.Failure;
+                Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }

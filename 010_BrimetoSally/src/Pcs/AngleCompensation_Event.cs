@@ -145,11 +145,11 @@ namespace Brimeto.Sally.Pcs
                 Globals.UnPack(reader, out horTrkTempCorr);
                 Globals.UnPack(reader, out vertTrkTempCorr);
                 // Set only after all four values were read.
-                Parsed = ParsedStatus.Success;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Failure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         } 

@@ -357,13 +357,13 @@ namespace Brimeto.Sally.Pcs
                 Globals.UnPack(reader, out m_Sector);
                 Globals.UnPack(reader, out m_CoarseAngle);
 
-                Parsed = ParsedStatus.PARSED_COMPLETE;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Fields read before the failure keep their new values, while Parsed reports the
                 // error.
-                Parsed = ParsedStatus.PARSED_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -216,11 +216,11 @@ namespace Brimeto.Sally.Pcs
                 // helper, matching WriteEnum in ToBinaryStream.
                 movementStatus = CalrivoSerializeRoot.ReadEnum<Brimeto.Sally.InstrumentManager.MovementStatus>(reader);
                 // Reached only when all eight fields were read.
-                Parsed = ParsedStatus.Success;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Failure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         } 

@@ -92,11 +92,11 @@ namespace Brimeto.Sally.Pcs
                 Globals.UnPack(reader, out m_Angle);
                 Globals.UnPack(reader, out m_Speed);
                 Globals.UnPack(reader, out m_Acceleration);
-                Parsed = ParsedStatus.PARSED_COMPLETE;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.PARSED_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

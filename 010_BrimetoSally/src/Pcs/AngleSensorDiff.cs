@@ -222,13 +222,13 @@ namespace Brimeto.Sally.Pcs
                 Globals.UnPack(reader, out m_Amplitude);
                 Globals.UnPack(reader, out m_Phase);
 
-                Parsed = ParsedStatus.PARSED_COMPLETE;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Fields read before the failure keep their new values, while Parsed reports the
                 // error.
-                Parsed = ParsedStatus.PARSED_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -95,7 +95,7 @@ namespace Brimeto.Sally.Pcs
 				#region Process the binary data in the stream
 				// An empty request has nothing to read, so parsing succeeds without consuming any
 				// bytes from the reader.
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 				#endregion
 			}
 			catch (Exception)
@@ -239,7 +239,7 @@ namespace Brimeto.Sally.Pcs
 				// and Parsed ends as Failed.
 				Globals.UnPack<TD64>(reader, out horizontal); 
 				Globals.UnPack<TD64>(reader, out vertical); 
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 				#endregion
 			}
 			catch (Exception)
@@ -372,7 +372,7 @@ namespace Brimeto.Sally.Pcs
 				// then mixes new and old values, and Parsed is Failed.
 				Globals.UnPack<TD64>(reader, out horCorr); 
 				Globals.UnPack<TD64>(reader, out vertCorr); 
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 				#endregion
 			}
 			catch (Exception)
@@ -470,7 +470,7 @@ namespace Brimeto.Sally.Pcs
 			{
 				#region Process the binary data in the stream
 				// No bytes are consumed. An empty response is marked as parsed immediately.
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 				#endregion
 			}
 			catch (Exception)
@@ -653,7 +653,7 @@ namespace Brimeto.Sally.Pcs
 				// Parsed is set only after the single value has been read. A short stream leaves
 				// Parsed as Failed and rethrows the exception.
 				Globals.UnPack<TBool>(reader, out value); 
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -826,7 +826,7 @@ namespace Brimeto.Sally.Pcs
 			{
 				// The layout is one TD64 and nothing else, matching ToBinaryStream.
 				Globals.UnPack<TD64>(reader, out value); 
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -998,7 +998,7 @@ namespace Brimeto.Sally.Pcs
 			{
 				// This reads the same single TD64 layout that ToBinaryStream writes.
 				Globals.UnPack<TD64>(reader, out value); 
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{

@@ -54,7 +54,7 @@ namespace Brimeto.Sally.Pcs {
     {
       try {
         // The request has no fields, so Success is set unconditionally.
-        this.Parsed = ParsedStatus.Success;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (System.Exception) {
         this.Parsed = ParsedStatus.Failed;
@@ -129,7 +129,7 @@ namespace Brimeto.Sally.Pcs {
         // The single TU32 time is read here. If the read throws, Parsed becomes Failed and time
         // may be left unchanged.
         Globals.UnPack<TU32>(reader, out this.time);
-        this.Parsed = ParsedStatus.Success;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (System.Exception) {
         this.Parsed = ParsedStatus.Failed;

@@ -54,7 +54,7 @@ namespace Brimeto.Sally.Pcs {
     {
       try {
         // The request has no fields, so Success is set without reading anything.
-        this.Parsed = ParsedStatus.Success;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (System.Exception) {
         this.Parsed = ParsedStatus.Failed;
@@ -163,7 +163,7 @@ namespace Brimeto.Sally.Pcs {
         Globals.UnPack<TD64>(reader, out this.bottom);
         Globals.UnPack<TD64>(reader, out this.left);
         Globals.UnPack<TD64>(reader, out this.right);
-        this.Parsed = ParsedStatus.Success;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (System.Exception) {
         this.Parsed = ParsedStatus.Failed;

@@ -183,11 +183,11 @@ namespace Brimeto.Sally.Pcs
                 // name.
                 Globals.UnPack(reader, out this.count);
                 // Set only when every field, count included, was read.
-                Parsed = ParsedStatus.Success;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Failure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         } 

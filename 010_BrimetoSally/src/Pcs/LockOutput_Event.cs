@@ -172,11 +172,11 @@ namespace Brimeto.Sally.Pcs
                 Globals.UnPack(reader, out valid);
                 // Set only after every field was read; on any exception the status becomes Failure
                 // and the exception is passed on.
-                Parsed = ParsedStatus.Success;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Failure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         } 

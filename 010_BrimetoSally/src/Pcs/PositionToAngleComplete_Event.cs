@@ -70,11 +70,11 @@ namespace Brimeto.Sally.Pcs
             // left in the reader.
             try
             {
-                Parsed = ParsedStatus.Success;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Failure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         } 

@@ -104,11 +104,11 @@ namespace Brimeto.Sally.Pcs
                 // Reads in the order ToBinaryStream writes and replaces both fields.
                 Globals.UnPack(reader, out horizontalParam);
                 Globals.UnPack(reader, out verticalParam);
-                Parsed = ParsedStatus.Success;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Failure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -167,11 +167,11 @@ namespace Brimeto.Sally.Pcs
             try
             {
                 // Reads nothing and ignores count.
-                Parsed = ParsedStatus.Success;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Failure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -85,7 +85,7 @@ namespace Brimeto.Sally.Pcs
 		{
 			try
 			{
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -180,7 +180,7 @@ namespace Brimeto.Sally.Pcs
 				// This replaces the array set up by the constructor with the one unpacked from the
 				// stream.
 				Globals.UnPack<TArray<ScanSweep>>(reader, out scanSweepArray);
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -268,7 +268,7 @@ namespace Brimeto.Sally.Pcs
 				// This is the only payload of this request, so the reader ends up one TSyncTime
 				// further on.
 				Globals.UnPack<TSyncTime>(reader, out desiredStartTime);
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -363,7 +363,7 @@ namespace Brimeto.Sally.Pcs
 			{
 				Globals.UnPack<SpeedParam>(reader, out horizontalParam);
 				Globals.UnPack<SpeedParam>(reader, out verticalParam);
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -472,7 +472,7 @@ namespace Brimeto.Sally.Pcs
 				Globals.UnPack<TD64>(reader, out speed);
 				Globals.UnPack<TD64>(reader, out acceleration);
 				Globals.UnPack<TD64>(reader, out accuracy);
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -599,7 +599,7 @@ namespace Brimeto.Sally.Pcs
 				Globals.UnPack<TD64>(reader, out speed);
 				Globals.UnPack<TD64>(reader, out acceleration);
 				Globals.UnPack<TD64>(reader, out accuracy);
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -664,7 +664,7 @@ namespace Brimeto.Sally.Pcs
 		{
 			try
 			{
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -749,7 +749,7 @@ namespace Brimeto.Sally.Pcs
 				// ReadEnum's result is cast back to LockMode. The value must be read with the same
 				// enum type that was written.
 				lockMode = (Brimeto.Sally.SurveyingCommon.LockMode)CalrivoSerializeRoot.ReadEnum<Brimeto.Sally.SurveyingCommon.LockMode>(reader);
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -856,7 +856,7 @@ namespace Brimeto.Sally.Pcs
 				Globals.UnPack<TSyncTime>(reader, out firstMeasureTime);
 				Globals.UnPack<TU32>(reader, out measureDuration);
 				Globals.UnPack<TU32>(reader, out periodTime);
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -921,7 +921,7 @@ namespace Brimeto.Sally.Pcs
 		{
 			try
 			{
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -991,7 +991,7 @@ namespace Brimeto.Sally.Pcs
 		{
 			try
 			{
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -1056,7 +1056,7 @@ namespace Brimeto.Sally.Pcs
 		{
 			try
 			{
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -1141,7 +1141,7 @@ namespace Brimeto.Sally.Pcs
 				// The response carries a single TSyncTime, read into startTime. ToBinaryStream
 				// writes the same single value.
 				Globals.UnPack<TSyncTime>(reader, out startTime);
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -1206,7 +1206,7 @@ namespace Brimeto.Sally.Pcs
 		{
 			try
 			{
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -1272,7 +1272,7 @@ namespace Brimeto.Sally.Pcs
 		{
 			try
 			{
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -1337,7 +1337,7 @@ namespace Brimeto.Sally.Pcs
 		{
 			try
 			{
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -1399,7 +1399,7 @@ namespace Brimeto.Sally.Pcs
 		{
 			try
 			{
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -1464,7 +1464,7 @@ namespace Brimeto.Sally.Pcs
 		{
 			try
 			{
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -1529,7 +1529,7 @@ namespace Brimeto.Sally.Pcs
 		{
 			try
 			{
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{

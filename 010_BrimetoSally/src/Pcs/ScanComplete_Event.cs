@@ -62,11 +62,11 @@ namespace Brimeto.Sally.Pcs
             try
             {
                 // Reads nothing and ignores count; parsing always succeeds.
-                Parsed = ParsedStatus.Success;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Failure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         } 

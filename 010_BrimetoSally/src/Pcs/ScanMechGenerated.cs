@@ -222,11 +222,11 @@ namespace Brimeto.Sally.Pcs
                 Globals.UnPack(reader, out m_Data4);
                 // Parsed is set only after every field was read. On a failure, fields read before
                 // the error keep their new values and Parsed becomes PARSED_ERROR.
-                Parsed = ParsedStatus.PARSED_COMPLETE;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.PARSED_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -385,11 +385,11 @@ namespace Brimeto.Sally.Pcs
                 // count is ignored here; how many elements are read is decided by the TArray
                 // unpacking.
                 Globals.UnPack(reader, out m_Sample);
-                Parsed = ParsedStatus.PARSED_COMPLETE;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.PARSED_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -86,11 +86,11 @@ namespace Brimeto.Sally.Pcs
                 // Replaces the held array with the one read from the stream.
                 Globals.UnPack(reader, out sweepTime);
 
-                Parsed = ParsedStatus.Success;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Failure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

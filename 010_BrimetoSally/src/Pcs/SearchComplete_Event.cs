@@ -87,11 +87,11 @@ namespace Brimeto.Sally.Pcs
             {
                 // Must match WriteEnum's width; a failure sets the status to Failure and throws.
                 searchResult = CalrivoSerializeRoot.ReadEnum<SearchStatus>(reader);
-                Parsed = ParsedStatus.Success;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Failure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         } 

@@ -99,11 +99,11 @@ namespace Brimeto.Sally.Pcs
                 // to the constructor or setter is no longer held after a parse.
                 Globals.UnPack(reader, out srvData);
 
-                Parsed = ParsedStatus.Success;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Failure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -124,11 +124,11 @@ namespace Brimeto.Sally.Pcs
                 Globals.UnPack(reader, out measureDuration);
                 Globals.UnPack(reader, out periodTime);
                 // Set only after all three values were read.
-                Parsed = ParsedStatus.Success;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Failure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -187,11 +187,11 @@ namespace Brimeto.Sally.Pcs
             try
             {
                 // Reads nothing; parsing always succeeds.
-                Parsed = ParsedStatus.Success;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Failure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -72,7 +72,7 @@ namespace Brimeto.Sally.Pcs {
         // Time is the only field read. On failure Parsed is set to Failed and the exception is
         // rethrown.
         Globals.UnPack<TU32>(reader, out this.time);
-        this.Parsed = ParsedStatus.Success;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (System.Exception) {
         this.Parsed = ParsedStatus.Failed;
@@ -130,7 +130,7 @@ namespace Brimeto.Sally.Pcs {
     public override void ParseBinaryStream(BinaryReader reader, int count)
     {
       try {
-        this.Parsed = ParsedStatus.Success;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (System.Exception) {
         this.Parsed = ParsedStatus.Failed;

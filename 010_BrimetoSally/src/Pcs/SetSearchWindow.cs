@@ -105,7 +105,7 @@ namespace Brimeto.Sally.Pcs {
         Globals.UnPack<TD64>(reader, out this.bottom);
         Globals.UnPack<TD64>(reader, out this.left);
         Globals.UnPack<TD64>(reader, out this.right);
-        this.Parsed = ParsedStatus.Success;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (System.Exception) {
         this.Parsed = ParsedStatus.Failed;
@@ -160,7 +160,7 @@ namespace Brimeto.Sally.Pcs {
     public override void ParseBinaryStream(BinaryReader reader, int count)
     {
       try {
-        this.Parsed = ParsedStatus.Success;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (System.Exception) {
         this.Parsed = ParsedStatus.Failed;

@@ -197,12 +197,12 @@ namespace Brimeto.Sally.Pcs
                 Globals.UnPack(reader, out m_Speed);
                 Globals.UnPack(reader, out m_Acceleration);
                 Globals.UnPack(reader, out m_Valid);
-                Parsed = ParsedStatus.PARSED_COMPLETE;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Speed or Acceleration may already hold new values when a later field fails.
-                Parsed = ParsedStatus.PARSED_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

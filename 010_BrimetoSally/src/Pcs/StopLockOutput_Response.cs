@@ -55,7 +55,7 @@ namespace Brimeto.Sally.Pcs {
     {
       try {
         // The body is empty, so no bytes are read. Parsing always succeeds whatever count says.
-        this.Parsed = ParsedStatus.Success;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (System.Exception) {
         this.Parsed = ParsedStatus.Failed;

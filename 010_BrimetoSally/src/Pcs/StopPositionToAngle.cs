@@ -57,7 +57,7 @@ namespace Brimeto.Sally.Pcs {
       try {
         // No bytes are consumed. Success is set unconditionally because the try block has nothing
         // that can throw before it.
-        this.Parsed = ParsedStatus.Success;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (System.Exception) {
         this.Parsed = ParsedStatus.Failed;
@@ -114,7 +114,7 @@ namespace Brimeto.Sally.Pcs {
     public override void ParseBinaryStream(BinaryReader reader, int count)
     {
       try {
-        this.Parsed = ParsedStatus.Success;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (System.Exception) {
         this.Parsed = ParsedStatus.Failed;

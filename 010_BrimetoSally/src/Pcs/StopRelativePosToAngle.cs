@@ -54,7 +54,7 @@ namespace Brimeto.Sally.Pcs {
     {
       try {
         // No bytes are consumed, so parsing cannot fail here. Success is recorded straight away.
-        this.Parsed = ParsedStatus.Success;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (System.Exception) {
         this.Parsed = ParsedStatus.Failed;
@@ -112,7 +112,7 @@ namespace Brimeto.Sally.Pcs {
     public override void ParseBinaryStream(BinaryReader reader, int count)
     {
       try {
-        this.Parsed = ParsedStatus.Success;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (System.Exception) {
         this.Parsed = ParsedStatus.Failed;

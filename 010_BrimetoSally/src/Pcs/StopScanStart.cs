@@ -56,7 +56,7 @@ namespace Brimeto.Sally.Pcs {
       try {
         // No fields are read, so count is ignored. Success is set even if the stream holds extra
         // bytes.
-        this.Parsed = ParsedStatus.Success;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (System.Exception) {
         this.Parsed = ParsedStatus.Failed;
@@ -115,7 +115,7 @@ namespace Brimeto.Sally.Pcs {
     public override void ParseBinaryStream(BinaryReader reader, int count)
     {
       try {
-        this.Parsed = ParsedStatus.Success;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (System.Exception) {
         this.Parsed = ParsedStatus.Failed;

@@ -55,7 +55,7 @@ namespace Brimeto.Sally.Pcs {
       try {
         // Nothing is read from the reader, so this line is the whole parse and always reports
         // Success.
-        this.Parsed = ParsedStatus.Success;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (System.Exception) {
         this.Parsed = ParsedStatus.Failed;
@@ -114,7 +114,7 @@ namespace Brimeto.Sally.Pcs {
     public override void ParseBinaryStream(BinaryReader reader, int count)
     {
       try {
-        this.Parsed = ParsedStatus.Success;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (System.Exception) {
         this.Parsed = ParsedStatus.Failed;

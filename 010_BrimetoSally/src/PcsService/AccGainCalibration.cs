@@ -101,11 +101,11 @@ namespace Brimeto.Sally.PcsService
             try
             {
                 Globals.UnPack<TS32>(reader, out freqIndex);
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception ex)
             {
-                Parsed = ParsedStatus.ParsedError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -179,11 +179,11 @@ namespace Brimeto.Sally.PcsService
         {
             try
             {
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception ex)
             {
-                Parsed = ParsedStatus.ParsedError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

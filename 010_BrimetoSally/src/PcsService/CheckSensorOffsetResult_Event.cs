@@ -117,7 +117,7 @@ namespace Brimeto.Sally.PcsService
                 Globals.UnPack<TD64>(reader, out this.offset);
                 Globals.UnPack<TD64>(reader, out this.amplitude);
                 Globals.UnPack<TArray<TD64>>(reader, out this.data);
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

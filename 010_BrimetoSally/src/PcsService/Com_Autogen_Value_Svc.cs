@@ -188,7 +188,7 @@ namespace Brimeto.Sally.PcsService
 				// old one, and Parsed ends as Failed.
 				Globals.UnPack<TU16>(reader, out line); 
 				Globals.UnPack<TD64>(reader, out value); 
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -442,7 +442,7 @@ namespace Brimeto.Sally.PcsService
 				Globals.UnPack<TU32>(reader, out vertSensor2); 
 				Globals.UnPack<TD32>(reader, out smsbTempHor); 
 				Globals.UnPack<TD32>(reader, out smsbTempVert); 
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -635,7 +635,7 @@ namespace Brimeto.Sally.PcsService
 				// SensorRow's layout needs. It must come after the TU16 to stay aligned with
 				// ToBinaryStream.
 				Globals.UnPack<Brimeto.Sally.AngleTest.SensorRow>(reader, out line); 
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -854,7 +854,7 @@ namespace Brimeto.Sally.PcsService
 				Globals.UnPack<TU16>(reader, out signalS1); 
 				Globals.UnPack<TD64>(reader, out rawAngleS2); 
 				Globals.UnPack<TU16>(reader, out signalS2); 
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{

@@ -143,7 +143,7 @@ namespace Brimeto.Sally.PcsService
                 Globals.UnPack<TBool>(reader, out this.angleSet);
                 Globals.UnPack<TU32>(reader, out this.angleValue);
                 Globals.UnPack<TS32>(reader, out this.motorRotDir);
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

@@ -106,12 +106,12 @@ namespace Brimeto.Sally.PcsService
                 this.axis = (ServoAxis)CalrivoSerializeRoot.ReadEnum<ServoAxis>(reader);
                 this.status = (CommutationCalibrationStatus)CalrivoSerializeRoot.ReadEnum<CommutationCalibrationStatus>(reader);
                 Globals.UnPack<TStringA>(reader, out this.info);
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Parsed records the failure before rethrowing, and values already read are kept.
-                this.Parsed = ParsedStatus.ParsedError;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -130,11 +130,11 @@ namespace Brimeto.Sally.PcsService
                 axis = (Brimeto.Sally.AngleTest.AngleAxis)CalrivoSerializeRoot.ReadEnum<Brimeto.Sally.AngleTest.AngleAxis>(reader);
                 Globals.UnPack<TU16>(reader, out coarseRowS1);
                 Globals.UnPack<TU16>(reader, out coarseRowS2);
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception ex)
             {
-                Parsed = ParsedStatus.ParsedError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -208,11 +208,11 @@ namespace Brimeto.Sally.PcsService
         {
             try
             {
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception ex)
             {
-                Parsed = ParsedStatus.ParsedError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

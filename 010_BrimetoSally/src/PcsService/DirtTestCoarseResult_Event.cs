@@ -122,7 +122,7 @@ namespace Brimeto.Sally.PcsService
                 Globals.UnPack<TBool>(reader, out this.result);
                 Globals.UnPack<TU16>(reader, out this.noBadSections);
                 Globals.UnPack<TArray<BadSection>>(reader, out this.ugglyLines);
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

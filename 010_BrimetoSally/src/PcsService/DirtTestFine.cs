@@ -141,11 +141,11 @@ namespace Brimeto.Sally.PcsService
                 Globals.UnPack<TBool>(reader, out sensorOffsetTest);
                 Globals.UnPack<TBool>(reader, out sendRawData);
                 Globals.UnPack<TBool>(reader, out sortS2);
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception ex)
             {
-                Parsed = ParsedStatus.ParsedError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -219,11 +219,11 @@ namespace Brimeto.Sally.PcsService
         {
             try
             {
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception ex)
             {
-                Parsed = ParsedStatus.ParsedError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

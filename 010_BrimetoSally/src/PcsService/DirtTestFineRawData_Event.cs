@@ -76,7 +76,7 @@ namespace Brimeto.Sally.PcsService
             try
             {
                 Globals.UnPack<TArray<SensorSignal>>(reader, out this.dataSet);
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

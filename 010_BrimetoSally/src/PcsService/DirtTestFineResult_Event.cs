@@ -121,7 +121,7 @@ namespace Brimeto.Sally.PcsService
                 Globals.UnPack<SensorSignalResult>(reader, out this.resultSensor2);
                 Globals.UnPack<TBool>(reader, out this.dirtTestCombi);
                 Globals.UnPack<TArray<SensorSignal>>(reader, out this.dataSet);
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

@@ -109,7 +109,7 @@ namespace Brimeto.Sally.PcsService
                 Globals.UnPack<TU16>(reader, out this.bestLine);
                 Globals.UnPack<TArray<LineValue>>(reader, out this.lineResult);
                 this.sensor = (CcdSensor)CalrivoSerializeRoot.ReadEnum<CcdSensor>(reader);
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

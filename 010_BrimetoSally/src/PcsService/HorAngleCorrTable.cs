@@ -131,9 +131,9 @@ public class HorAngleCorrTable : VariableType {
             Globals.UnPack (reader, out on);
             Globals.UnPack (reader, out corrValue);
    
-         Parsed = ParsedStatus.OK;
+         Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-         Parsed = ParsedStatus.BADSTATE;
+         Parsed = ParsedStatus.Failed;
          throw;
       }
    }

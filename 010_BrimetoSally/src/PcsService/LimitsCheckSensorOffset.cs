@@ -163,9 +163,9 @@ public class LimitsCheckSensorOffset : VariableType {
             Globals.UnPack (reader, out maxVertOffset);
             Globals.UnPack (reader, out maxVertAmplitude);
    
-         Parsed = ParsedStatus.OK;
+         Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-         Parsed = ParsedStatus.BADSTATE;
+         Parsed = ParsedStatus.Failed;
          throw;
       }
    }

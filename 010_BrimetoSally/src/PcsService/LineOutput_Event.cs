@@ -76,7 +76,7 @@ namespace Brimeto.Sally.PcsService
             try
             {
                 Globals.UnPack<SensorRow>(reader, out this.line);
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

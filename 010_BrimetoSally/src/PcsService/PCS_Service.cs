@@ -84,7 +84,7 @@ namespace Brimeto.Sally.PcsService
             }
             catch (Exception )
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw ;
             }
         }
@@ -148,7 +148,7 @@ namespace Brimeto.Sally.PcsService
             }
             catch (Exception )
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw ;
             }
         }
@@ -208,7 +208,7 @@ namespace Brimeto.Sally.PcsService
             }
             catch (Exception )
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw ;
             }
         }
@@ -305,7 +305,7 @@ namespace Brimeto.Sally.PcsService
             {
                 // Parsed is marked Error before the exception is rethrown, so a caller that
                 // catches it can still see that the parse failed.
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw ;
             }
         }
@@ -368,7 +368,7 @@ namespace Brimeto.Sally.PcsService
             }
             catch (Exception )
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw ;
             }
         }
@@ -431,7 +431,7 @@ namespace Brimeto.Sally.PcsService
             }
             catch (Exception )
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw ;
             }
         }
@@ -491,7 +491,7 @@ namespace Brimeto.Sally.PcsService
             }
             catch (Exception )
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw ;
             }
         }
@@ -555,7 +555,7 @@ namespace Brimeto.Sally.PcsService
             }
             catch (Exception )
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw ;
             }
         }
@@ -615,7 +615,7 @@ namespace Brimeto.Sally.PcsService
             }
             catch (Exception )
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw ;
             }
         }
@@ -708,7 +708,7 @@ namespace Brimeto.Sally.PcsService
             }
             catch (Exception )
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw ;
             }
         }
@@ -768,7 +768,7 @@ namespace Brimeto.Sally.PcsService
             }
             catch (Exception )
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw ;
             }
         }
@@ -831,7 +831,7 @@ namespace Brimeto.Sally.PcsService
             }
             catch (Exception )
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw ;
             }
         }
@@ -891,7 +891,7 @@ namespace Brimeto.Sally.PcsService
             }
             catch (Exception )
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw ;
             }
         }
@@ -954,7 +954,7 @@ namespace Brimeto.Sally.PcsService
             }
             catch (Exception )
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw ;
             }
         }
@@ -1014,7 +1014,7 @@ namespace Brimeto.Sally.PcsService
             }
             catch (Exception )
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw ;
             }
         }
@@ -1140,7 +1140,7 @@ namespace Brimeto.Sally.PcsService
             }
             catch (Exception )
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw ;
             }
         }
@@ -1203,7 +1203,7 @@ namespace Brimeto.Sally.PcsService
             }
             catch (Exception )
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw ;
             }
         }
@@ -1341,7 +1341,7 @@ namespace Brimeto.Sally.PcsService
             }
             catch (Exception )
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw ;
             }
         }
@@ -1463,7 +1463,7 @@ namespace Brimeto.Sally.PcsService
             }
             catch (Exception )
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw ;
             }
         }
@@ -1606,7 +1606,7 @@ namespace Brimeto.Sally.PcsService
             }
             catch (Exception )
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw ;
             }
         }

@@ -110,9 +110,9 @@ public class PeakThreshold : VariableType {
       try { 
             Globals.UnPack (reader, out value);
    
-         Parsed = ParsedStatus.OK;
+         Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-         Parsed = ParsedStatus.BADSTATE;
+         Parsed = ParsedStatus.Failed;
          throw;
       }
    }

@@ -125,7 +125,7 @@ namespace Brimeto.Sally.PcsService
             {
                 Globals.UnPack<TD64>(reader, out this.angleS1);
                 Globals.UnPack<TD64>(reader, out this.angleS2);
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

@@ -76,7 +76,7 @@ namespace Brimeto.Sally.PcsService
             try
             {
                 Globals.UnPack<SensorData>(reader, out this.sData);
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

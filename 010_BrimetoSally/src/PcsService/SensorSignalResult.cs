@@ -166,7 +166,7 @@ namespace Brimeto.Sally.PcsService
                 Globals.UnPack<TU16>(reader, out this.meanSignalAmplitude);
                 Globals.UnPack<TU16>(reader, out this.stdSignalAmplitude);
                 Globals.UnPack<TU16>(reader, out this.sineAmplitude);
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

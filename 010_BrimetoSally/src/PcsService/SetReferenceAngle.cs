@@ -131,11 +131,11 @@ namespace Brimeto.Sally.PcsService
                 axis = (Brimeto.Sally.Pcs.ServoAxis)CalrivoSerializeRoot.ReadEnum<Brimeto.Sally.Pcs.ServoAxis>(reader);
                 Globals.UnPack<TD64>(reader, out pendingAngle);
                 Globals.UnPack<TBool>(reader, out permanent);
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception ex)
             {
-                Parsed = ParsedStatus.ParsedError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -209,11 +209,11 @@ namespace Brimeto.Sally.PcsService
         {
             try
             {
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception ex)
             {
-                Parsed = ParsedStatus.ParsedError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

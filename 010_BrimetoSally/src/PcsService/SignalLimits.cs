@@ -161,9 +161,9 @@ public class SignalLimits : VariableType {
             Globals.UnPack (reader, out minVertSignal);
             Globals.UnPack (reader, out maxVertStd);
    
-         Parsed = ParsedStatus.OK;
+         Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-         Parsed = ParsedStatus.BADSTATE;
+         Parsed = ParsedStatus.Failed;
          throw;
       }
    }

@@ -100,11 +100,11 @@ namespace Brimeto.Sally.PcsService
             try
             {
                 axis = (Brimeto.Sally.Pcs.ServoAxis)CalrivoSerializeRoot.ReadEnum<Brimeto.Sally.Pcs.ServoAxis>(reader);
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception ex)
             {
-                Parsed = ParsedStatus.ParsedError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -178,11 +178,11 @@ namespace Brimeto.Sally.PcsService
         {
             try
             {
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception ex)
             {
-                Parsed = ParsedStatus.ParsedError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -111,9 +111,9 @@ public class VertSensorDiff : VariableType {
       try { 
             Globals.UnPack (reader, out value);
    
-         Parsed = ParsedStatus.OK;
+         Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-         Parsed = ParsedStatus.BADSTATE;
+         Parsed = ParsedStatus.Failed;
          throw;
       }
    }

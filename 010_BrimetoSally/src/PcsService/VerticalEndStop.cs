@@ -144,9 +144,9 @@ public class VerticalEndStop : VariableType {
             Globals.UnPack (reader, out face1);
             Globals.UnPack (reader, out face2);
    
-         Parsed = ParsedStatus.OK;
+         Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-         Parsed = ParsedStatus.BADSTATE;
+         Parsed = ParsedStatus.Failed;
          throw;
       }
    }

@@ -85,7 +85,7 @@ namespace Brimeto.Sally.PcsService
 
 			    // Success is set only after every field has been read, so a partially read message
 			    // never reports success.
-			    Parsed = ParsedStatus.Success;
+			    Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception ex)
 			{
@@ -146,7 +146,7 @@ namespace Brimeto.Sally.PcsService
 			{		
 			    Globals.UnPack(reader, out angles     );
 
-			    Parsed = ParsedStatus.Success;
+			    Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception ex)
 			{
@@ -222,7 +222,7 @@ namespace Brimeto.Sally.PcsService
 			    Globals.UnPack(reader, out result     );
 			    status =    (CommutationCalibrationStatus      )CalrivoSerializeRoot.ReadEnum<CommutationCalibrationStatus>(reader );
 
-			    Parsed = ParsedStatus.Success;
+			    Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception ex)
 			{
@@ -295,7 +295,7 @@ namespace Brimeto.Sally.PcsService
 			    Globals.UnPack(reader, out line       );
 			    Globals.UnPack(reader, out savedLine  );
 
-			    Parsed = ParsedStatus.Success;
+			    Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception ex)
 			{
@@ -368,7 +368,7 @@ namespace Brimeto.Sally.PcsService
 			    Globals.UnPack(reader, out acc1Gain   );
 			    Globals.UnPack(reader, out acc2Gain   );
 
-			    Parsed = ParsedStatus.Success;
+			    Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception ex)
 			{
@@ -438,7 +438,7 @@ namespace Brimeto.Sally.PcsService
 			    Globals.UnPack(reader, out horGain    );
 			    Globals.UnPack(reader, out vertGain   );
 
-			    Parsed = ParsedStatus.Success;
+			    Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception ex)
 			{

@@ -81,7 +81,7 @@ namespace Brimeto.Sally.PcsService
 			    Globals.UnPack(reader, out period     );
 			    Globals.UnPack(reader, out measureTime);
 
-			    Parsed = ParsedStatus.Success;
+			    Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception ex)
 			{
@@ -139,7 +139,7 @@ namespace Brimeto.Sally.PcsService
 			try
 			{		
 
-			    Parsed = ParsedStatus.Success;
+			    Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception ex)
 			{
@@ -191,7 +191,7 @@ namespace Brimeto.Sally.PcsService
 			try
 			{		
 
-			    Parsed = ParsedStatus.Success;
+			    Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception ex)
 			{
@@ -240,7 +240,7 @@ namespace Brimeto.Sally.PcsService
 			try
 			{		
 
-			    Parsed = ParsedStatus.Success;
+			    Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception ex)
 			{
@@ -323,7 +323,7 @@ namespace Brimeto.Sally.PcsService
 			    Globals.UnPack(reader, out startRow   );
 			    Globals.UnPack(reader, out endRow     );
 
-			    Parsed = ParsedStatus.Success;
+			    Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception ex)
 			{
@@ -376,7 +376,7 @@ namespace Brimeto.Sally.PcsService
 			try
 			{		
 
-			    Parsed = ParsedStatus.Success;
+			    Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception ex)
 			{
@@ -453,7 +453,7 @@ namespace Brimeto.Sally.PcsService
 			    Globals.UnPack(reader, out row        );
 			    Globals.UnPack(reader, out period     );
 
-			    Parsed = ParsedStatus.Success;
+			    Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception ex)
 			{
@@ -502,7 +502,7 @@ namespace Brimeto.Sally.PcsService
 			try
 			{		
 
-			    Parsed = ParsedStatus.Success;
+			    Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception ex)
 			{
@@ -554,7 +554,7 @@ namespace Brimeto.Sally.PcsService
 			try
 			{		
 
-			    Parsed = ParsedStatus.Success;
+			    Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception ex)
 			{
@@ -603,7 +603,7 @@ namespace Brimeto.Sally.PcsService
 			try
 			{		
 
-			    Parsed = ParsedStatus.Success;
+			    Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception ex)
 			{

@@ -114,11 +114,11 @@ namespace Brimeto.Sally.PcsTest
 				evenSampleSize = (AadEvenSampleSize)CalrivoSerializeRoot.ReadEnum<AadEvenSampleSize>(reader);
 				Globals.UnPack(reader, out sampleDelay);
 				source = (AadSource)CalrivoSerializeRoot.ReadEnum<AadSource>(reader);
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception ex)
 			{
-				Parsed = ParsedStatus.ParseFailed;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -190,11 +190,11 @@ namespace Brimeto.Sally.PcsTest
 			try
 			{
 				Globals.UnPack(reader, out controlCodeToFpga);
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception ex)
 			{
-				Parsed = ParsedStatus.ParseFailed;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

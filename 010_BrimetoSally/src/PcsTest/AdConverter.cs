@@ -64,11 +64,11 @@ namespace Brimeto.Sally.PcsTest
             try
             {
                 Globals.UnPack(reader, out m_Values);
-                Parsed = ParsedStatus.PARSED_COMPLETE;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.PARSED_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -98,13 +98,13 @@ namespace Brimeto.Sally.PcsTest
 				// check the payload length.
 				Globals.UnPack(reader, out sin);
 				Globals.UnPack(reader, out cos);
-				Parsed = ParsedStatus.SUCCESS;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{
 				// The status is set to FAILED before the rethrow, so the caller can still inspect
 				// it after catching.
-				Parsed = ParsedStatus.FAILED;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -198,11 +198,11 @@ namespace Brimeto.Sally.PcsTest
 				// brimetoAngle may already hold the new value.
 				Globals.UnPack(reader, out brimetoAngle);
 				Globals.UnPack(reader, out gonAngle);
-				Parsed = ParsedStatus.SUCCESS;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{
-				Parsed = ParsedStatus.FAILED;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -67,11 +67,11 @@ namespace Brimeto.Sally.PcsTest
 			try
 			{
 				// There is nothing to read, so parsing always succeeds.
-				Parsed = ParsedStatus.SUCCESS;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{
-				Parsed = ParsedStatus.FAILED;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -137,11 +137,11 @@ namespace Brimeto.Sally.PcsTest
 			try
 			{
 				// Parsing always reports SUCCESS, since the reply has no fields.
-				Parsed = ParsedStatus.SUCCESS;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{
-				Parsed = ParsedStatus.FAILED;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

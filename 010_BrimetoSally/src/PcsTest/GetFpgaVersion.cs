@@ -67,11 +67,11 @@ namespace Brimeto.Sally.PcsTest
 			try
 			{
 				// Always reports SUCCESS, because there are no bytes to read.
-				Parsed = ParsedStatus.SUCCESS;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{
-				Parsed = ParsedStatus.FAILED;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -153,11 +153,11 @@ namespace Brimeto.Sally.PcsTest
 				// Failing to read the TU32, such as on a short stream, sets Parsed to FAILED and
 				// rethrows.
 				Globals.UnPack(reader, out version);
-				Parsed = ParsedStatus.SUCCESS;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{
-				Parsed = ParsedStatus.FAILED;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

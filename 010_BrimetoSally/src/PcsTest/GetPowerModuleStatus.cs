@@ -64,11 +64,11 @@ namespace Brimeto.Sally.PcsTest
 			try
 			{
 				
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception ex)
 			{
-				Parsed = ParsedStatus.ParseFailed;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -145,11 +145,11 @@ namespace Brimeto.Sally.PcsTest
 			try
 			{
 				Globals.UnPack(reader, out powerModuleStatus);
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception ex)
 			{
-				Parsed = ParsedStatus.ParseFailed;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

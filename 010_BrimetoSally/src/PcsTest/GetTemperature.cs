@@ -67,11 +67,11 @@ namespace Brimeto.Sally.PcsTest
 			try
 			{
 				// With no fields to read, parsing always succeeds whatever count says.
-				Parsed = ParsedStatus.SUCCESS;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{
-				Parsed = ParsedStatus.FAILED;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -198,11 +198,11 @@ namespace Brimeto.Sally.PcsTest
 				Globals.UnPack(reader, out temperatureDataSmsbHor);
 				Globals.UnPack(reader, out temperatureDataSmsbVert);
 				Globals.UnPack(reader, out temperatureDataAuxT);
-				Parsed = ParsedStatus.SUCCESS;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{
-				Parsed = ParsedStatus.FAILED;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

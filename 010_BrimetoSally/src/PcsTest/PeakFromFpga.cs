@@ -120,9 +120,9 @@ public class PeakFromFpga : DeviceValueType {
             Globals.UnPack (reader, out position);
             Globals.UnPack (reader, out intence);
    
-         Parsed = ParsedStatus.OK;
+         Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-         Parsed = ParsedStatus.BADSTATE;
+         Parsed = ParsedStatus.Failed;
          throw;
       }
    }

@@ -144,13 +144,13 @@ namespace Brimeto.Sally.PcsTest
                 Globals.UnPack(reader, out powerModuleStatus);
 
                 // Ok is set only after all three fields have been read.
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Fields read before the failure keep their new values; the exception is rethrown
                 // after the status is set.
-                Parsed = ParsedStatus.Failure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

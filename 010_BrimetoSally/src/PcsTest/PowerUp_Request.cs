@@ -125,12 +125,12 @@ namespace Brimeto.Sally.PcsTest
                 Globals.UnPack<TBool>(reader, out powerOn);
                 Globals.UnPack<TU16>(reader, out powerModules);
                 // Set the parse status to PARSED.
-                Parsed = ParsedStatus.PARSED;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // A failure on either read leaves the request marked CORRUPT.
-                Parsed = ParsedStatus.CORRUPT;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -84,11 +84,11 @@ namespace Brimeto.Sally.PcsTest
             try
             {
                 // Set the parse status to PARSED.
-                Parsed = ParsedStatus.PARSED;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                Parsed = ParsedStatus.CORRUPT;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

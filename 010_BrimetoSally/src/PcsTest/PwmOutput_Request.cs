@@ -82,11 +82,11 @@ namespace Brimeto.Sally.PcsTest
 			{
 				// A read failure sets Parsed to FAILED and rethrows.
 				Globals.UnPack(reader, out enable);
-				Parsed = ParsedStatus.SUCCESS;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{
-				Parsed = ParsedStatus.FAILED;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -68,13 +68,13 @@ namespace Brimeto.Sally.PcsTest
 			try
 			{
 				
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception ex)
 			{
 				// Parsed is set to ParseFailed before the exception is rethrown, so callers can
 				// inspect the status after a failed parse.
-				Parsed = ParsedStatus.ParseFailed;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -88,11 +88,11 @@ namespace Brimeto.Sally.PcsTest
 			{
 				Globals.UnPack(reader, out frequency);
 				Globals.UnPack(reader, out amplitude);
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception ex)
 			{
-				Parsed = ParsedStatus.ParseFailed;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -158,11 +158,11 @@ namespace Brimeto.Sally.PcsTest
 			try
 			{
 				
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception ex)
 			{
-				Parsed = ParsedStatus.ParseFailed;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

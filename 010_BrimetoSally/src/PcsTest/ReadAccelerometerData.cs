@@ -64,11 +64,11 @@ namespace Brimeto.Sally.PcsTest
 			try
 			{
 				
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception ex)
 			{
-				Parsed = ParsedStatus.ParseFailed;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -150,11 +150,11 @@ namespace Brimeto.Sally.PcsTest
 			{
 				Globals.UnPack(reader, out accPcs);
 				Globals.UnPack(reader, out accSrx);
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception ex)
 			{
-				Parsed = ParsedStatus.ParseFailed;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -121,11 +121,11 @@ namespace Brimeto.Sally.PcsTest
                 // the exception rethrown.
                 adConverter = (AdcSel)CalrivoSerializeRoot.ReadEnum<AdcSel>(reader);
 
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Failure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -141,13 +141,13 @@ namespace Brimeto.Sally.PcsTest
                 Globals.UnPack(reader, out info);
 
                 // Ok is set only after the converter and the whole array have been read.
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // A converter read before the failure stays; the exception is rethrown after the
                 // status is set.
-                Parsed = ParsedStatus.Failure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -87,12 +87,12 @@ namespace Brimeto.Sally.PcsTest
             {
                                  Globals.UnPack(reader, out noSample);
 
-                Parsed = ParsedStatus.Successful;
+                Parsed = ParsedStatus.Complete;
             }
 
             catch (Exception)
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

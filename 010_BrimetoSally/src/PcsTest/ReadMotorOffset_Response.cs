@@ -161,12 +161,12 @@ namespace Brimeto.Sally.PcsTest
                                  Globals.UnPack(reader, out currentOffsetVertS);
                                  Globals.UnPack(reader, out currentOffsetVertT);
 
-                Parsed = ParsedStatus.Successful;
+                Parsed = ParsedStatus.Complete;
             }
 
             catch (Exception)
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

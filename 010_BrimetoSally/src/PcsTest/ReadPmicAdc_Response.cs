@@ -88,12 +88,12 @@ namespace Brimeto.Sally.PcsTest
             {
                                  Globals.UnPack(reader, out adcData);
 
-                Parsed = ParsedStatus.Successful;
+                Parsed = ParsedStatus.Complete;
             }
 
             catch (Exception)
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -83,12 +83,12 @@ namespace Brimeto.Sally.PcsTest
             {
                                  Globals.UnPack(reader, out value);
 
-                Parsed = ParsedStatus.Successful;
+                Parsed = ParsedStatus.Complete;
             }
 
             catch (Exception)
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

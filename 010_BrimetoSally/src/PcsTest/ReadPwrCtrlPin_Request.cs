@@ -105,11 +105,11 @@ namespace Brimeto.Sally.PcsTest
                 // CORRUPT.
                 this.pin = (PwrCtrlPin)CalrivoSerializeRoot.ReadEnum<PwrCtrlPin>(reader);
                 // Set the parse status to PARSED.
-                Parsed = ParsedStatus.PARSED;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                Parsed = ParsedStatus.CORRUPT;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

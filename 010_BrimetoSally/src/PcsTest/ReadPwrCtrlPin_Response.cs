@@ -102,12 +102,12 @@ namespace Brimeto.Sally.PcsTest
                 // The body is just this one TBool; count is not checked against its size.
                 Globals.UnPack<TBool>(reader, out value);
                 // Set the parse status to PARSED.
-                Parsed = ParsedStatus.PARSED;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // Marks the reply CORRUPT when the TBool cannot be read, then rethrows.
-                Parsed = ParsedStatus.CORRUPT;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -102,12 +102,12 @@ namespace Brimeto.Sally.PcsTest
                                  Globals.UnPack(reader, out revision);
                                  Globals.UnPack(reader, out linkTime);
 
-                Parsed = ParsedStatus.Successful;
+                Parsed = ParsedStatus.Complete;
             }
 
             catch (Exception)
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -791,13 +791,13 @@ namespace Brimeto.Sally.PcsTest
                 // catch below runs.
                 Globals.UnPack<SensorRow>(reader, out line);
                 // Set the parse status to PARSED.
-                Parsed = ParsedStatus.PARSED;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // Fields read before the failure keep their new values, while the remaining ones
                 // keep their old values; the CORRUPT status tells callers to ignore them all.
-                Parsed = ParsedStatus.CORRUPT;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -121,11 +121,11 @@ namespace Brimeto.Sally.PcsTest
                 // the exception rethrown.
                 i2cNumber = (I2cChannel)CalrivoSerializeRoot.ReadEnum<I2cChannel>(reader);
 
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Failure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

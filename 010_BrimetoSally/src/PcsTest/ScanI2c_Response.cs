@@ -122,12 +122,12 @@ namespace Brimeto.Sally.PcsTest
                 // full.
                 Globals.UnPack(reader, out i2cAddress);
 
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // The exception is rethrown after the status is set.
-                Parsed = ParsedStatus.Failure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

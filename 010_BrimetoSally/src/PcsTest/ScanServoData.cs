@@ -272,13 +272,13 @@ namespace Brimeto.Sally.PcsTest
                 Globals.UnPack(reader, out finalSpeed);
 
                 // Ok is set only after every field has been read.
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Fields read before the failure keep their new values; the status marks the
                 // object incomplete and the exception still reaches the caller.
-                Parsed = ParsedStatus.Failure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

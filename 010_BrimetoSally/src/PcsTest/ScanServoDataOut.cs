@@ -305,13 +305,13 @@ namespace Brimeto.Sally.PcsTest
                 Globals.UnPack(reader, out absTime);
 
                 // Ok is set only after every field, the absolute time included, has been read.
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Fields read before the failure keep their new values; the status marks the
                 // object incomplete and the exception is rethrown.
-                Parsed = ParsedStatus.Failure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

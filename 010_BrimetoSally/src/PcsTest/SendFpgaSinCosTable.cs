@@ -83,11 +83,11 @@ namespace Brimeto.Sally.PcsTest
 			try
 			{
 				Globals.UnPack(reader, out sinCosTable);
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception ex)
 			{
-				Parsed = ParsedStatus.ParseFailed;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -150,11 +150,11 @@ namespace Brimeto.Sally.PcsTest
 			try
 			{
 				
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception ex)
 			{
-				Parsed = ParsedStatus.ParseFailed;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -123,13 +123,13 @@ namespace Brimeto.Sally.PcsTest
                 this.pin = (PwrCtrlPin)CalrivoSerializeRoot.ReadEnum<PwrCtrlPin>(reader);
                 Globals.UnPack<TBool>(reader, out on);
                 // Set the parse status to PARSED.
-                Parsed = ParsedStatus.PARSED;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // A partial read marks the message CORRUPT before rethrowing, so callers can see
                 // that the fields that were already assigned are not usable.
-                Parsed = ParsedStatus.CORRUPT;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

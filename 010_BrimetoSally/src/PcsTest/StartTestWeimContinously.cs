@@ -85,11 +85,11 @@ namespace Brimeto.Sally.PcsTest
 			{
 				// The parse reads one TU8 and does not check count.
 				Globals.UnPack(reader, out testType);
-				Parsed = ParsedStatus.SUCCESS;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{
-				Parsed = ParsedStatus.FAILED;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -155,11 +155,11 @@ namespace Brimeto.Sally.PcsTest
 			try
 			{
 				// Parsing always reports SUCCESS, since nothing is read.
-				Parsed = ParsedStatus.SUCCESS;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{
-				Parsed = ParsedStatus.FAILED;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -67,11 +67,11 @@ namespace Brimeto.Sally.PcsTest
 			try
 			{
 				// Parsing always reports SUCCESS, since the request has no fields.
-				Parsed = ParsedStatus.SUCCESS;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{
-				Parsed = ParsedStatus.FAILED;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -136,11 +136,11 @@ namespace Brimeto.Sally.PcsTest
 			try
 			{
 				// Parsing always reports SUCCESS, because nothing is read.
-				Parsed = ParsedStatus.SUCCESS;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{
-				Parsed = ParsedStatus.FAILED;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

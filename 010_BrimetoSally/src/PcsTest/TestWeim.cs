@@ -82,11 +82,11 @@ namespace Brimeto.Sally.PcsTest
 			try
 			{
 				Globals.UnPack(reader, out testPattern);
-				Parsed = ParsedStatus.SUCCESS;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{
-				Parsed = ParsedStatus.FAILED;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -172,11 +172,11 @@ namespace Brimeto.Sally.PcsTest
 			{
 				// The parse ignores count and takes the array length from the stream itself.
 				Globals.UnPack(reader, out data);
-				Parsed = ParsedStatus.SUCCESS;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{
-				Parsed = ParsedStatus.FAILED;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -172,13 +172,13 @@ namespace Brimeto.Sally.PcsTest
                 Globals.UnPack(reader, out expectedData);
 
                 // SUCCESS is set only after all five fields have been read.
-                Parsed = ParsedStatus.SUCCESS;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Fields read before the failure keep their new values; the exception is rethrown
                 // after the status is set.
-                Parsed = ParsedStatus.FAILED;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -83,11 +83,11 @@ namespace Brimeto.Sally.PcsTest
 			try
 			{
 				Globals.UnPack(reader, out numberOfCycles);
-				Parsed = ParsedStatus.SUCCESS;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{
-				Parsed = ParsedStatus.FAILED;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -212,11 +212,11 @@ namespace Brimeto.Sally.PcsTest
 				Globals.UnPack(reader, out stopIndex);
 				Globals.UnPack(reader, out stopWeimData);
 				Globals.UnPack(reader, out stopExpectedData);
-				Parsed = ParsedStatus.SUCCESS;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch(Exception)
 			{
-				Parsed = ParsedStatus.FAILED;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -139,9 +139,9 @@ public class VarAreaTypes : DeviceValueType {
             Globals.UnPack (reader, out vu32);
             Globals.UnPack (reader, out vs32);
    
-         Parsed = ParsedStatus.OK;
+         Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-         Parsed = ParsedStatus.BADSTATE;
+         Parsed = ParsedStatus.Failed;
          throw;
       }
    }

@@ -129,13 +129,13 @@ namespace Brimeto.Sally.PcsTest
                 Globals.UnPack(reader, out diff);
 
                 // Ok is set only after both fields have been read.
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // A value read before the failure stays; the exception is rethrown after the
                 // status is set.
-                Parsed = ParsedStatus.Failure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

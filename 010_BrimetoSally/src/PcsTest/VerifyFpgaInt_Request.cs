@@ -132,12 +132,12 @@ namespace Brimeto.Sally.PcsTest
                                  Globals.UnPack(reader, out expectedValue);
                                  Globals.UnPack(reader, out negDiff);
 
-                Parsed = ParsedStatus.Successful;
+                Parsed = ParsedStatus.Complete;
             }
 
             catch (Exception)
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

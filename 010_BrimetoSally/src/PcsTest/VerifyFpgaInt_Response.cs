@@ -72,12 +72,12 @@ namespace Brimeto.Sally.PcsTest
             try
             {
                 
-                Parsed = ParsedStatus.Successful;
+                Parsed = ParsedStatus.Complete;
             }
 
             catch (Exception)
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -269,14 +269,14 @@ namespace Brimeto.Sally.PcsTest
 
                 // Parsed is marked Successful only after every field has been read, so a partial
                 // read never reports success.
-                Parsed = ParsedStatus.Successful;
+                Parsed = ParsedStatus.Complete;
             }
 
             catch (Exception)
             {
                 // On any read failure the status is set to Error before the exception is rethrown,
                 // so callers see both the flag and the original exception.
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -90,12 +90,12 @@ namespace Brimeto.Sally.PcsTest
             {
                                  Globals.UnPack(reader, out codeToFpga);
 
-                Parsed = ParsedStatus.Successful;
+                Parsed = ParsedStatus.Complete;
             }
 
             catch (Exception)
             {
-                Parsed = ParsedStatus.Error;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

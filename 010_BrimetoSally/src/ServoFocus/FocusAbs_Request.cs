@@ -57,9 +57,9 @@ namespace Brimeto.Sally.ServoFocus {
     public override void ParseBinaryStream(System.IO.BinaryReader reader, int count) {
       try {
         reader.UnPack<TD64>(out distance);
-        Parsed = ParsedStatus.Ok;
+        Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-        Parsed = ParsedStatus.Exception;
+        Parsed = ParsedStatus.Failed;
         throw;
       }
     }

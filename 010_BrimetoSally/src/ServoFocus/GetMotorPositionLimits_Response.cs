@@ -70,9 +70,9 @@ namespace Brimeto.Sally.ServoFocus {
       try {
         reader.UnPack<TU16>(out minPosition);
         reader.UnPack<TU16>(out maxPosition);
-        Parsed = ParsedStatus.Ok;
+        Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-        Parsed = ParsedStatus.Exception;
+        Parsed = ParsedStatus.Failed;
         throw;
       }
     }

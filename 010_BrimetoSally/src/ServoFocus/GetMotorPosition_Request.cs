@@ -42,9 +42,9 @@ namespace Brimeto.Sally.ServoFocus {
 
     public override void ParseBinaryStream(System.IO.BinaryReader reader, int count) {
       try {
-        Parsed = ParsedStatus.Ok;
+        Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-        Parsed = ParsedStatus.Exception;
+        Parsed = ParsedStatus.Failed;
         throw;
       }
     }

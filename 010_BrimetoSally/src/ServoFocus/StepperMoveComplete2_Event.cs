@@ -66,9 +66,9 @@ namespace Brimeto.Sally.ServoFocus {
       try {
         reader.UnPack<TBool>(out result);
         reader.UnPack<TU32>(out position);
-        Parsed = ParsedStatus.Ok;
+        Parsed = ParsedStatus.Complete;
       } catch (Exception) {
-        Parsed = ParsedStatus.Exception;
+        Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -222,11 +222,11 @@ namespace Brimeto.Sally.ServoFocus
                 Globals.UnPack( reader, out this.c2 );
                 Globals.UnPack( reader, out this.c3 );
                 Globals.UnPack( reader, out this.fittingError );
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
             }
             catch ( Exception )
             {
-                base.Parsed = ParsedStatus.Invalid;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

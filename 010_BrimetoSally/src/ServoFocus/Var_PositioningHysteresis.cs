@@ -149,11 +149,11 @@ namespace Brimeto.Sally.ServoFocus
                 // On a failed read Parsed becomes Invalid and the exception still reaches the
                 // caller.
                 Globals.UnPack( reader, out this.passbySteps );
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
             }
             catch ( Exception )
             {
-                base.Parsed = ParsedStatus.Invalid;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

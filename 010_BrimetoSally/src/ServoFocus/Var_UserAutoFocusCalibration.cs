@@ -175,11 +175,11 @@ namespace Brimeto.Sally.ServoFocus
                 // propagates.
                 Globals.UnPack( reader, out this.offsetFace1 );
                 Globals.UnPack( reader, out this.offsetFace2 );
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
             }
             catch ( Exception )
             {
-                base.Parsed = ParsedStatus.Invalid;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

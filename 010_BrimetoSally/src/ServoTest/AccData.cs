@@ -217,11 +217,11 @@ namespace Brimeto.Sally.ServoTest
                 Globals.UnPack(reader, out this.horCtrl);
                 Globals.UnPack(reader, out this.acc1);
                 Globals.UnPack(reader, out this.acc2);
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                base.Parsed = ParsedStatus.Invalid;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

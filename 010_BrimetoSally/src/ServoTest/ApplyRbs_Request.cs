@@ -182,12 +182,12 @@ namespace Brimeto.Sally.ServoTest
                 Globals.UnPack( reader, out speed );
                 Globals.UnPack( reader, out changeProb );
                 // Set only after all four fields are read.
-                Parsed = ParsedStatus.DataBlock;
+                Parsed = ParsedStatus.Complete;
             }
             catch
             {
                 // Invalid is set before rethrowing so a partial read is never taken as valid.
-                Parsed = ParsedStatus.Invalid;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -98,12 +98,12 @@ namespace Brimeto.Sally.ServoTest
             try
             {
                 // Reads nothing, so the response is always marked parsed.
-                Parsed = ParsedStatus.DataBlock;
+                Parsed = ParsedStatus.Complete;
             }
             catch
             {
                 // Marks the message invalid before passing any failure on.
-                Parsed = ParsedStatus.Invalid;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

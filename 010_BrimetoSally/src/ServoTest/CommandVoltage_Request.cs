@@ -146,12 +146,12 @@ namespace Brimeto.Sally.ServoTest
                 Globals.UnPack( reader, out horVoltage );
                 Globals.UnPack( reader, out vertVoltage );
                 // Set only after both voltages are read.
-                Parsed = ParsedStatus.DataBlock;
+                Parsed = ParsedStatus.Complete;
             }
             catch
             {
                 // Invalid is set before rethrowing so a failed read is visible on the message.
-                Parsed = ParsedStatus.Invalid;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

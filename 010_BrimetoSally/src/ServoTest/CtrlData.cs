@@ -235,11 +235,11 @@ namespace Brimeto.Sally.ServoTest
                 Globals.UnPack(reader, out this.horAngle);
                 Globals.UnPack(reader, out this.horRef);
                 Globals.UnPack(reader, out this.horCtrl);
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                base.Parsed = ParsedStatus.Invalid;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -129,13 +129,13 @@ namespace Brimeto.Sally.ServoTest
             {
                 // Must stay in the same field order as ToBinaryStream.
                 Globals.UnPack( reader, out enable );
-                Parsed = ParsedStatus.DataBlock;
+                Parsed = ParsedStatus.Complete;
             }
             catch
             {
                 // Invalid is set before rethrowing so a partly read message is never taken as
                 // valid.
-                Parsed = ParsedStatus.Invalid;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

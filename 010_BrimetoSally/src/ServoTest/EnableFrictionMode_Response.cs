@@ -98,13 +98,13 @@ namespace Brimeto.Sally.ServoTest
             try
             {
                 // With no fields, parsing always succeeds and reads no bytes, whatever count is.
-                Parsed = ParsedStatus.DataBlock;
+                Parsed = ParsedStatus.Complete;
             }
             catch
             {
                 // Kept for symmetry with the other messages; the empty body gives it nothing to
                 // catch.
-                Parsed = ParsedStatus.Invalid;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -96,11 +96,11 @@ namespace Brimeto.Sally.ServoTest
                 Globals.UnPack(reader, out amplitude);
                 Globals.UnPack(reader, out phase);
                 Globals.UnPack(reader, out frequency);
-                base.Parsed = ParsedStatus.Parsed;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                base.Parsed = ParsedStatus.FailedParsing;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

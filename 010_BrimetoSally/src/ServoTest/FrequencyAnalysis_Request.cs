@@ -185,12 +185,12 @@ namespace Brimeto.Sally.ServoTest
                 Globals.UnPack( reader, out amplitude );
                 Globals.UnPack( reader, out rotationSpeed );
                 // Set only after the mode and all three numeric fields are read.
-                Parsed = ParsedStatus.DataBlock;
+                Parsed = ParsedStatus.Complete;
             }
             catch
             {
                 // An enum or numeric read failure marks the message invalid before rethrowing.
-                Parsed = ParsedStatus.Invalid;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -124,13 +124,13 @@ namespace Brimeto.Sally.ServoTest
                 // Replaces the zero default with the value from the device.
                 Globals.UnPack( reader, out frequency );
                 // Set only after the frequency is read.
-                Parsed = ParsedStatus.DataBlock;
+                Parsed = ParsedStatus.Complete;
             }
             catch
             {
                 // Invalid is set before the failure is rethrown, leaving the previous frequency in
                 // place.
-                Parsed = ParsedStatus.Invalid;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

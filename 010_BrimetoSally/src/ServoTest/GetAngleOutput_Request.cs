@@ -74,7 +74,7 @@ namespace Brimeto.Sally.ServoTest
             {
                 // No fields to read, so parsing always reports OK and leaves any bytes in the
                 // reader untouched.
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

@@ -122,7 +122,7 @@ namespace Brimeto.Sally.ServoTest
                 Globals.UnPack(reader, out this.hor);
                 Globals.UnPack(reader, out this.vert);
                 
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

@@ -305,11 +305,11 @@ namespace Brimeto.Sally.ServoTest
                 Globals.UnPack(reader, out this.current);
                 Globals.UnPack(reader, out this.angle);
                 Globals.UnPack(reader, out this.ctrl);
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                base.Parsed = ParsedStatus.Invalid;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

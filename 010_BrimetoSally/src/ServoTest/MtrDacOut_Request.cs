@@ -207,13 +207,13 @@ namespace Brimeto.Sally.ServoTest
                 Globals.UnPack( reader, out vertAngle );
                 Globals.UnPack( reader, out vertPeak );
                 // Set only after all six values are read.
-                Parsed = ParsedStatus.DataBlock;
+                Parsed = ParsedStatus.Complete;
             }
             catch
             {
                 // Invalid is set before rethrowing so a partial read is never taken as a full data
                 // block.
-                Parsed = ParsedStatus.Invalid;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

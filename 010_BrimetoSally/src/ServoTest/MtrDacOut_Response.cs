@@ -98,12 +98,12 @@ namespace Brimeto.Sally.ServoTest
             try
             {
                 // Reads nothing; any bytes that count announces are left in the reader.
-                Parsed = ParsedStatus.DataBlock;
+                Parsed = ParsedStatus.Complete;
             }
             catch
             {
                 // Marks the message invalid before the failure goes on to the caller.
-                Parsed = ParsedStatus.Invalid;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

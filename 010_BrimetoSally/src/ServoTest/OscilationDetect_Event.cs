@@ -119,13 +119,13 @@ namespace Brimeto.Sally.ServoTest
                 // against the bytes consumed.
                 Globals.UnPack( reader, out detect );
                 // Marks the message as holding a full data block only after every field is read.
-                Parsed = ParsedStatus.DataBlock;
+                Parsed = ParsedStatus.Complete;
             }
             catch
             {
                 // Marks the message as invalid before passing the failure on, so callers can still
                 // inspect its state.
-                Parsed = ParsedStatus.Invalid;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

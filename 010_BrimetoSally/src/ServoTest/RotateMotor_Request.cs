@@ -177,13 +177,13 @@ namespace Brimeto.Sally.ServoTest
                 Globals.UnPack( reader, out vertAmpl );
                 Globals.UnPack( reader, out vertSpeed );
                 // Set only after all four fields are read.
-                Parsed = ParsedStatus.DataBlock;
+                Parsed = ParsedStatus.Complete;
             }
             catch
             {
                 // A short or failed read leaves the fields partly updated, but the status shows
                 // the message as invalid.
-                Parsed = ParsedStatus.Invalid;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

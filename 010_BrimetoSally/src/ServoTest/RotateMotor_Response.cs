@@ -98,12 +98,12 @@ namespace Brimeto.Sally.ServoTest
             try
             {
                 // Nothing to read, so the response is always marked parsed.
-                Parsed = ParsedStatus.DataBlock;
+                Parsed = ParsedStatus.Complete;
             }
             catch
             {
                 // Failures are marked invalid and then passed on, as in every message here.
-                Parsed = ParsedStatus.Invalid;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

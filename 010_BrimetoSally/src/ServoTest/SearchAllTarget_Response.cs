@@ -75,7 +75,7 @@ namespace Brimeto.Sally.ServoTest
             {
                 // An empty body still counts as a successful parse; count is not checked, so extra
                 // bytes are left unread.
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

@@ -162,7 +162,7 @@ namespace Brimeto.Sally.ServoTest
                 // already read.
                 Globals.UnPack(reader, out this.verifyTransfer);
                 
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

@@ -196,7 +196,7 @@ namespace Brimeto.Sally.ServoTest
                 // and sets Failed.
                 Globals.UnPack(reader, out this.crc16);
                 
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

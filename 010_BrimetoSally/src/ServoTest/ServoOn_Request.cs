@@ -125,12 +125,12 @@ namespace Brimeto.Sally.ServoTest
                 // Reads the single flag written by ToBinaryStream.
                 Globals.UnPack( reader, out on );
                 // Set only after the flag is read.
-                Parsed = ParsedStatus.DataBlock;
+                Parsed = ParsedStatus.Complete;
             }
             catch
             {
                 // Invalid is set before the failure is rethrown.
-                Parsed = ParsedStatus.Invalid;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -98,11 +98,11 @@ namespace Brimeto.Sally.ServoTest
             try
             {
                 // Nothing to read, so the response is always marked parsed.
-                Parsed = ParsedStatus.DataBlock;
+                Parsed = ParsedStatus.Complete;
             }
             catch
             {
-                Parsed = ParsedStatus.Invalid;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -314,14 +314,14 @@ namespace Brimeto.Sally.ServoTest
                 Globals.UnPack(reader, out status);
                 // Parsed is set only after every field has been read, so a stream that ends early
                 // never reports Parsed.
-                base.Parsed = ParsedStatus.Parsed;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // Fields read before the failure keep their new values and the rest keep their old
                 // ones; the object is not restored. The status is recorded before rethrowing so a
                 // caller that catches the exception can still inspect it.
-                base.Parsed = ParsedStatus.FailedParsing;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -497,13 +497,13 @@ namespace Brimeto.Sally.ServoTest
                 Globals.UnPack(reader, out crc16);
                 Globals.UnPack(reader, out timeStamp);
                 // Reached only when all seven fields have been read.
-                base.Parsed = ParsedStatus.Parsed;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // Fields read before the failure keep their new values; the object is not
                 // restored.
-                base.Parsed = ParsedStatus.FailedParsing;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -711,13 +711,13 @@ namespace Brimeto.Sally.ServoTest
                 Globals.UnPack(reader, out crc16);
                 Globals.UnPack(reader, out pcsTimeStamp);
                 // Reached only when all ten fields have been read.
-                base.Parsed = ParsedStatus.Parsed;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // Fields read before the failure keep their new values; the object is not
                 // restored.
-                base.Parsed = ParsedStatus.FailedParsing;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -812,11 +812,11 @@ namespace Brimeto.Sally.ServoTest
             try
             {
                 Globals.UnPack(reader, out data);
-                base.Parsed = ParsedStatus.Parsed;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                base.Parsed = ParsedStatus.FailedParsing;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -133,7 +133,7 @@ namespace Brimeto.Sally.ServoTest
                 Globals.UnPack(reader, out this.frequence);
                 Globals.UnPack(reader, out this.phase);
                 
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

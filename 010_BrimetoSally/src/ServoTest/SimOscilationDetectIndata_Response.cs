@@ -73,7 +73,7 @@ namespace Brimeto.Sally.ServoTest
             try
             {
                 // The empty payload always parses OK.
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

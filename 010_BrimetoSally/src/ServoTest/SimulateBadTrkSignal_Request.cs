@@ -120,7 +120,7 @@ namespace Brimeto.Sally.ServoTest
                 Globals.UnPack(reader, out this.noBadSignal);
                 Globals.UnPack(reader, out this.noGoodSignal);
                 
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

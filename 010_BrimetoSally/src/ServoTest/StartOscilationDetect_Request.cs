@@ -162,7 +162,7 @@ namespace Brimeto.Sally.ServoTest
                 Globals.UnPack(reader, out this.forgettingFactor);
                 Globals.UnPack(reader, out this.thresholdAfterFiltering);
                 
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

@@ -73,7 +73,7 @@ namespace Brimeto.Sally.ServoTest
             try
             {
                 // Nothing to read, so parsing cannot fail and always marks OK.
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

@@ -73,7 +73,7 @@ namespace Brimeto.Sally.ServoTest
             try
             {
                 // The empty payload is treated as a successful parse whatever count is.
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

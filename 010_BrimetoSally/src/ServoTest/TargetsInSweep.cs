@@ -127,7 +127,7 @@ namespace Brimeto.Sally.ServoTest
                 Globals.UnPack(reader, out targets);
                 // OK is set only after the whole target array is read. On failure Parsed becomes
                 // Failed and the exception is rethrown.
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {

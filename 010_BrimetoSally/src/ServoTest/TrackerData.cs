@@ -209,11 +209,11 @@ namespace Brimeto.Sally.ServoTest
                 // Ok is set only after all nine fields are read. On failure Parsed becomes Error
                 // and the exception is rethrown, and fields read before the failure keep their new
                 // values.
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
             }
 		}

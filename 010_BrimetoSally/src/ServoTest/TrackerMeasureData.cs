@@ -181,11 +181,11 @@ namespace Brimeto.Sally.ServoTest
                 Globals.UnPack(reader, out timeMsw);
                 // Ok is set only after all seven fields are read. On failure Parsed becomes Error,
                 // the exception is rethrown, and earlier fields keep their new values.
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
             }
 		}

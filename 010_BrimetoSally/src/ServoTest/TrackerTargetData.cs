@@ -121,11 +121,11 @@ namespace Brimeto.Sally.ServoTest
                 Globals.UnPack(reader, out quantity);
                 // Ok is set only after all three fields are read. On failure Parsed becomes Error
                 // and the exception is rethrown.
-                Parsed = ParsedStatus.Ok;
+                Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-				Parsed = ParsedStatus.Error;
+				Parsed = ParsedStatus.Failed;
 				throw;
             }
 		}

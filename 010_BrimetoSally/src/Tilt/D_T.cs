@@ -45,7 +45,7 @@ namespace Brimeto.Sally.Tilt
             {
 
                 // No bytes are read, so count is ignored and an empty body always parses.
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -87,7 +87,7 @@ namespace Brimeto.Sally.Tilt
             try
             {
 
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

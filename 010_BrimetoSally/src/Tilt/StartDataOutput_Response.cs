@@ -41,7 +41,7 @@ namespace Brimeto.Sally.Tilt
             {
 
                 // Success is set without reading a byte, whatever count says.
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

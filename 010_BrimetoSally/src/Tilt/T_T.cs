@@ -71,7 +71,7 @@ namespace Brimeto.Sally.Tilt
             Globals.UnPack(reader,
                 out this.temperatureCompensationCoefficients);
                 
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -115,7 +115,7 @@ namespace Brimeto.Sally.Tilt
             try
             {
 
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -160,7 +160,7 @@ namespace Brimeto.Sally.Tilt
             try
             {
 
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -228,7 +228,7 @@ namespace Brimeto.Sally.Tilt
             Globals.UnPack(reader,
                 out this.temperatureCompensationCoefficients);
                 
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

@@ -106,11 +106,11 @@ namespace Brimeto.Sally.Tilt
                 Globals.UnPack(reader, out m_GainX);
                 Globals.UnPack(reader, out m_OffsetY);
                 Globals.UnPack(reader, out m_GainY);
-                Parsed = ParsedStatus.PARSED_COMPLETE;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.PARSED_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -78,11 +78,11 @@ namespace Brimeto.Sally.Tilt
             {
                 Globals.UnPack(reader, out m_OffsetX);
                 Globals.UnPack(reader, out m_OffsetY);
-                Parsed = ParsedStatus.PARSED_COMPLETE;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.PARSED_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

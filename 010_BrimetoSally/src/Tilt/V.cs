@@ -110,7 +110,7 @@ namespace Brimeto.Sally.Tilt
             Globals.UnPack(reader,
                 out this.calibrationParams);
                 
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -213,7 +213,7 @@ namespace Brimeto.Sally.Tilt
             Globals.UnPack(reader,
                 out this.calibrationParams);
                 
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

@@ -48,7 +48,7 @@ namespace Brimeto.Sally.Tracker
             {
 
                 // Nothing is read, and count is ignored.
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -95,7 +95,7 @@ namespace Brimeto.Sally.Tracker
             try
             {
 
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -139,7 +139,7 @@ namespace Brimeto.Sally.Tracker
             try
             {
 
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -210,7 +210,7 @@ namespace Brimeto.Sally.Tracker
                 // its own.
                 this.targetMode = (TargetMode)CalrivoSerializeRoot.ReadEnum<TargetMode>(reader);
 
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -253,7 +253,7 @@ namespace Brimeto.Sally.Tracker
             try
             {
 
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -324,7 +324,7 @@ namespace Brimeto.Sally.Tracker
                 // Parsing overwrites the Normal default. Count is not used.
                 this.trackerMode = (TMode)CalrivoSerializeRoot.ReadEnum<TMode>(reader);
 
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -369,7 +369,7 @@ namespace Brimeto.Sally.Tracker
             {
 
                 // Succeeds without reading, so any bytes in the body are left unread.
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -413,7 +413,7 @@ namespace Brimeto.Sally.Tracker
             try
             {
 
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -457,7 +457,7 @@ namespace Brimeto.Sally.Tracker
             try
             {
 
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -503,7 +503,7 @@ namespace Brimeto.Sally.Tracker
             try
             {
 
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -547,7 +547,7 @@ namespace Brimeto.Sally.Tracker
             try
             {
 
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

@@ -189,13 +189,13 @@ namespace Brimeto.Sally.TrackerService
                 Globals.UnPack<TS8>(reader, out targetCount);
 				// Parsed is set only after the last field is read, so a failure part way through
 				// never leaves the object marked Parsed.
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Fields read before the failure keep their new values, and Invalid is the only
                 // sign that the object is incomplete. The exception still reaches the caller.
-                Parsed = ParsedStatus.Invalid;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -442,13 +442,13 @@ namespace Brimeto.Sally.TrackerService
                 Globals.UnPack<TS16>(reader, out temperatureSfm);
                 Globals.UnPack<TD32>(reader, out smd);
 				// Parsed is reached only after all nine fields are read.
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Fields read before the failure keep their new values. Only Invalid marks the
                 // partial state.
-                Parsed = ParsedStatus.Invalid;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -552,11 +552,11 @@ namespace Brimeto.Sally.TrackerService
                 // Exactly one TD32 is read. Any further bytes in the reader are left unread by
                 // this method.
                 Globals.UnPack<TD32>(reader, out smdPeak);
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Invalid;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -683,11 +683,11 @@ namespace Brimeto.Sally.TrackerService
                 currentPosition = CalrivoSerializeRoot.ReadEnum<StepperMotorTarget>(reader);
                 // OperationOk follows the enum, matching the write order.
                 Globals.UnPack<TBool>(reader, out operationOk);
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Invalid;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -866,11 +866,11 @@ namespace Brimeto.Sally.TrackerService
                 Globals.UnPack<TU16>(reader, out clusters);
                 Globals.UnPack<TU16>(reader, out centroids);
 				// Parsed is set only once the nested statistics and all four counts are in.
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Invalid;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -953,11 +953,11 @@ namespace Brimeto.Sally.TrackerService
             {
 				// Nothing is read, so this always ends as Parsed. Any bytes still in the reader
 				// are left unread.
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Invalid;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1079,11 +1079,11 @@ namespace Brimeto.Sally.TrackerService
                 // The read order must be Direction then SearchStatus, matching ToBinaryStream.
                 Globals.UnPack<TBool>(reader, out direction);
                 Globals.UnPack<TBool>(reader, out searchStatus);
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Invalid;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1202,11 +1202,11 @@ namespace Brimeto.Sally.TrackerService
                 // ReadEnum must use the same enum type as WriteEnum, or the bytes consumed will
                 // not match.
                 operatingMode = CalrivoSerializeRoot.ReadEnum<TrackerOperatingMode>(reader);
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Invalid;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1294,11 +1294,11 @@ namespace Brimeto.Sally.TrackerService
             try
             {
 				// Nothing is read, so this always ends as Parsed.
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Invalid;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1387,11 +1387,11 @@ namespace Brimeto.Sally.TrackerService
             {
 				// Nothing is read, so this always ends as Parsed and leaves the reader where it
 				// was.
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Invalid;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1479,11 +1479,11 @@ namespace Brimeto.Sally.TrackerService
             try
             {
 				// Nothing is read, so this always ends as Parsed.
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Invalid;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1632,13 +1632,13 @@ namespace Brimeto.Sally.TrackerService
                 Globals.UnPack<TU16>(reader, out maxBlockSize);
                 Globals.UnPack<TU16>(reader, out blockRate);
 				// Parsed is set only after all three fields are read.
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // A failure after the enum leaves frameType updated while the block values may
                 // keep their old contents.
-                Parsed = ParsedStatus.Invalid;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1753,11 +1753,11 @@ namespace Brimeto.Sally.TrackerService
                 // Exactly one TU16 is read. The reader must be positioned at the start of the
                 // payload.
                 Globals.UnPack<TU16>(reader, out maxBlockSize);
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Invalid;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -115,13 +115,13 @@ namespace Brimeto.Sally.TrackerService
                 Globals.UnPack(reader, out period);
 
                 // Set only after the read succeeds, so a short frame ends in the catch block.
-                Parsed = ParsedStatus.VALID;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Marked as a parse error before rethrowing; period may already hold a partial
                 // result.
-                this.Parsed = ParsedStatus.PARSE_ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 // Bare throw keeps the original stack trace.
                 throw;
             }

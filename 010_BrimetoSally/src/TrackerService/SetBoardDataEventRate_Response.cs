@@ -73,12 +73,12 @@ namespace Brimeto.Sally.TrackerService
             try
             {
                 // No fields to read, so any frame is marked valid whatever count says.
-                Parsed = ParsedStatus.VALID;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // The parse error state is set before rethrowing.
-                this.Parsed = ParsedStatus.PARSE_ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

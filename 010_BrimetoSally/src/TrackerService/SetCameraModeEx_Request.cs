@@ -228,11 +228,11 @@ namespace Brimeto.Sally.TrackerService
 				// Parsed becomes Ok only after all four reads succeed. If the stream runs short, a
 				// read throws, Parsed is set to Error and the exception is rethrown. Fields read
 				// before the failure keep their new values.
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 	
 				throw;
 			}

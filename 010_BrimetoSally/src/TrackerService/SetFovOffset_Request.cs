@@ -83,12 +83,12 @@ namespace Brimeto.Sally.TrackerService
 				}
 
 				System.Diagnostics.Debug.Assert(count >= 0, "count is less than zero");
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
 				// The column may already be updated when the row read fails.
-				Parsed = ParsedStatus.Uncompleted;
+				Parsed = ParsedStatus.Partial;
 				throw;
 			}
 		}
@@ -244,12 +244,12 @@ namespace Brimeto.Sally.TrackerService
 				}
 
 				System.Diagnostics.Debug.Assert(count >= 0, "count is less than zero");
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
 				// Set before rethrowing so a failed read is never left marked OK.
-				Parsed = ParsedStatus.Uncompleted;
+				Parsed = ParsedStatus.Partial;
 				throw;
 			}
 		}

@@ -96,11 +96,11 @@ namespace Brimeto.Sally.TrackerService
 				}
 
 				System.Diagnostics.Debug.Assert(count >= 0, "count is less than zero");
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.Uncompleted;
+				Parsed = ParsedStatus.Partial;
 				throw;
 			}
 		}
@@ -296,12 +296,12 @@ namespace Brimeto.Sally.TrackerService
 				}
 
 				System.Diagnostics.Debug.Assert(count >= 0, "count is less than zero");
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
 				// Set before rethrowing so a failed read is never left marked OK.
-				Parsed = ParsedStatus.Uncompleted;
+				Parsed = ParsedStatus.Partial;
 				throw;
 			}
 		}

@@ -75,13 +75,13 @@ namespace Brimeto.Sally.TrackerService
             try
             {
                 // No fields to read, so any frame is accepted as valid whatever count says.
-                Parsed = ParsedStatus.VALID;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Marked as a parse error before rethrowing so the failure is recorded on the
                 // object.
-                this.Parsed = ParsedStatus.PARSE_ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -74,12 +74,12 @@ namespace Brimeto.Sally.TrackerService
             try
             {
                 // No fields to read, so any frame is accepted as valid whatever count says.
-                Parsed = ParsedStatus.VALID;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Marked as a parse error before rethrowing so the failure is recorded.
-                this.Parsed = ParsedStatus.PARSE_ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -137,12 +137,12 @@ namespace Brimeto.Sally.TrackerService
                 Globals.UnPack(reader, out pulseRate);
 
                 // Set only after both reads succeed.
-                Parsed = ParsedStatus.VALID;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Marked as a parse error before rethrowing; pulseLength may already be updated.
-                this.Parsed = ParsedStatus.PARSE_ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 // Bare throw keeps the original stack trace.
                 throw;
             }

@@ -66,13 +66,13 @@ namespace Brimeto.Sally.TrackerService
 				// Only checked in debug builds. Since nothing is read, any non-negative count is
 				// accepted and no bytes are consumed.
 				System.Diagnostics.Debug.Assert(count >= 0, "count is less than zero");
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
 				// Marks the packet as not fully parsed before the exception is passed on, so
 				// callers can tell a partial read from a good one.
-				Parsed = ParsedStatus.Uncompleted;
+				Parsed = ParsedStatus.Partial;
 				throw;
 			}
 		}
@@ -193,12 +193,12 @@ namespace Brimeto.Sally.TrackerService
 				}
 
 				System.Diagnostics.Debug.Assert(count >= 0, "count is less than zero");
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
 				// Set before rethrowing so a failed read is never left marked OK.
-				Parsed = ParsedStatus.Uncompleted;
+				Parsed = ParsedStatus.Partial;
 				throw;
 			}
 		}

@@ -81,13 +81,13 @@ namespace Brimeto.Sally.TrackerService
 
 				System.Diagnostics.Debug.Assert(count >= 0, "count is less than zero");
 				// Reached only when the unpack did not throw.
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
 				// An unpack failure, for example a short stream, lands here and leaves the packet
 				// Uncompleted.
-				Parsed = ParsedStatus.Uncompleted;
+				Parsed = ParsedStatus.Partial;
 				throw;
 			}
 		}
@@ -223,11 +223,11 @@ namespace Brimeto.Sally.TrackerService
 				}
 
 				System.Diagnostics.Debug.Assert(count >= 0, "count is less than zero");
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.Uncompleted;
+				Parsed = ParsedStatus.Partial;
 				throw;
 			}
 		}

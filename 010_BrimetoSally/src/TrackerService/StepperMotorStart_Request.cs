@@ -188,13 +188,13 @@ namespace Brimeto.Sally.TrackerService
                 Globals.UnPack(reader, out currentSetting);
 
                 // Set only after all four reads succeed.
-                Parsed = ParsedStatus.VALID;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Marked as a parse error before rethrowing; the fields already read keep their
                 // new values.
-                this.Parsed = ParsedStatus.PARSE_ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 // Bare throw keeps the original stack trace.
                 throw;
             }

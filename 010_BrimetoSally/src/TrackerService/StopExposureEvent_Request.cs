@@ -78,13 +78,13 @@ namespace Brimeto.Sally.TrackerService
             try
             {
                 // With no fields to read, any frame is accepted as valid whatever count says.
-                Parsed = ParsedStatus.VALID;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Marked as a parse error before rethrowing so callers that catch the exception
                 // can still see the failed state.
-                this.Parsed = ParsedStatus.PARSE_ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -72,13 +72,13 @@ namespace Brimeto.Sally.TrackerService
             try
             {
                 // No fields to read, so any frame is marked valid whatever count says.
-                Parsed = ParsedStatus.VALID;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // The parse error state is set before rethrowing so a caught failure stays
                 // visible.
-                this.Parsed = ParsedStatus.PARSE_ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -222,11 +222,11 @@ namespace Brimeto.Sally.TrackerService
 				// success it is Ok.
 				Globals.UnPack<Brimeto.Types.TArray<Brimeto.Core.DeviceCommon.TraceStoreStartSetting>>(reader, out this.channelAndMask);
 
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 	
 				throw;
 			}

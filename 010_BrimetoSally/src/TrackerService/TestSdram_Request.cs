@@ -64,12 +64,12 @@ namespace Brimeto.Sally.TrackerService
 
 				// Debug-only check. No payload is consumed whatever count says.
 				System.Diagnostics.Debug.Assert(count >= 0, "count is less than zero");
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
 				// Keeps Parsed from showing OK after a failed read.
-				Parsed = ParsedStatus.Uncompleted;
+				Parsed = ParsedStatus.Partial;
 				throw;
 			}
 		}
@@ -184,12 +184,12 @@ namespace Brimeto.Sally.TrackerService
 				}
 
 				System.Diagnostics.Debug.Assert(count >= 0, "count is less than zero");
-				Parsed = ParsedStatus.OK;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
 				// Set before rethrowing so a failed read is never left marked OK.
-				Parsed = ParsedStatus.Uncompleted;
+				Parsed = ParsedStatus.Partial;
 				throw;
 			}
 		}

@@ -118,11 +118,11 @@ namespace Brimeto.Sally.TrackerService
 				potentiometer = (DigitalPotentiometer)CalrivoSerializeRoot.ReadEnum<DigitalPotentiometer>(reader);
 				// Parsed is set to OK only after every field has been read, so OK means the whole
 				// payload was consumed in layout order.
-				base.Parsed = ParsedStatus.OK;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.FAIL;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -176,11 +176,11 @@ namespace Brimeto.Sally.TrackerService
 			{
 				// There is no payload to read, so parsing succeeds without touching the reader.
 				// The count argument is ignored, and any bytes present are left unread.
-				base.Parsed = ParsedStatus.OK;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.FAIL;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -267,11 +267,11 @@ namespace Brimeto.Sally.TrackerService
 				// The read order must match ToBinaryStream.
 				property = (DigitalPotentiometerProperty)CalrivoSerializeRoot.ReadEnum<DigitalPotentiometerProperty>(reader);
 				potentionmeter = (DigitalPotentiometer)CalrivoSerializeRoot.ReadEnum<DigitalPotentiometer>(reader);
-				base.Parsed = ParsedStatus.OK;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.FAIL;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -343,11 +343,11 @@ namespace Brimeto.Sally.TrackerService
 				// The field is replaced by the unpacked value. On failure Parsed becomes FAIL and
 				// the exception propagates.
 				Globals.UnPack<TU8>(reader, out value);
-				base.Parsed = ParsedStatus.OK;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.FAIL;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -574,11 +574,11 @@ namespace Brimeto.Sally.TrackerService
 				Globals.UnPack<TBool>(reader, out automaticExposureControl);
 				Globals.UnPack<TBool>(reader, out automaticGainControl);
 				Globals.UnPack<TBool>(reader, out binning);
-				base.Parsed = ParsedStatus.OK;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.FAIL;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -628,11 +628,11 @@ namespace Brimeto.Sally.TrackerService
 		{
 			try
 			{
-				base.Parsed = ParsedStatus.OK;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.FAIL;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -691,11 +691,11 @@ namespace Brimeto.Sally.TrackerService
 			{
 				// Nothing is read from the reader. The request is considered parsed as soon as it
 				// arrives.
-				base.Parsed = ParsedStatus.OK;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.FAIL;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -910,11 +910,11 @@ namespace Brimeto.Sally.TrackerService
 				Globals.UnPack<TBool>(reader, out automaticGainControl);
 				Globals.UnPack<TBool>(reader, out binning);
 				// Set to OK only once all fourteen fields have been read without an exception.
-				base.Parsed = ParsedStatus.OK;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.FAIL;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -989,11 +989,11 @@ namespace Brimeto.Sally.TrackerService
 				// This is the counterpart of ToBinaryStream. It reads a single TBool and nothing
 				// else.
 				Globals.UnPack<TBool>(reader, out maxResolution);
-				base.Parsed = ParsedStatus.OK;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.FAIL;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -1042,11 +1042,11 @@ namespace Brimeto.Sally.TrackerService
 		{
 			try
 			{
-				base.Parsed = ParsedStatus.OK;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.FAIL;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -1102,11 +1102,11 @@ namespace Brimeto.Sally.TrackerService
 			try
 			{
 				// No bytes are expected here, so Parsed is set to OK unconditionally.
-				base.Parsed = ParsedStatus.OK;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.FAIL;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -1156,11 +1156,11 @@ namespace Brimeto.Sally.TrackerService
 		{
 			try
 			{
-				base.Parsed = ParsedStatus.OK;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.FAIL;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

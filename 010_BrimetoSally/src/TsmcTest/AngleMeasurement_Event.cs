@@ -234,11 +234,11 @@ namespace Brimeto.Sally.TsmcTest
 
 				// Parsed becomes Ok only after the axis is read. Any earlier failure sets Error
 				// and rethrows, and values read so far stay in the fields.
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 	
 				throw;
 			}

@@ -87,7 +87,7 @@ namespace Brimeto.Sally.TsmcTest {
 				Globals.UnPack(reader, out amplitude);
 				Globals.UnPack(reader, out sensor);
 				Globals.UnPack(reader, out period);
-				base.Parsed = ParsedStatus.Succeeded;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{

@@ -93,7 +93,7 @@ namespace Brimeto.Sally.TsmcTest
             try
             {
 				// Parsing reads nothing and always completes.
-				Parsed = ParsedStatus.Completed;
+				Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {

@@ -94,7 +94,7 @@ namespace Brimeto.Sally.TsmcTest
             try
             {
 				// Always completes because nothing is read.
-				Parsed = ParsedStatus.Completed;
+				Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {

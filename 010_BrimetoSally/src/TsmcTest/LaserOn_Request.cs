@@ -93,7 +93,7 @@ namespace Brimeto.Sally.TsmcTest
             try
             {
 				// Empty body, so parsing always succeeds without reading.
-				Parsed = ParsedStatus.Completed;
+				Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {

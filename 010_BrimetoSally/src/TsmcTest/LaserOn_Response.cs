@@ -94,7 +94,7 @@ namespace Brimeto.Sally.TsmcTest
             try
             {
 				// No bytes are consumed; count is ignored.
-				Parsed = ParsedStatus.Completed;
+				Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {

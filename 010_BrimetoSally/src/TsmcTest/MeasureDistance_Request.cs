@@ -95,7 +95,7 @@ namespace Brimeto.Sally.TsmcTest
             try
             {
 				// Nothing to parse, so it always completes.
-				Parsed = ParsedStatus.Completed;
+				Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {

@@ -112,7 +112,7 @@ namespace Brimeto.Sally.TsmcTest
 // Replaces the field with the unpacked value; count is not checked against its size.
 Globals.UnPack(reader, out this.distance);
 				// Set only after the distance was read successfully.
-				Parsed = ParsedStatus.Completed;
+				Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {

@@ -66,7 +66,7 @@ namespace Brimeto.Sally.TsmcTest {
 			try
 			{
 				axis = CalrivoSerializeRoot.ReadEnum<Axis>(reader);
-				base.Parsed = ParsedStatus.Succeeded;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{

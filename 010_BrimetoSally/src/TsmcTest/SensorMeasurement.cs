@@ -305,11 +305,11 @@ namespace Brimeto.Sally.TsmcTest
 
 				// Parsed becomes Ok only after all seven reads succeed. A failure sets Error and
 				// rethrows, and fields already read keep their new values.
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 	
 				throw;
 			}

@@ -77,7 +77,7 @@ namespace Brimeto.Sally.TsmcTest {
 			{
 				axis = CalrivoSerializeRoot.ReadEnum<Axis>(reader);
 				Globals.UnPack(reader, out position);
-				base.Parsed = ParsedStatus.Succeeded;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{

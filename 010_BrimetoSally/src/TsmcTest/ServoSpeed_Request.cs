@@ -73,7 +73,7 @@ namespace Brimeto.Sally.TsmcTest {
 			{
 				axis = CalrivoSerializeRoot.ReadEnum<Axis>(reader);
 				Globals.UnPack(reader, out speed);
-				base.Parsed = ParsedStatus.Succeeded;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{

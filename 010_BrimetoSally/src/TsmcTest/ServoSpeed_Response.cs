@@ -100,7 +100,7 @@ namespace Brimeto.Sally.TsmcTest
             try
             {
 				// Nothing to read, so parsing always completes, whatever count says.
-				Parsed = ParsedStatus.Succeeded;
+				Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {

@@ -50,7 +50,7 @@ namespace Brimeto.Sally.TsmcTest {
 		{
 			try
 			{
-				base.Parsed = ParsedStatus.Succeeded;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{

@@ -160,11 +160,11 @@ namespace Brimeto.Sally.TsmcTest
 
 				// Parsed becomes Ok only after the flag is read. A failure sets Error and
 				// rethrows.
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 	
 				throw;
 			}

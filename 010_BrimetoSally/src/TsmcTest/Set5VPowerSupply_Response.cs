@@ -124,11 +124,11 @@ namespace Brimeto.Sally.TsmcTest
 
 				// Nothing is read, whatever count says. The reader position is left unchanged, and
 				// Parsed is always Ok.
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 	
 				throw;
 			}

@@ -116,7 +116,7 @@ namespace Brimeto.Sally.TsmcTest {
 				Globals.UnPack(reader, out minimumA);
 				Globals.UnPack(reader, out maximumB);
 				Globals.UnPack(reader, out minimumB);
-				base.Parsed = ParsedStatus.Succeeded;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{

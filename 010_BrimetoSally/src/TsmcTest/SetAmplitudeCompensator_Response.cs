@@ -51,7 +51,7 @@ namespace Brimeto.Sally.TsmcTest {
 		{
 			try
 			{
-				base.Parsed = ParsedStatus.Succeeded;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{

@@ -98,7 +98,7 @@ namespace Brimeto.Sally.TsmcTest {
 				sensor = CalrivoSerializeRoot.ReadEnum<Sensor>(reader);
 				Globals.UnPack(reader, out period);
 				Globals.UnPack(reader, out compensation);
-				base.Parsed = ParsedStatus.Succeeded;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{

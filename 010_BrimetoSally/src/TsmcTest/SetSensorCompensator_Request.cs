@@ -89,7 +89,7 @@ namespace Brimeto.Sally.TsmcTest {
 				// An empty array is still a valid value here. Its length comes from the stream,
 				// not from count.
 				Globals.UnPack(reader, out compensationPoints);
-				base.Parsed = ParsedStatus.Succeeded;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{

@@ -182,11 +182,11 @@ namespace Brimeto.Sally.TsmcTest
 
 				// Parsed becomes Ok only after both reads succeed. A failure sets Error and
 				// rethrows.
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 	
 				throw;
 			}

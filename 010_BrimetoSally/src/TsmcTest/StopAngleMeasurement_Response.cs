@@ -53,7 +53,7 @@ namespace Brimeto.Sally.TsmcTest {
 		{
 			try
 			{
-				base.Parsed = ParsedStatus.Succeeded;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{

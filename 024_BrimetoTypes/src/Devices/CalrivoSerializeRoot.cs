@@ -7,7 +7,7 @@ namespace Brimeto.Types.Devices
   {
     #region CalrivoSerializeRoot Members
 
-    private ParsedStatus _parsed = ParsedStatus.None;
+    private ParsedStatus _parsed = ParsedStatus.Unknown;
     [System.Xml.Serialization.XmlIgnoreAttribute]
     [Browsable(false)]
     public ParsedStatus Parsed
