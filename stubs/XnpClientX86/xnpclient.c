@@ -1,6 +1,6 @@
 /*
  * Stand-in for the native XnpClientX86 library (the XNP client DLL that
- * 026_BrimetoXnpWrapper/src/Brimeto/Xnp/XnpClient/Interop/XnpClientApi.cs declares).
+ * Brimeto.Xnp.Wrapper/src/Brimeto/Xnp/XnpClient/Interop/XnpClientApi.cs declares).
  *
  * Written from its managed callers only. It does NOT speak the real XNP-over-TCP protocol and
  * cannot talk to a real instrument: it carries the managed side's FI frames (FiHeader + payload,
