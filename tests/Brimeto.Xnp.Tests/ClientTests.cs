@@ -298,13 +298,13 @@ namespace Brimeto.Xnp.Tests
         {
             var h = InstrumentManager(Connect("A"));
             var handle = h.GetNextHandleId();
-            _inst.SendEvent(16, new MeasureUpdate_Event(), handle);
+            _inst.SendEvent(XnpInstrument.InstrumentManagerAddress, new MeasureUpdate_Event(), handle);
             IEventData data;
             Assert.Throws<InvalidOperationException>(() => h.WaitForEvent(handle, 2, Wait, out data,
                 (int count, IEventData e, out bool more) => { throw new InvalidOperationException(); }));
 
             var next = h.GetNextHandleId();
-            _inst.SendEvent(16, new MeasureUpdate_Event(), next);
+            _inst.SendEvent(XnpInstrument.InstrumentManagerAddress, new MeasureUpdate_Event(), next);
             Assert.True(h.WaitForEvent(next, Wait, out data).IsOk);
             Assert.IsType<MeasureUpdate_Event>(data);
         }
