@@ -1739,7 +1739,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.TotalStation
                 if (IntPtr.Size == 4)
                 {
                     // On 32-bit the array is passed by ref and the pointer argument is 0.
-                    m_TotalStation.DrawString((byte)x, (byte)y, ref str[0], 0, (Int32)str.Length);
+                    m_TotalStation.DrawString((byte)x, (byte)y, ref str[0], 0, str.Length);
                 }
                 else
                 {
@@ -1750,7 +1750,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.TotalStation
                         (byte)y,
                         ref str[0],
                         stringPtr.ToInt64(),
-                        (Int32)str.Length);
+                        str.Length);
                 }
             }
             catch (COMException ex)
@@ -3427,7 +3427,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.TotalStation
                     int runtimeHoursLeft;
                     string nextServiceTime;
                     m_TotalStation.GetInstrumentServiceInfo(out runningHours, out runtimeHoursLeft, out nextServiceTime);
-                    _runtimeLeft = new TimeSpan((int)runtimeHoursLeft, 0, 0);
+                    _runtimeLeft = new TimeSpan(runtimeHoursLeft, 0, 0);
                 }
 
                 if (this.SupportNextServiceTime())
