@@ -772,7 +772,7 @@ namespace Brimeto.Sally.Common.Vision
             {
                 if ((bool)focusAbsEvent.Result)
                 {
-                    LastStepperpos = (TU32)focusAbsEvent.Position;
+                    LastStepperpos = focusAbsEvent.Position;
                     // Resetting the distance to 0 means the next FocusAbs with any non-zero
                     // distance is sent, because the motor position no longer matches a cached
                     // distance.
