@@ -140,7 +140,7 @@ namespace Brimeto.Xnp.Wrapper
                             {
                                 // The existing handler object and its name are kept, so references
                                 // callers already hold stay in use with the new address.
-                                svrDeviceHandle.Initialize(this, device.DeviceHandlerInstance.Type, (ushort)device.DeviceHandlerAddress.Value, device.DeviceHandlerInstance.Serial, svrDeviceHandle.Name);
+                                svrDeviceHandle.Initialize(this, device.DeviceHandlerInstance.Type, device.DeviceHandlerAddress.Value, device.DeviceHandlerInstance.Serial, svrDeviceHandle.Name);
                             }
 
                             // The connection is set up again even when the address did not change.
@@ -156,7 +156,7 @@ namespace Brimeto.Xnp.Wrapper
                             {
                                 deviceName = "Unknown";
                             }
-                            svrDeviceHandle.Initialize(this, device.DeviceHandlerInstance.Type, (ushort)device.DeviceHandlerAddress.Value, device.DeviceHandlerInstance.Serial, deviceName);
+                            svrDeviceHandle.Initialize(this, device.DeviceHandlerInstance.Type, device.DeviceHandlerAddress.Value, device.DeviceHandlerInstance.Serial, deviceName);
                             reqInfo = SetupConnectionToDevice(svrDeviceHandle.Address);
                             // The handler is added even if setup failed, so a later reconnect
                             // finds it by index instead of creating a second one.
