@@ -310,7 +310,7 @@ namespace Brimeto.Xnp.Wrapper
       // client name. The old command is sent only if that fails, so resRegister1 is set only on
       // this fallback path.
       var reqRegister2 = new RegisterClientToSupervisor2_Request((TU32)flags, (TU32)0, (TStringA)Name);
-      var requestInfoRegister2 = ((IXnpDeviceHandler)SupervisorHandler).SendRequest(
+      var requestInfoRegister2 = SupervisorHandler.SendRequest(
         reqRegister2,
         out resRegister2);
       // A cancel between the two commands stops here, before the fallback is tried.
@@ -319,7 +319,7 @@ namespace Brimeto.Xnp.Wrapper
       {
         // try the old command
         var requestRegister1 = new RegisterClientToSupervisor_Request((TStringA)Name);
-        requestInfoRegister2 = ((IXnpDeviceHandler)SupervisorHandler).SendRequest(
+        requestInfoRegister2 = SupervisorHandler.SendRequest(
           requestRegister1,
           out resRegister1);
       }

@@ -86,12 +86,12 @@ namespace Brimeto.Xnp.Wrapper
             var prepareReq = new Prepare_Request(Name, (uint) _subscriptions, StateId.UserActive, _sessionTimeout, _requestedDevices);
             Prepare_Response prepareResp;
             var handleId = SupervisorHandler.GetNextHandleId();
-            var reqInfo = ((IXnpDeviceHandler)SupervisorHandler).SendRequest(handleId, prepareReq, out prepareResp);
+            var reqInfo = SupervisorHandler.SendRequest(handleId, prepareReq, out prepareResp);
             if (reqInfo.IsOk)
             {
                 IEventData eventData;
 
-                ((IXnpDeviceHandler)SupervisorHandler).WaitForEvent(handleId, 45000, out eventData);
+                SupervisorHandler.WaitForEvent(handleId, 45000, out eventData);
 
                 // If the wait yields no event or an event of another type, the cast gives null and
                 // prepare fails.
@@ -446,7 +446,7 @@ namespace Brimeto.Xnp.Wrapper
             Subscribe_Response subResponse;
             var subRequest = new Subscribe_Request(SubscriptionCommand.Subscribe, (byte)subscriptions);
 
-            return ((IXnpDeviceHandler) SupervisorHandler).SendRequest(subRequest, out subResponse);
+            return SupervisorHandler.SendRequest(subRequest, out subResponse);
         }
         
         private IRequestInfo SendUnsubscriptionRequest(SubscriptionFlag subscriptions)
@@ -454,7 +454,7 @@ namespace Brimeto.Xnp.Wrapper
             Subscribe_Response subResponse;
             var subRequest = new Subscribe_Request(SubscriptionCommand.UnSubscribe, (byte)subscriptions);
 
-            return ((IXnpDeviceHandler)SupervisorHandler).SendRequest(subRequest, out subResponse);
+            return SupervisorHandler.SendRequest(subRequest, out subResponse);
         }
 
         /// <summary>
