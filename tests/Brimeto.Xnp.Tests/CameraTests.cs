@@ -44,7 +44,7 @@ namespace Brimeto.Xnp.Tests
         public CameraTests()
         {
             var link = new XnpTcpLinkInfo(new IPEndPoint(IPAddress.Any, 0), new IPEndPoint(IPAddress.Loopback, _inst.Port));
-            var info = _client.Connect(link, InstrumentAccessLevel.User, (l, s) => 0, (PinPukCallback)null);
+            var info = _client.Connect(link, InstrumentAccessLevel.User, (l, s) => 0, null);
             Assert.True(info.IsOk, info.ToString());
             IXnpDeviceHandler h;
             info = _client.SupervisorHandler.RegisterClientToDevice(XnpInstrument.CameraType, 0, 0, out h);

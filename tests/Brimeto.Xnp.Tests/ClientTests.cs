@@ -88,7 +88,7 @@ namespace Brimeto.Xnp.Tests
             var states = new List<XnpConnectionState>();
             client.ConnectionEvent += (s, e) => { lock (states) states.Add(e.ConnectionState); };
 
-            var info = client.Connect(Link(), InstrumentAccessLevel.User, (l, s) => 0, (PinPukCallback)null);
+            var info = client.Connect(Link(), InstrumentAccessLevel.User, (l, s) => 0, null);
             Assert.True(info.IsOk, info.ToString());
             Assert.True(client.IsConnected);
             var registered = _inst.GetClient("A");
@@ -149,7 +149,7 @@ namespace Brimeto.Xnp.Tests
         {
             _inst.ExpectedKey = (level, seed) => seed ^ 0x5A5A5A5Au;
             var wrong = Track(new XnpClientHandler("A"));
-            var info = wrong.Connect(Link(), InstrumentAccessLevel.User, (l, s) => 0, (PinPukCallback)null);
+            var info = wrong.Connect(Link(), InstrumentAccessLevel.User, (l, s) => 0, null);
             Assert.Equal(RequestStatus.Failed, info.Status);
             Assert.Equal(XnpConnectionState.Disconnected, wrong.ConnectionState);
             Assert.Null(_inst.GetClient("A"));
@@ -268,7 +268,7 @@ namespace Brimeto.Xnp.Tests
         {
             var user = Track(new XnpClientHandlerUser("U", 30));
             Assert.True(user.AddDevice(XnpInstrument.InstrumentManagerType).IsOk);
-            var info = user.Connect(Link(), (PinPukCallback)null);
+            var info = user.Connect(Link(), null);
             Assert.True(info.IsOk, info.ToString());
             Assert.Equal(XnpConnectionState.Connected, user.ConnectionState);
             Assert.Equal(StateId.UserActive, _inst.State);
@@ -286,7 +286,7 @@ namespace Brimeto.Xnp.Tests
         public void DeviceRefusedWhileConnectedIsNotKeptSoItCanBeAskedForAgain()
         {
             var user = Track(new XnpClientHandlerUser("U", 30));
-            Assert.True(user.Connect(Link(), (PinPukCallback)null).IsOk);
+            Assert.True(user.Connect(Link(), null).IsOk);
 
             Assert.Equal(RequestStatus.FunctionError, user.AddDevice(42).Status);
             Assert.Null(user.GetDeviceHandler(42, 0));
@@ -400,7 +400,7 @@ namespace Brimeto.Xnp.Tests
             {
                 var client = Track(new XnpClientHandler("A"));
                 client.ClientTrafficTraceFile = path;
-                var info = client.Connect(Link(), InstrumentAccessLevel.User, (l, s) => 0, (PinPukCallback)null);
+                var info = client.Connect(Link(), InstrumentAccessLevel.User, (l, s) => 0, null);
                 Assert.True(info.IsOk, info.ToString());
                 var h = InstrumentManager(client);
                 int updates = 0;
