@@ -34,16 +34,16 @@ namespace Brimeto.Brasatec.Interfaces.TotalStation.Observations
       }
       // The sequence is copied once, so a lazy source is enumerated only a single time and later
       // changes to it are not seen.
-      IMeasurementParameter[] parameters1 = parameters.ToArray();
+      IMeasurementParameter[] parameterArray = parameters.ToArray();
 
       // The parameter types must be unique: two parameters of the same Type throw, while an empty
       // list is accepted.
-      if (parameters1.Select(p => p.Type).Distinct().Count() != parameters1.Count())
+      if (parameterArray.Select(p => p.Type).Distinct().Count() != parameterArray.Count())
       {
         throw new System.ArgumentException("Only one parameter per IMeasurementParameterType allowed.", "parameters");
       }
 
-      this.measurementParameters = parameters1;
+      this.measurementParameters = parameterArray;
     }
 
     /// <summary>
