@@ -260,8 +260,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Vision.Camera
                 // The flag is set inside the try, so the finally block still clears it if
                 // CaptureImageInternal throws, and the camera does not stay busy for later calls.
                 _insideCapture = true;
-                ICapture retVal = CaptureImageInternal(captureParameters);
-                return retVal;
+                return CaptureImageInternal(captureParameters);
             }
             finally
             {
