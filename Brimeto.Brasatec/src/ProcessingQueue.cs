@@ -140,8 +140,7 @@ namespace Brimeto.Brasatec
                 {
                     item = default(T);
                     gotItem = false;
-                    var queue = _workQueue;
-                    lock (queue)
+                    lock (_workQueue)
                     {
                         if (_workQueue.Count > 0)
                         {
