@@ -24,7 +24,7 @@ namespace Brimeto.Brasatec.Components.Controls.Vision
             var captureParameter = (ICaptureParameterPanoramaOverlap) CaptureParameter;
             // NumericUpDown throws when Overlap falls outside the control's range, since no
             // Minimum or Maximum is set here.
-            numericUpDownBrightness.Value = captureParameter.Overlap;
+            numericUpDownOverlap.Value = captureParameter.Overlap;
         }
         #endregion
 
@@ -34,7 +34,7 @@ namespace Brimeto.Brasatec.Components.Controls.Vision
             base.OnBeforeParameterReturned();
             var captureParameter = (ICaptureParameterPanoramaOverlap)CaptureParameter;
             // Truncated to int; with zero decimal places the value is already whole.
-            captureParameter.Overlap = (int) numericUpDownBrightness.Value;
+            captureParameter.Overlap = (int) numericUpDownOverlap.Value;
         }
         #endregion
 
@@ -52,8 +52,8 @@ namespace Brimeto.Brasatec.Components.Controls.Vision
         #region InitializeComponent
         private void InitializeComponent()
         {
-            this.numericUpDownBrightness = new System.Windows.Forms.NumericUpDown();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownBrightness)).BeginInit();
+            this.numericUpDownOverlap = new System.Windows.Forms.NumericUpDown();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownOverlap)).BeginInit();
             this.SuspendLayout();
             // 
             // checkBoxInUse
@@ -61,32 +61,32 @@ namespace Brimeto.Brasatec.Components.Controls.Vision
             this.checkBoxInUse.Size = new System.Drawing.Size(63, 17);
             this.checkBoxInUse.Text = "Overlap";
             // 
-            // numericUpDownBrightness
+            // numericUpDownOverlap
             // 
-            this.numericUpDownBrightness.Anchor = System.Windows.Forms.AnchorStyles.Top;
-            this.numericUpDownBrightness.Anchor |= System.Windows.Forms.AnchorStyles.Left;
-            this.numericUpDownBrightness.Anchor |= System.Windows.Forms.AnchorStyles.Right;
-            this.numericUpDownBrightness.Location = new System.Drawing.Point(150, 3);
-            this.numericUpDownBrightness.Name = "numericUpDownBrightness";
-            this.numericUpDownBrightness.Size = new System.Drawing.Size(75, 20);
-            this.numericUpDownBrightness.TabIndex = 1;
+            this.numericUpDownOverlap.Anchor = System.Windows.Forms.AnchorStyles.Top;
+            this.numericUpDownOverlap.Anchor |= System.Windows.Forms.AnchorStyles.Left;
+            this.numericUpDownOverlap.Anchor |= System.Windows.Forms.AnchorStyles.Right;
+            this.numericUpDownOverlap.Location = new System.Drawing.Point(150, 3);
+            this.numericUpDownOverlap.Name = "numericUpDownBrightness";
+            this.numericUpDownOverlap.Size = new System.Drawing.Size(75, 20);
+            this.numericUpDownOverlap.TabIndex = 1;
             // 
             // CaptureParameterControlPanoramaOverlap
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.numericUpDownBrightness);
+            this.Controls.Add(this.numericUpDownOverlap);
             this.Name = "CaptureParameterControlPanoramaOverlap";
             this.Size = new System.Drawing.Size(228, 28);
-            this.Controls.SetChildIndex(this.numericUpDownBrightness, 0);
+            this.Controls.SetChildIndex(this.numericUpDownOverlap, 0);
             this.Controls.SetChildIndex(this.checkBoxInUse, 0);
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownBrightness)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownOverlap)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
         #endregion
 
         private IContainer components;
-        private NumericUpDown numericUpDownBrightness;
+        private NumericUpDown numericUpDownOverlap;
     }
 }
