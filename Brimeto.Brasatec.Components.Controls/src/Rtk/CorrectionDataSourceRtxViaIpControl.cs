@@ -311,7 +311,7 @@ namespace Brimeto.Brasatec.Components.Controls.Rtk
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.labelMountPoint = new System.Windows.Forms.Label();
+			this.labelTectonicPlates = new System.Windows.Forms.Label();
 			this.listViewTectonicPlates = new System.Windows.Forms.ListView();
 			this.chPlate = new System.Windows.Forms.ColumnHeader();
 			this.chInside = new System.Windows.Forms.ColumnHeader();
@@ -330,14 +330,14 @@ namespace Brimeto.Brasatec.Components.Controls.Rtk
 			this.lblConnSts = new System.Windows.Forms.Label();
 			this.SuspendLayout();
 			// 
-			// labelMountPoint
+			// labelTectonicPlates
 			// 
-			this.labelMountPoint.AutoSize = true;
-			this.labelMountPoint.Location = new System.Drawing.Point(3, 152);
-			this.labelMountPoint.Name = "labelMountPoint";
-			this.labelMountPoint.Size = new System.Drawing.Size(84, 13);
-			this.labelMountPoint.TabIndex = 9;
-			this.labelMountPoint.Text = "Tectonic Plates:";
+			this.labelTectonicPlates.AutoSize = true;
+			this.labelTectonicPlates.Location = new System.Drawing.Point(3, 152);
+			this.labelTectonicPlates.Name = "labelMountPoint";
+			this.labelTectonicPlates.Size = new System.Drawing.Size(84, 13);
+			this.labelTectonicPlates.TabIndex = 9;
+			this.labelTectonicPlates.Text = "Tectonic Plates:";
 			// 
 			// listViewTectonicPlates
 			// 
@@ -508,7 +508,7 @@ namespace Brimeto.Brasatec.Components.Controls.Rtk
 			this.Controls.Add(this.textBoxTectonicPlate);
 			this.Controls.Add(this.label4);
 			this.Controls.Add(this.listViewTectonicPlates);
-			this.Controls.Add(this.labelMountPoint);
+			this.Controls.Add(this.labelTectonicPlates);
 			this.Name = "CorrectionDataSourceRtxViaIpControl";
 			this.Size = new System.Drawing.Size(229, 480);
 			this.ResumeLayout(false);
@@ -517,7 +517,7 @@ namespace Brimeto.Brasatec.Components.Controls.Rtk
     }
     #endregion
 
-        private Label labelMountPoint;
+        private Label labelTectonicPlates;
     private ListView listViewTectonicPlates;
     private ColumnHeader chPlate;
     private ColumnHeader chInside;
