@@ -33,7 +33,7 @@ namespace Brimeto.Types
         [XmlIgnore]
         public override ushort Type_Id
         {
-            get { return 0x14; }
+            get { return Globals.TypeId_TBlob; }
         }
         [XmlIgnore]
         public override Type SystemType

@@ -36,7 +36,7 @@ namespace Brimeto.Types
 
         public override ushort Type_Id
         {
-            get { return 0x00B; }
+            get { return Globals.TypeId_TBool; }
         }
 
         public override Type SystemType

@@ -21,7 +21,7 @@ namespace Brimeto.Types
 
         public override ushort Type_Id
         {
-            get { return 0x00A; }
+            get { return Globals.TypeId_TD64; }
         }
 
         public override Type SystemType

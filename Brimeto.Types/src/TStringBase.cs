@@ -215,7 +215,7 @@ namespace Brimeto.Types
 
     public override UInt16 Type_Id
     {
-      get { return 21; }
+      get { return Globals.TypeId_TStringA; }
     }
 
 
@@ -287,7 +287,7 @@ namespace Brimeto.Types
 
     public override UInt16 Type_Id
     {
-      get { return 22; }
+      get { return Globals.TypeId_TStringW; }
     }
     
     public override bool IsUnicode
