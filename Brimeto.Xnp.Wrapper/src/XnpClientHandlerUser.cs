@@ -231,7 +231,7 @@ namespace Brimeto.Xnp.Wrapper
         {
             // 0xFF selects the supervisor itself. A serial of 0 accepts the supervisor whatever
             // its serial number.
-            if (deviceType == 0xFF)
+            if (deviceType == (byte)Brimeto.Core.Core.DeviceType.Supervisor)
             {
                 if (serialNumber != 0 && SupervisorHandler.SerialNumber != serialNumber)
                 {
@@ -300,7 +300,7 @@ namespace Brimeto.Xnp.Wrapper
         {
             deviceHandler = null;
             // 0xFF is reserved for the supervisor, as in GetDeviceHandler.
-            if (deviceType == 0 || deviceType == 0xFF)
+            if (deviceType == 0 || deviceType == (byte)Brimeto.Core.Core.DeviceType.Supervisor)
             {
                 return new RequestInfo(RequestStatus.Failed, new GenericError(0, "DeviceType of 0 or 255 is not valid"));
             }
