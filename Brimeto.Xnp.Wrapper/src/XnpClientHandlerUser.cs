@@ -184,9 +184,7 @@ namespace Brimeto.Xnp.Wrapper
         {
             // A first connection and a reconnect run the same prepare. On reconnect, existing
             // handlers are matched and reused.
-            var reqInfo = PrepareInstrument();
-
-            return reqInfo;
+            return PrepareInstrument();
         }
 
         /// <summary>
@@ -195,9 +193,7 @@ namespace Brimeto.Xnp.Wrapper
         /// <returns></returns>
         protected override IRequestInfo OnReconnect()
         {
-            var reqInfo = PrepareInstrument();
-           
-            return reqInfo;
+            return PrepareInstrument();
         }
 
         /// <summary>
@@ -244,9 +240,7 @@ namespace Brimeto.Xnp.Wrapper
             var deviceMatcher = new DeviceMatch(deviceType, serialNumber);
             // Returns the first handler that matches, or null if none does. A serial of 0 matches
             // on type alone.
-            var device = _deviceHandlers.FirstOrDefault(deviceMatcher.IsMatchingDevice);
-
-            return device;
+            return _deviceHandlers.FirstOrDefault(deviceMatcher.IsMatchingDevice);
         }
 
         /// <summary>
