@@ -140,8 +140,7 @@ namespace Brimeto.Types
         {
             Brimeto.Types.TU32 len = new Brimeto.Types.TU32();
             len.ParseBinaryStream(reader, 1);
-            int intlen = (int)len;
-            Data = reader.ReadBytes(intlen);
+            Data = reader.ReadBytes((int)len);
         }
         /// <summary>
         /// The length is shown as 8 hex digits, so 3 bytes gives "[00000003] 1B 4C 7D" with the
@@ -213,8 +212,7 @@ namespace Brimeto.Types
 
         public static explicit operator TBlob(byte[] other)
         {
-            TBlob o = new TBlob(other);
-            return o;
+            return new TBlob(other);
         }
     }
 }

@@ -92,8 +92,7 @@ namespace Brimeto.Types
 
         public static implicit operator TBool(bool other)
         {
-            TBool b = new TBool(other);
-            return b;
+            return new TBool(other);
         }
 
         public static TBool FromBinaryStream(BinaryReader reader)

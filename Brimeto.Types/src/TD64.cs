@@ -100,8 +100,7 @@ namespace Brimeto.Types
 
         public static implicit operator TD64(double other)
         {
-            TD64 d = new TD64(other);
-            return d;
+            return new TD64(other);
         }
 
         public static TD64 FromBinaryStream(BinaryReader reader)
