@@ -502,8 +502,7 @@ namespace Brimeto.Sally.Common.Vision
         {
             var req = new SetFocusMode_Request(mode);
             SetFocusMode_Response resp;
-            var ri = _deviceHandler.SendRequest(req, out resp);
-            return ri;
+            return _deviceHandler.SendRequest(req, out resp);
         }
 
         /// <summary>
@@ -520,8 +519,7 @@ namespace Brimeto.Sally.Common.Vision
             // method's parameters.
             var req = new SetSpotExposure_Request(id, (TD64)normalizedColumnCenter, (TD64)normalizedRowCenter, (TD64)percentOfWindow);
             IResponseData resp;
-            var ri = _deviceHandler.SendRequest(req, out resp);
-            return ri;
+            return _deviceHandler.SendRequest(req, out resp);
         }
 
         public IRequestInfo DisableAcentricZoom(CameraId id)
@@ -1239,7 +1237,6 @@ namespace Brimeto.Sally.Common.Vision
                 // A new Bitmap is built for each frame and passed on in the event. This class
                 // keeps no reference to it.
                 var bmp = CopyDataToBitmap(_videoImagePtr, VideoBitMapWidth, VideoBitMapHeight); // 640x480 is fixed
-                var newImgProp = imgProp;
                 // Clearing the flag makes this one-shot: only the first decoded frame after
                 // GetFullFrame releases the waiter.
                 if (_intraFramesOnly)
@@ -1247,7 +1244,7 @@ namespace Brimeto.Sally.Common.Vision
                     _intraFramesOnly = false;
                     _areFullVideoFrame.Set();
                 }
-                var e = new VideoEventArg(cameraId, bmp, frame, newImgProp, movementStatus, exposureSettings);
+                var e = new VideoEventArg(cameraId, bmp, frame, imgProp, movementStatus, exposureSettings);
                 FireVideoEvent(e);
             }
             else
