@@ -1985,7 +1985,7 @@ namespace Brimeto.Xnp.Wrapper
       }
 
       // 9000 unless UsePingOverride is set.
-      uint pingTime = 9000;
+      uint pingTime = XnpClientApi.DefaultTcpClientPing;
       if (UsePingOverride)
       {
         pingTime = PingTime;
@@ -2060,7 +2060,7 @@ namespace Brimeto.Xnp.Wrapper
     /// <returns><see cref="XnpClientResult"/></returns>
     public virtual XnpClientResult SwitchLinkTo(XnpLinkInfo newConnectionInfo)
     {
-      uint pingTime = 9000;
+      uint pingTime = XnpClientApi.DefaultTcpClientPing;
       if (UsePingOverride)
       {
         pingTime = PingTime;
