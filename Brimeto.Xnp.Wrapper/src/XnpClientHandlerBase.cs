@@ -1080,7 +1080,7 @@ namespace Brimeto.Xnp.Wrapper
             }
           }
 
-          var responseBuffer = requestStream.ToArray();
+          var eventBuffer = requestStream.ToArray();
           lock (TransmitGuard)
           {
             if (_logAllTraffic)
@@ -1088,7 +1088,7 @@ namespace Brimeto.Xnp.Wrapper
               LogEventSend(deviceAddress, fiHeader, eventDataObject);
             }
 
-            var res = (XnpClientResult)XnpClientApi.XnpSendEvent(LinkHandle, deviceAddress, responseBuffer.Length, responseBuffer, 1);
+            var res = (XnpClientResult)XnpClientApi.XnpSendEvent(LinkHandle, deviceAddress, eventBuffer.Length, eventBuffer, 1);
             if (res != XnpClientResult.Ok)
             {
               var info = string.Format(
