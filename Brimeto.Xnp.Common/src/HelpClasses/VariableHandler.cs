@@ -140,7 +140,7 @@ namespace Brimeto.Xnp.Common.HelpClasses
                 TBlob blob = new TBlob(res.ToArray());
                 // Every variable is sent with type code 25; the same code is used by TVarCommit
                 // and PVarStore.
-                TVariable tv = new TVariable((TU8)25, (TU16)item.Variable.Variable_Id, blob);
+                TVariable tv = new TVariable((TU8)25, item.Variable.Variable_Id, blob);
                 arr.Add(tv);
             }
             PtVarCommit_Request request = new PtVarCommit_Request(arr);
@@ -185,7 +185,7 @@ namespace Brimeto.Xnp.Common.HelpClasses
                 BinaryWriter writer = new BinaryWriter(res);
                 item.Variable.ToBinaryStream(writer);
                 TBlob blob = new TBlob(res.ToArray());
-                TVariable tv = new TVariable((TU8)25, (TU16)item.Variable.Variable_Id, blob);
+                TVariable tv = new TVariable((TU8)25, item.Variable.Variable_Id, blob);
                 arr.Add(tv);
             }
             TVarCommit_Request request = new TVarCommit_Request(arr);
@@ -224,7 +224,7 @@ namespace Brimeto.Xnp.Common.HelpClasses
             TArray<TU16> arrayOfId = new TArray<TU16>();
             foreach (VariableItem item in varList)
             {
-                arrayOfId.Add((TU16)item.Id);
+                arrayOfId.Add(item.Id);
             }
             PtVarClearCommit_Request request = new PtVarClearCommit_Request(arrayOfId);
             string str;
@@ -261,7 +261,7 @@ namespace Brimeto.Xnp.Common.HelpClasses
             TArray<TU16> arrayOfId = new TArray<TU16>();
             foreach (VariableItem item in varList)
             {
-                arrayOfId.Add((TU16)item.Id);
+                arrayOfId.Add(item.Id);
             }
             PVarClear_Request request = new PVarClear_Request(arrayOfId);
             string str;
@@ -306,7 +306,7 @@ namespace Brimeto.Xnp.Common.HelpClasses
                 BinaryWriter writer = new BinaryWriter(res);
                 item.Variable.ToBinaryStream(writer);
                 TBlob blob = new TBlob(res.ToArray());
-                TVariable tv = new TVariable((TU8)25, (TU16)item.Variable.Variable_Id, blob);
+                TVariable tv = new TVariable((TU8)25, item.Variable.Variable_Id, blob);
                 arr.Add(tv);
             }
 
