@@ -136,7 +136,7 @@ namespace Brimeto.Stubs.XnpInstrument
                     var flags = Register(connection, r.ClientName) | ClientRegisterErrorFlags.ValidRegistration;
                     if (!RequireUnlock) flags |= ClientRegisterErrorFlags.NoClientUnlock;
                     if (PinPukStatus != PinPukStatus.Disabled && PinPukStatus != PinPukStatus.Invalid) flags |= ClientRegisterErrorFlags.PinPukProtected;
-                    return new RegisterClientToSupervisor2_Response(flags, new DeviceInstance((TU8)(byte)255, (TU32)SupervisorSerial));
+                    return new RegisterClientToSupervisor2_Response(flags, new DeviceInstance((TU8)(byte)Brimeto.Core.Core.DeviceType.Supervisor, (TU32)SupervisorSerial));
                 }
                 case RegisterClientToSupervisor_Request r:
                     Register(connection, r.ClientName);
