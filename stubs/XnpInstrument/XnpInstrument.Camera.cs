@@ -149,7 +149,7 @@ namespace Brimeto.Stubs.XnpInstrument
                         FocusDistance = r.Distance;
                         MotorPosition = (ushort)(MotorMinPosition + (MotorMaxPosition - MotorMinPosition) * Math.Min(1.0, 1000.0 / FocusDistance));
                     }
-                    after.Add(new FocusAbsComplete_Event((TBool)ok, (TD64)(double)MotorPosition));
+                    after.Add(new FocusAbsComplete_Event((TBool)ok, (TD64)MotorPosition));
                     return new FocusAbs_Response();
                 }
                 case StepperMoveToPos_Request r:
