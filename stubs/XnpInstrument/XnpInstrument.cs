@@ -110,7 +110,7 @@ namespace Brimeto.Stubs.XnpInstrument
         public void SendEvent(ushort fromAddress, DeviceFuncBase deviceEvent, byte handle = 0, ushort toAddress = 0)
         {
             var header = new FiHeader((TU8)deviceEvent.Func_InterfaceId, FiMessageType.DeviceEvent, (TU8)deviceEvent.Func_Id,
-                (TU16)(ushort)5, (TU8)handle, RequestStatus.Ok, (TU8)0);
+                (TU16)5, (TU8)handle, RequestStatus.Ok, (TU8)0);
             var body = Serialize(header, deviceEvent);
             Connection[] targets;
             lock (_connections) targets = _connections.Where(c => toAddress == 0 || c.Address == toAddress).ToArray();
