@@ -213,7 +213,7 @@ namespace Brimeto.Xnp.Tests
         public void UnansweredRequestTimesOutAndTheNextOneIsAnswered()
         {
             var h = InstrumentManager(Connect("A"));
-            _inst.SilentRequests.Add(Tuple.Create((byte)48, Measure_Request.Id));
+            _inst.SilentRequests.Add(Tuple.Create((byte)Brimeto.Sally.Sally.InterfaceId.InstrumentManagerService, Measure_Request.Id));
             Measure_Response response;
             var watch = Stopwatch.StartNew();
             var info = h.SendRequest(new Measure_Request(MeasureMode.Synch, new StdDev(0.1, 0.1)), out response);
