@@ -28,7 +28,6 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss
             _sensor.ThrowSensorErrors();
             _sensor.ThrowIfAdvancedNotLicensed("RTX");
 
-            //[SFTBETA-1426]
             if (CurrentState != RtxInitializationState.Pinpoint && CurrentState != RtxInitializationState.Converged)
                 throw new NotSupportedModeException("Rtx reference position is not initializable.");
 
@@ -54,7 +53,6 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss
             _sensor.ThrowSensorErrors();
 
 
-            //[SFTBETA-1426]
             if (CurrentState != RtxInitializationState.Pinpoint)
                 throw new NotSupportedModeException("Rtx reference position initialization is not completable.");
 
@@ -80,7 +78,6 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss
                             solutionType == GPSSolutionType.IsDGPS;
             if (pinpoint)
             {
-                //[SFTBETA-1426]
                 if (CurrentState == RtxInitializationState.Uninitialized)
                     OnRtxInitializationStateChanged(RtxInitializationState.Pinpoint);
             }
