@@ -1254,7 +1254,6 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss
                         {
                             var ntripWithVrsPositionSettings = (ICorrectionDataSourceNTRIPWithVRSPositionSettings)rtkConnectionSettings.CorrectionDataSource;
 
-                            // BRASATEC-43346
                             _commandQueue.Enqueue(
                                 new Command(
                                     () =>
@@ -1319,7 +1318,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss
                                                   // existing note describes.
                                                   _rtkOperation.OnProgress(6);
 
-                                                  // BRASATEC-43619 Retrieve reference station information before connecting to NTRIP to avoid incorrect
+                                                  // Retrieve reference station information before connecting to NTRIP to avoid incorrect
                                                   // error code 705 setting state to invalid environment
                                                   _rtkOperation.OnProgress((int)EvreMex.InternetConnStage.INTDIAL_BASEINFO);                                                  
 
