@@ -448,7 +448,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss
 
             var referenceStation = new ReferenceStation(new Coordinates(refStation.Longitude, refStation.Latitude,
                                                                         refStation.Height),
-                                                        refStation.BaseName, (int)refStation.RefStationID, refStation.BaseAntennaHeight, advancedBaseData);
+                                                        refStation.BaseName, refStation.RefStationID, refStation.BaseAntennaHeight, advancedBaseData);
 
             base.OnReferenceStationUpdate(this, new ReferenceStationUpdateEventArgs(referenceStation));
         }
@@ -457,25 +457,25 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss
         {
             var processedData = new DatumRtcmGridResiduals
             {
-                AltOffsets = (IEnumerable<double>)data.HgtOffsets,
+                AltOffsets = data.HgtOffsets,
                 GridAreaLatOrigin = data.GridAreaLatOrigin,
                 GridAreaLatSpacing = data.GridAreaLatSpacing,
                 GridAreaLongOrigin = data.GridAreaLonOrigin,
                 GridAreaLongSpacing = data.GridAreaLonSpacing,
-                HorizontalGridQualityIndicator = (int)data.HorzGridQualityIndicator,
-                HorizontalInterpolationMethod = (int)data.HorzInterpolationMethod,
-                HorizontalShiftIndicator = (int)data.HorizontalShiftIndicator,
-                LatOffsets = (IEnumerable<double>)data.LatOffsets,
-                LongOffsets = (IEnumerable<double>)data.LonOffsets,
+                HorizontalGridQualityIndicator = data.HorzGridQualityIndicator,
+                HorizontalInterpolationMethod = data.HorzInterpolationMethod,
+                HorizontalShiftIndicator = data.HorizontalShiftIndicator,
+                LatOffsets = data.LatOffsets,
+                LongOffsets = data.LonOffsets,
                 MeanAltOffset = data.MeanHgtOffset,
                 MeanLatOffset = data.MeanLatOffset,
                 MeanLongOffset = data.MeanLonOffset,
                 MessageNumber = data.MessageNumber,
                 ModifiedJulianDate = data.ModifiedJulianDate,
-                SystemIDNumber = (int)data.SystemIDNumber,
-                VerticalGridQualityIndicator = (int)data.VertGridQualityIndicator,
-                VerticalInterpolationMethod = (int)data.VertInterpolationMethod,
-                VerticalShiftIndicator = (int)data.VerticalShiftIndicator
+                SystemIDNumber = data.SystemIDNumber,
+                VerticalGridQualityIndicator = data.VertGridQualityIndicator,
+                VerticalInterpolationMethod = data.VertInterpolationMethod,
+                VerticalShiftIndicator = data.VerticalShiftIndicator
             };
 
             OnDatumRTCMGridResidualsUpdate(this, new DatumRtcmGridResidualsEventArgs(processedData));
