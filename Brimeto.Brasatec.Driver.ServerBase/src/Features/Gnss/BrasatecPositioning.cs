@@ -107,8 +107,8 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss
                     container.Add(new EpochObservation(measurementResults.Epochs));
                 }
 
-                // The satellite count is cast to int before it is reported.
-                container.Add(new SatellitesObservation((int)measurementResults.NSats));
+                // The satellite count is widened to int before it is reported.
+                container.Add(new SatellitesObservation(measurementResults.NSats));
 
                 if (_sensor.Wrapper.Capabilities.Protocol_GSOFSupported)
                 {

@@ -102,7 +102,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss
                     observations.Add(new EpochObservation(measurementResults.Epochs));
                 }
 
-                observations.Add(new SatellitesObservation((int)measurementResults.NSats));
+                observations.Add(new SatellitesObservation(measurementResults.NSats));
 
                 if (_sensor.Wrapper.Capabilities.Protocol_GSOFSupported)
                 {
