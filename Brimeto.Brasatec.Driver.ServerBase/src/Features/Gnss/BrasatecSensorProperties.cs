@@ -47,7 +47,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss
 
                 var retNumOfChannels = new SensorNumberOfChannelsProperty
                 {
-                    Value = (int) _sensor.Wrapper.Capabilities.Tracking_NumberOfChannels
+                    Value = _sensor.Wrapper.Capabilities.Tracking_NumberOfChannels
                 };
                 yield return retNumOfChannels;
 
