@@ -394,8 +394,8 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Vision
             FrameRate.Slowest, FrameRate.Slower, FrameRate.Slow, FrameRate.Medium, FrameRate.Fast,
           }, Defaults.VideoFrameRate);
         case CaptureParameterType.PanoramaOverlap:
-          // Panorama overlap is built from the fixed value 2.
-          return new CaptureParameterPanoramaOverlap(2);
+          // Panorama overlap is built from the default overlap.
+          return new CaptureParameterPanoramaOverlap(Defaults.PanoramaOverlap);
         case CaptureParameterType.PanoramaFrame:
           // Only one frame, spanning 0 to pi, is offered.
           return
