@@ -1316,7 +1316,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss
                                                   // watching progress therefore sees the base-info
                                                   // stage before the connection attempt starts, as the
                                                   // existing note describes.
-                                                  _rtkOperation.OnProgress(6);
+                                                  _rtkOperation.OnProgress((int)EvreMex.GSM_GPRSNtrip_StartStatus.GSM_GPRS_NTRIP_Start_SettingChannelProfile);
 
                                                   // Retrieve reference station information before connecting to NTRIP to avoid incorrect
                                                   // error code 705 setting state to invalid environment
