@@ -137,21 +137,21 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.TotalStation.Calibration
                     // For an invalid calibration position, the current angles are read and
                     // attached to the exception. The vertical angle flag is set here, and the
                     // internal accuracy flag is set for 2005.
-                    case 1042:
+                    case (int)Brimeto.Brasatec.Driver.ServerBase.Server.CarpoErrorCodes.SurveyTools_E_VAngle_Limit_Screen_1:
                         ThrowInvalidCalibrationPos(true, false);
                         throw CarpoExceptionMapper.MapException(ex);
 
-                    case 2005:
+                    case (int)Brimeto.Brasatec.Driver.ServerBase.Server.CarpoErrorCodes.SurveyTools_E_InternalCalibrAccuracy_out_of_range:
                         ThrowInvalidCalibrationPos(false, true);
                         throw CarpoExceptionMapper.MapException(ex);
 
-                    case 1043:
+                    case (int)Brimeto.Brasatec.Driver.ServerBase.Server.CarpoErrorCodes.SurveyTools_E_WrongResValue:
                         throw new Brimeto.Brasatec.Interfaces.Calibration.CalibrationResultException(true, false, false, ex.ErrorCode);
 
-                    case 1036:
+                    case (int)Brimeto.Brasatec.Driver.ServerBase.Server.CarpoErrorCodes.SurveyTools_E_FailedCalib:
                         throw new Brimeto.Brasatec.Interfaces.Calibration.CalibrationException("Calibration failed");
 
-                    case 1045:
+                    case (int)Brimeto.Brasatec.Driver.ServerBase.Server.CarpoErrorCodes.SurveyTools_E_Tilt_Error:
                         throw new Brimeto.Brasatec.Interfaces.Calibration.CalibrationException("Tilt error during calibration");
 
                     default:
