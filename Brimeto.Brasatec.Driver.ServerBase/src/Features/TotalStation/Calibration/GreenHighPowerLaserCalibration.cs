@@ -119,19 +119,19 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.TotalStation.Calibration
                 // the tilt check. Code 2000 becomes NoTargetException carrying the device message.
                 switch (ex.ErrorCode)
                 {
-                    case 1036:
+                    case (int)Brimeto.Brasatec.Driver.ServerBase.Server.CarpoErrorCodes.SurveyTools_E_FailedCalib:
                         throw new Brimeto.Brasatec.Interfaces.Calibration.CalibrationException("Calibration failed");
 
-                    case 1046:
+                    case (int)Brimeto.Brasatec.Driver.ServerBase.Server.CarpoErrorCodes.SurveyTools_E_Servo_Error:
                         throw new Brimeto.Brasatec.Interfaces.TotalStation.Calibration.CompensatorCalibrationException(true, false, false);
 
-                    case 1047:
+                    case (int)Brimeto.Brasatec.Driver.ServerBase.Server.CarpoErrorCodes.SurveyTools_E_CalibrationTooMuchTilted:
                         throw new Brimeto.Brasatec.Interfaces.TotalStation.Calibration.CompensatorCalibrationException(false, true, false);
 
-                    case 2005:
+                    case (int)Brimeto.Brasatec.Driver.ServerBase.Server.CarpoErrorCodes.SurveyTools_E_InternalCalibrAccuracy_out_of_range:
                         throw new Brimeto.Brasatec.Interfaces.TotalStation.Calibration.CompensatorCalibrationException(false, false, true);
 
-                    case 2000:
+                    case (int)Brimeto.Brasatec.Driver.ServerBase.Server.CarpoErrorCodes.SurveyTools_E_NO_TARGET_PRESENT:
                         throw new NoTargetException(ex.Message);
                      
                     default:
