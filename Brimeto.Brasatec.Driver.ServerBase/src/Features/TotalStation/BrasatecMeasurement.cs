@@ -213,13 +213,13 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.TotalStation
             // mapper.
             switch (exception.ErrorCode)
             {
-                case 2000:
+                case (int)CarpoErrorCodes.SurveyTools_E_NoTarget:
                     return new NoTargetException(exception.Message);
 
-                case 2001:
+                case (int)CarpoErrorCodes.SurveyTools_E_TargetLost:
                     return new TargetLostException(exception.Message);
 
-                case 2004:
+                case (int)CarpoErrorCodes.SurveyTools_E_WrongTargetID:
                     return new WrongTargetIdException(exception.Message);
 
                 default:
@@ -287,7 +287,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.TotalStation
                             {
                                 // Code 2005 does not abort the measurement: results are still read
                                 // and returned inside InvalidMeasurementException.
-                                if (exception.ErrorCode == 2005)
+                                if (exception.ErrorCode == (int)CarpoErrorCodes.SurveyTools_E_FailedStdDeviation)
                                 {
                                     invalidStdDeviation = true;
                                 }
