@@ -124,7 +124,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.TotalStation {
             } catch (CarpoException e) {
                 // Device error 2002 is reported as "no target found" rather than passing through
                 // the generic mapping.
-                if (e.ErrorCode == 2002) {
+                if (e.ErrorCode == (int)CarpoErrorCodes.SurveyTools_E_TargetNotFound) {
                     throw new NoTargetException(e.Message);
                 }
                 throw CarpoExceptionMapper.MapException(e);
