@@ -19,12 +19,6 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.TotalStation.Calibration
     internal class AutolockCalibrationAutomatic : Interfaces.TotalStation.Calibration.AutolockCalibrationAutomatic
     {
         #region Members
-        /// <summary>
-        /// Device code with no named constant in CarpoErrorCodes; it is reported as internal
-        /// accuracy out of range.
-        /// </summary>
-        private const int CalibrationInternalAccuracyOutOfRange = 2005;
-
         private readonly TSServerSensorBase _sensor;
         private readonly BrasatecCalibrationBase _calibrationBase;
         private readonly CalibrationRunner _runner;
@@ -179,7 +173,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.TotalStation.Calibration
                     // unexpected target loss during measurement
                     case CarpoErrorCodes.CALIBRATION_FAILED_TGT_IS_LOST:
                         throw new TargetLostException(c.Message);
-                    case (CarpoErrorCodes)CalibrationInternalAccuracyOutOfRange:
+                    case CarpoErrorCodes.SurveyTools_E_InternalCalibrAccuracy_out_of_range:
                         ThrowInvalidCalibrationPos(false, false, false, false, true);
                         break;
                     case CarpoErrorCodes.CALIBRATION_RESULT_PRV:
