@@ -23,7 +23,7 @@ namespace Brimeto.Brasatec.Driver.RSeries
             // on all platforms (Windows CE, Windows, Linux) serial connections are supported
             yield return ConnectionType.Serial;
 
-            // only exclude local bluetooth on Windows CE (see TTGO-4022)
+            // only exclude local bluetooth on Windows CE
             if (Environment.OSVersion.Platform != PlatformID.WinCE)
             {
                 yield return ConnectionType.Bluetooth;
