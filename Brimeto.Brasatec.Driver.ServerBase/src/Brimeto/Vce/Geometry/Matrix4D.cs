@@ -291,9 +291,9 @@ namespace Brimeto.Vce.Geometry
             // The point is treated as a row vector with w = 1, so the bottom row adds the
             // translation; the w column is ignored and no perspective divide happens.
             return new Vector3D(
-                (double)(vector.X * m_00 + vector.Y * m_10 + vector.Z * m_20 + m_30),
-                (double)(vector.X * m_01 + vector.Y * m_11 + vector.Z * m_21 + m_31),
-                (double)(vector.X * m_02 + vector.Y * m_12 + vector.Z * m_22 + m_32));
+                vector.X * m_00 + vector.Y * m_10 + vector.Z * m_20 + m_30,
+                vector.X * m_01 + vector.Y * m_11 + vector.Z * m_21 + m_31,
+                vector.X * m_02 + vector.Y * m_12 + vector.Z * m_22 + m_32);
         }
 
         #region ICloneable Members
