@@ -218,15 +218,15 @@ namespace Brimeto.Brasatec.Driver.SSeries
                     ?? (IConnectionParameterRadioSettings)this.CreateConnectionParameter(ConnectionParameterType.RadioSingle); // create messes with the type
 
                 // radio single scale maps to serial radio unit connection
-                if (((IConnectionParameter)param).Type != ConnectionParameterType.RadioSingle)
+                if (param.Type != ConnectionParameterType.RadioSingle)
                 {
-                    throw new ArgumentException(string.Format("Expected Type of IConnectionParameterRadioSettings to be RadioSingleSettings but was {0}", ((IConnectionParameter)param).Type));
+                    throw new ArgumentException(string.Format("Expected Type of IConnectionParameterRadioSettings to be RadioSingleSettings but was {0}", param.Type));
                 }
 
                 // Port, channel and network id must each fit in a byte, or Convert.ToByte throws.
                 byte comPort = Convert.ToByte(param.Port);
-                byte channel = Convert.ToByte(((IRadioSettings)param).Channel);
-                byte networkId = Convert.ToByte(((IRadioSettings)param).NetworkId);
+                byte channel = Convert.ToByte(param.Channel);
+                byte networkId = Convert.ToByte(param.NetworkId);
 
                 crpConInfo = TSConnectionInfo.CreateBrimetoSSeriesRadioDriver(comPort, channel, networkId, serial, pin);
             }
@@ -238,14 +238,14 @@ namespace Brimeto.Brasatec.Driver.SSeries
                     ?? (IConnectionParameterRadioSettings)this.CreateConnectionParameter(ConnectionParameterType.RadioBase); // create messes with the type
 
                 // radio base maps to serial radio base connection
-                if (((IConnectionParameter)param).Type != ConnectionParameterType.RadioBase)
+                if (param.Type != ConnectionParameterType.RadioBase)
                 {
-                    throw new ArgumentException(string.Format("Expected Type of IConnectionParameterRadioSettings to be RadioBaseSettings but was {0}", ((IConnectionParameter)param).Type));
+                    throw new ArgumentException(string.Format("Expected Type of IConnectionParameterRadioSettings to be RadioBaseSettings but was {0}", param.Type));
                 }
 
                 byte comPort = Convert.ToByte(param.Port);
-                byte channel = Convert.ToByte(((IRadioSettings)param).Channel);
-                byte networkId = Convert.ToByte(((IRadioSettings)param).NetworkId);
+                byte channel = Convert.ToByte(param.Channel);
+                byte networkId = Convert.ToByte(param.NetworkId);
 
                 crpConInfo = TSConnectionInfo.CreateBrimetoSSeriesRadioAsBaseDriver(comPort, channel, networkId, serial, pin);
             }
@@ -256,27 +256,27 @@ namespace Brimeto.Brasatec.Driver.SSeries
                     ?? (IConnectionParameterBluetoothRadioSettings)this.CreateConnectionParameter(ConnectionParameterType.BluetoothRadio); // create messes with the type
 
                 // bluetooth radio unit maps to serial radio bluetooth connection
-                if (((IConnectionParameter)param).Type != ConnectionParameterType.BluetoothRadio)
+                if (param.Type != ConnectionParameterType.BluetoothRadio)
                 {
-                    throw new ArgumentException(string.Format("Expected Type of IConnectionParameterRadioSettings to be BluetoothRadioSettings but was {0}", ((IConnectionParameter)param).Type));
+                    throw new ArgumentException(string.Format("Expected Type of IConnectionParameterRadioSettings to be BluetoothRadioSettings but was {0}", param.Type));
                 }
 
-                byte channel = Convert.ToByte(((IRadioSettings)param).Channel);
-                byte networkId = Convert.ToByte(((IRadioSettings)param).NetworkId);
+                byte channel = Convert.ToByte(param.Channel);
+                byte networkId = Convert.ToByte(param.NetworkId);
 
                 // A device address and a COM port are alternatives: exactly one is passed, the
                 // other is null.
-                if (((IBluetoothSettings)param).BluetoothParameter.Type == BluetoothParameterType.BDAddress)
+                if (param.BluetoothParameter.Type == BluetoothParameterType.BDAddress)
                 {
                     // This cast relies on the parameter being an address whenever its Type reports
                     // BDAddress.
-                    string radioAddress = ((IBluetoothParameterAddress)((IBluetoothSettings)param).BluetoothParameter).Address;
+                    string radioAddress = ((IBluetoothParameterAddress)param.BluetoothParameter).Address;
 
                     crpConInfo = TSConnectionInfo.CreateBrimetoSSeriesBluetoothRadioDriver(null, radioAddress, channel, networkId, serial, pin);
                 }
                 else
                 {
-                    byte comPort = Convert.ToByte(((IBluetoothParameterComPort)((IBluetoothSettings)param).BluetoothParameter).Port);
+                    byte comPort = Convert.ToByte(((IBluetoothParameterComPort)param.BluetoothParameter).Port);
 
                     crpConInfo = TSConnectionInfo.CreateBrimetoSSeriesBluetoothRadioDriver(comPort, null, channel, networkId, serial, pin);
                 }
@@ -306,13 +306,13 @@ namespace Brimeto.Brasatec.Driver.SSeries
 
                 // An address opens a socket directly; a COM port follows the same desktop/WinCE
                 // split as BluetoothSerial.
-                if (((IBluetoothSettings)param).BluetoothParameter.Type == BluetoothParameterType.BDAddress)
+                if (param.BluetoothParameter.Type == BluetoothParameterType.BDAddress)
                 {
-                    crpConInfo = TSConnectionInfo.CreateBrimetoSSeriesBTSocketDriver(((IBluetoothParameterAddress)((IBluetoothSettings)param).BluetoothParameter).Address, serial, pin);
+                    crpConInfo = TSConnectionInfo.CreateBrimetoSSeriesBTSocketDriver(((IBluetoothParameterAddress)param.BluetoothParameter).Address, serial, pin);
                 }
                 else
                 {
-                    byte comPort = Convert.ToByte(((IBluetoothParameterComPort)((IBluetoothSettings)param).BluetoothParameter).Port);
+                    byte comPort = Convert.ToByte(((IBluetoothParameterComPort)param.BluetoothParameter).Port);
 
                     if (Environment.OSVersion.Platform != PlatformID.WinCE)
                     {
@@ -331,9 +331,9 @@ namespace Brimeto.Brasatec.Driver.SSeries
                 var param = connectionParameter.GetParameter<IConnectionParameterIPSettings>()
                     ?? (IConnectionParameterIPSettings)this.CreateConnectionParameter(ConnectionParameterType.DeviceSerialServer);
 
-                if (((IConnectionParameter)param).Type != ConnectionParameterType.DeviceSerialServer)
+                if (param.Type != ConnectionParameterType.DeviceSerialServer)
                 {
-                    throw new ArgumentException(string.Format("Expected Type of IConnectionParameterIPSettings to be DeviceSerialServerSettings but was {0}", ((IConnectionParameter)param).Type));
+                    throw new ArgumentException(string.Format("Expected Type of IConnectionParameterIPSettings to be DeviceSerialServerSettings but was {0}", param.Type));
                 }
 
                 // Passed to the factory as the network name.
@@ -353,9 +353,9 @@ namespace Brimeto.Brasatec.Driver.SSeries
                 var param = connectionParameter.GetParameter<IConnectionParameterIPSettings>()
                     ?? (IConnectionParameterIPSettings)this.CreateConnectionParameter(ConnectionParameterType.SETTOPM1);
 
-                if (((IConnectionParameter)param).Type != ConnectionParameterType.SETTOPM1)
+                if (param.Type != ConnectionParameterType.SETTOPM1)
                 {
-                    throw new ArgumentException(string.Format("Expected Type of IConnectionParameterIPSettings to be SETTOPM1Settings but was {0}", ((IConnectionParameter)param).Type));
+                    throw new ArgumentException(string.Format("Expected Type of IConnectionParameterIPSettings to be SETTOPM1Settings but was {0}", param.Type));
                 }
 
                 String hostIP = param.Host;
