@@ -182,10 +182,10 @@ namespace Brimeto.Brasatec.Driver.SSeries
             String serial = String.Empty;
             String pin = String.Empty;
 
-            ConnectionParameterSerialNumber SimpleDeviceCredentials = connectionParameter.GetParameter<ConnectionParameterSerialNumber>();
-            if (SimpleDeviceCredentials != null)
+            ConnectionParameterSerialNumber serialNumberCredentials = connectionParameter.GetParameter<ConnectionParameterSerialNumber>();
+            if (serialNumberCredentials != null)
             {
-                serial = SimpleDeviceCredentials.SerialNumber;
+                serial = serialNumberCredentials.SerialNumber;
             }
 
             ConnectionParameterPin pinCredentials = connectionParameter.GetParameter<ConnectionParameterPin>();
