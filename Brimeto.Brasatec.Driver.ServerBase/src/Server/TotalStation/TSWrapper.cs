@@ -3811,12 +3811,11 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.TotalStation
                 Marshal.Copy(ha, 0, haPointer, ha.Length);
                 vaPointer = Marshal.AllocHGlobal(Marshal.SizeOf(va[0]) * va.Length);
                 Marshal.Copy(va, 0, vaPointer, va.Length);
-                uint unusedSeconds;
+                uint seconds;
                 uint nrPics;
-                m_TotalStation.GetPanoramaEstimate(overlap, PicSize, ha.Length, haPointer.ToInt64(), vaPointer.ToInt64(), out unusedSeconds, out nrPics);
-                // The SDK returns seconds; the variable is named unused but its value is still
-                // used here.
-                timeToGo = TimeSpan.FromSeconds(unusedSeconds);
+                m_TotalStation.GetPanoramaEstimate(overlap, PicSize, ha.Length, haPointer.ToInt64(), vaPointer.ToInt64(), out seconds, out nrPics);
+                // The SDK returns seconds.
+                timeToGo = TimeSpan.FromSeconds(seconds);
                 estimatedPictures = (int)nrPics;
             }
             catch (COMException ex)
@@ -4131,7 +4130,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.TotalStation
                 Marshal.Copy(haVertices, 0, haPointer, haVertices.Length);
                 vaPointer = Marshal.AllocHGlobal(Marshal.SizeOf(vaVertices[0]) * vaVertices.Length);
                 Marshal.Copy(vaVertices, 0, vaPointer, vaVertices.Length);
-                uint unusedSeconds;
+                uint seconds;
                 uint nrPoints;
                 m_TotalStation.GetScanningStopAndGoEstimate(
                     complementary,
@@ -4140,9 +4139,9 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.TotalStation
                     vaPointer.ToInt64(),
                     haRes,
                     vaRes,
-                    out unusedSeconds,
+                    out seconds,
                     out nrPoints);
-                timeToGo = TimeSpan.FromSeconds(unusedSeconds);
+                timeToGo = TimeSpan.FromSeconds(seconds);
                 pointsToGo = nrPoints;
 
             }
