@@ -43,12 +43,12 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.TotalStation
         {
             // The connection point is looked up by the event interface's GUID, so this must match
             // the interface the library exposes.
-            var totalStationInterfaceVersion = GuidHelper.GetGuid(typeof(_ITotalStationEvents));
+            var iid = GuidHelper.GetGuid(typeof(_ITotalStationEvents));
 
             // Registering the connection point handling
             _eventSinkConnectionPointContainer = (IConnectionPointContainer)totalStation;
             // The cast fails with an exception if the object does not expose connection points.
-            _eventSinkConnectionPointContainer.FindConnectionPoint(ref totalStationInterfaceVersion, out _eventSinkConnectionPoint);
+            _eventSinkConnectionPointContainer.FindConnectionPoint(ref iid, out _eventSinkConnectionPoint);
 
             // Connecting to the 2D Engine provided events
             _eventSinkConnectionPoint.Advise(this, out _eventSinkCookie);
