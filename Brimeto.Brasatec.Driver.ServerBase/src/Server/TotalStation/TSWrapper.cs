@@ -4621,8 +4621,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.TotalStation
             // memory. Only points with Status 0 are passed on.
             for (int i = 0; i < data.Work.NumPoints; i++)
             {
-                IntPtr IPtr = data.Work.ScanPoints;
-                var place = new IntPtr(IPtr.ToInt64() + Marshal.SizeOf(typeof(ScanPoint)) * i);
+                var place = new IntPtr(data.Work.ScanPoints.ToInt64() + Marshal.SizeOf(typeof(ScanPoint)) * i);
                 var scanPoint = (ScanPoint)Marshal.PtrToStructure(place, typeof(ScanPoint));
                 if (scanPoint.Status == 0)
                 {
