@@ -1011,7 +1011,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.Gnss
 			{
 				// The port is the device's internal radio port value taken from the capabilities,
 				// not a caller choice.
-				string f = m_GNSS.RadioScan(Capabilities.DLink_InternalRadioPortSupported, //port: pass 0 to use internal or GeoXR
+				return m_GNSS.RadioScan(Capabilities.DLink_InternalRadioPortSupported, //port: pass 0 to use internal or GeoXR
 											38400,  //inconnecting baudrate not relevant for internal
 											8, //databits
 											1, //stopbits
@@ -1019,7 +1019,6 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.Gnss
 											GPSFlowCtrl.gpNoFlowCtrl,
 											0,//trimtalk
 											progressReport);
-				return f;
 			}
 			catch (COMException exception)
 			{
@@ -1046,7 +1045,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.Gnss
 		{
 			try
 			{
-				string f = m_GNSS.RadioScan(port,
+				return m_GNSS.RadioScan(port,
 											baudRate,
 											dataBits, //databits
 											stopBits, //stopbits
@@ -1054,7 +1053,6 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.Gnss
 											GPSFlowCtrl.gpNoFlowCtrl,
 											0,//trimtalk
 											progressReport);
-				return f;
 			}
 			catch (COMException exception)
 			{
