@@ -147,9 +147,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.Gnss
         {
             if (_power != null)
             {
-                var batteryInternal = battery.BatteryInternal;
-
-                _power.FireGnssBatteryEvent(battery.PercentRemaining, !battery.RoverBatteryOk, batteryInternal);
+                _power.FireGnssBatteryEvent(battery.PercentRemaining, !battery.RoverBatteryOk, battery.BatteryInternal);
                 
                 // A value of -1 or lower means there is no base battery reading, so no base event
                 // is raised.
