@@ -764,13 +764,13 @@ namespace Brimeto.Sally.Common.Vision
             IRequestInfo ri;
             var req = new StepperMoveToPos_Request(Pos);
             StepperMoveToPos_Response resp;
-            StepperMoveComplete2_Event focusAbsEvent;
-            ri = _deviceHandler.SendRequestAndWaitForFiEvent(req, (ushort)req.DefaultTimeOut * DefaultTimeout, out resp, out focusAbsEvent);
+            StepperMoveComplete2_Event stepperMoveEvent;
+            ri = _deviceHandler.SendRequestAndWaitForFiEvent(req, (ushort)req.DefaultTimeOut * DefaultTimeout, out resp, out stepperMoveEvent);
             if (ri.IsOk)
             {
-                if ((bool)focusAbsEvent.Result)
+                if ((bool)stepperMoveEvent.Result)
                 {
-                    LastStepperpos = focusAbsEvent.Position;
+                    LastStepperpos = stepperMoveEvent.Position;
                     // Resetting the distance to 0 means the next FocusAbs with any non-zero
                     // distance is sent, because the motor position no longer matches a cached
                     // distance.
