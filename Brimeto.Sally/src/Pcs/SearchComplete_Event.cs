@@ -20,8 +20,8 @@ namespace Brimeto.Sally.Pcs
         public SearchComplete_Event()
             : base()
         {
-            // Defaults to Found, so an unset event reports success.
-            searchResult = SearchStatus.Found;
+            // Defaults to TargetFound, so an unset event reports success.
+            searchResult = SearchStatus.TargetFound;
         }
 
         /// <summary>

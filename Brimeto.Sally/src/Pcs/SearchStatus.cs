@@ -8,7 +8,6 @@ namespace Brimeto.Sally.Pcs
         TargetFound = 0x00000001,
         TargetNotFound = 0x00000002,
         FrictionMode = 0x00000003,
-        Aborted = 0x00000004,
-        Found = TargetFound,
+        Aborted = 0x00000004
     }
 }
