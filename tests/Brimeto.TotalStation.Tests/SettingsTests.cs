@@ -39,6 +39,7 @@ namespace Brimeto.TotalStation.Tests
             IStatusLightConfiguration guide = statusLight.CreateStatusLightConfiguration(StatusLightType.GuideLight);
             guide.LightState = StatusLightState.PulseRed;
             guide.Brightness = 40;
+            Assert.Throws<ArgumentOutOfRangeException>(() => guide.Brightness = 101);
             statusLight.SetStatusLightConfiguration(guide);
 
             // The device keeps 0..255; percent goes there and back with integer division.
