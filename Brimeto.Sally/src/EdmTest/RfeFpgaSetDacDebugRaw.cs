@@ -76,7 +76,7 @@ namespace Brimeto.Sally.EdmTest
 	        }
 	        catch (Exception)
 	        {
-                // Parsed is marked Fail before rethrowing, so callers that catch the exception can
+                // Parsed is marked Failed before rethrowing, so callers that catch the exception can
                 // still see the message was not decoded.
                 Parsed = ParsedStatus.Failed;
 		        throw;

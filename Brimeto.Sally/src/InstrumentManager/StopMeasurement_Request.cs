@@ -134,7 +134,7 @@ namespace Brimeto.Sally.InstrumentManager
             }
             catch (System.Exception)
             {
-                // Parsed is set to Error first, so a thrown parse never leaves a stale InProgress
+                // Parsed is set to Failed first, so a thrown parse never leaves a stale Complete
                 // state.
                 Parsed = ParsedStatus.Failed;
                 throw;

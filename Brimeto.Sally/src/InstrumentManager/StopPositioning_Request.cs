@@ -126,7 +126,7 @@ namespace Brimeto.Sally.InstrumentManager
         /// <exception cref="System.Exception">On error.</exception>
         public override void ParseBinaryStream(System.IO.BinaryReader reader, int count)
         {
-            // The reader is not touched; Parsed moves to InProgress.
+            // The reader is not touched; Parsed moves to Complete.
             try
             {
                 // parse default command code 
@@ -134,7 +134,7 @@ namespace Brimeto.Sally.InstrumentManager
             }
             catch (System.Exception)
             {
-                // The status is set to Error before the exception propagates.
+                // The status is set to Failed before the exception propagates.
                 Parsed = ParsedStatus.Failed;
                 throw;
             }

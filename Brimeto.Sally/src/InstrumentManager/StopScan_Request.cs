@@ -138,8 +138,8 @@ namespace Brimeto.Sally.InstrumentManager
             }
             catch (System.Exception)
             {
-                // Error is recorded before the exception propagates, so a failed parse is never
-                // left as InProgress.
+                // Failed is recorded before the exception propagates, so a failed parse is never
+                // left as Complete.
                 Parsed = ParsedStatus.Failed;
                 throw;
             }

@@ -129,7 +129,7 @@ namespace Brimeto.Sally.ServoTest
             }
             catch
             {
-                // Invalid is set before the failure is rethrown.
+                // Failed is set before the failure is rethrown.
                 Parsed = ParsedStatus.Failed;
                 throw;
             }
