@@ -215,10 +215,9 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss
                     return Interfaces.Gnss.Positioning.SolutionType.LocalDatumPosition;
 
                 case EvreMex.GPSSolutionType.gsAutonomousITRF:
-                    // This mapping and the HD one below pair the ITRF solution type with RTK
-                    // values; the reference system check in the event handler relies on the raw
-                    // type, not this result.
-                    return Interfaces.Gnss.Positioning.SolutionType.RtkPosition;
+                    // An autonomous position in ITRF; the reference system check in the event
+                    // handler reports the ITRF frame from the raw type.
+                    return Interfaces.Gnss.Positioning.SolutionType.AutonomousPosition;
 
                 case EvreMex.GPSSolutionType.gsOmnistarHP:
                     return Interfaces.Gnss.Positioning.SolutionType.OmnistarVBSPosition;
@@ -229,7 +228,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss
         }
 
         /// <summary>
-        /// Has no float or fixed cases of its own; unlisted types also fall back to autonomous.
+        /// RTK float and fixed both map to HDRTK; unlisted types fall back to autonomous.
         /// </summary>
         internal static Interfaces.Gnss.Positioning.HDSolutionType MapToHDSolutionType(EvreMex.GPSSolutionType gnssSolutionType)
         {
@@ -241,6 +240,10 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss
                 case EvreMex.GPSSolutionType.gsSBASPos:
                     return Interfaces.Gnss.Positioning.HDSolutionType.SBASPosition;
 
+                case EvreMex.GPSSolutionType.gsRTKFloat:
+                case EvreMex.GPSSolutionType.gsRTKFixed:
+                    return Interfaces.Gnss.Positioning.HDSolutionType.HDRTK;
+
                 case EvreMex.GPSSolutionType.gsLocalDatum:
                     return Interfaces.Gnss.Positioning.HDSolutionType.LocalDatumPosition;
 
@@ -248,7 +251,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss
                     return Interfaces.Gnss.Positioning.HDSolutionType.OmnistarXPOrHpPosition;
 
                 case EvreMex.GPSSolutionType.gsAutonomousITRF:
-                    return Interfaces.Gnss.Positioning.HDSolutionType.RtkFloatPosition;
+                    return Interfaces.Gnss.Positioning.HDSolutionType.AutonomousPosition;
 
                 case EvreMex.GPSSolutionType.gsOmnistarHP:
                     return Interfaces.Gnss.Positioning.HDSolutionType.OmnistarVbsPosition;
