@@ -4355,13 +4355,13 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Server.TotalStation
                 m_MeasurementResults.m_InvalidDistanceRange = invalidDistance;
                 m_MeasurementResults.m_InvalidStandardDeviation = invalidStd;
                 m_MeasurementResults.m_TargetLost = targetLost;
-                // In track modes an SD below 20 is marked as an invalid range, even though the
-                // instrument did not flag it.
+                // In track modes an SD below 0.02 (20 mm; SD is in metres) is marked as an invalid
+                // range, even though the instrument did not flag it.
                 if (m_AutolockMode == TSAutolockMode.TSTrackAutolock || m_AutolockMode == TSAutolockMode.TSTrackOneShot)
                 {
                     // tracking mode sometimes returns results where distance is close to zero.
                     // this measurement cannot be accurate and should not be used.
-                    if (m_MeasurementResults.m_SD < 20)
+                    if (m_MeasurementResults.m_SD < 0.02)
                     {
                         m_MeasurementResults.m_InvalidDistanceRange = true;
                     }
