@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Brimeto.Brasatec.Components.Controls.Vision;
 using Brimeto.Brasatec.DriverCommon.Interfaces.Utilities.Frame;
 using Brimeto.Brasatec.Interfaces.Utilities.Frame;
+using Brimeto.Brasatec.Interfaces.Utilities.Types;
 using Brimeto.Brasatec.DriverCommon.Interfaces.Vision;
 using Brimeto.Brasatec.DriverCommon.Interfaces.Vision.Camera;
 using Brimeto.Brasatec.Interfaces.Vision.Camera;
@@ -71,6 +72,19 @@ namespace Brimeto.Controls.Tests
                     Assert.Same(c.Key, got);
                     Assert.Equal(shown, c.Value(got));
                 }
+            });
+        }
+
+        [Fact]
+        public void FramePanelWritesBackAnotherFrameTypePickedInTheBox()
+        {
+            var rectangular = new FrameRectangular(0, Math.PI);
+            var parameter = new CaptureParameterFrame(new IFrame[] { new FrameFull(0.5, 2.5), rectangular });
+            Sta.Run(() =>
+            {
+                CaptureParameterControl control = ParameterControlFactory.CreateCaptureParameterControl(parameter.Type, parameter, null);
+                ((ComboBox)control.Controls.Find("comboBoxFrameType", true).Single()).SelectedItem = FrameType.Rectangular;
+                Assert.Same(rectangular, ((ICaptureParameterFrame)control.GetCaptureParameter()).Frame);
             });
         }
     }

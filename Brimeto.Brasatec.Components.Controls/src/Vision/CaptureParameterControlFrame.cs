@@ -31,6 +31,18 @@ namespace Brimeto.Brasatec.Components.Controls.Vision
             comboBoxFrameType.SelectedItem = captureParameterFrame.Frame.FrameType;
         }
 
+        protected override void OnBeforeParameterReturned()
+        {
+            base.OnBeforeParameterReturned();
+
+            var captureParameterFrame = (ICaptureParameterFrame) CaptureParameter;
+            // The frame is replaced only when another type was chosen, so an unchanged frame keeps
+            // its geometry.
+            var frameType = comboBoxFrameType.SelectedItem as FrameType?;
+            if (frameType.HasValue && frameType.Value != captureParameterFrame.Frame.FrameType)
+                captureParameterFrame.Frame = captureParameterFrame.CreateFrame(frameType.Value);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
