@@ -87,5 +87,16 @@ namespace Brimeto.Controls.Tests
                 Assert.Same(rectangular, ((ICaptureParameterFrame)control.GetCaptureParameter()).Frame);
             });
         }
+
+        [Fact]
+        public void WhiteBalancePanelKeepsATypeMissingFromTheSupportedList()
+        {
+            var parameter = new CaptureParameterWhiteBalance(new[] { WhiteBalanceType.Automatic, WhiteBalanceType.Daylight }, WhiteBalanceType.Sunny);
+            Sta.Run(() =>
+            {
+                CaptureParameterControl control = ParameterControlFactory.CreateCaptureParameterControl(parameter.Type, parameter, null);
+                Assert.Equal(WhiteBalanceType.Sunny, ((ICaptureParameterWhiteBalance)control.GetCaptureParameter()).WhiteBalanceType);
+            });
+        }
     }
 }

@@ -28,8 +28,8 @@ namespace Brimeto.Brasatec.Components.Controls.Vision
             foreach (WhiteBalanceType whiteBalanceType in captureParameter.ListSupportedWhiteBalanceTypes())
                 comboBoxWhiteBalanceType.Items.Add(whiteBalanceType);
 
-            // If the current type is not in the supported list, nothing is selected, and the cast
-            // on return would then fail on a null item.
+            // If the current type is not in the supported list, nothing is selected, and the type
+            // is then kept on return unless the user picks one.
             comboBoxWhiteBalanceType.SelectedItem = captureParameter.WhiteBalanceType;
         }
         #endregion
@@ -40,8 +40,9 @@ namespace Brimeto.Brasatec.Components.Controls.Vision
             base.OnBeforeParameterReturned();
             Interfaces.Vision.CaptureParameter.ICaptureParameterWhiteBalance captureParameter = (Interfaces.Vision.CaptureParameter.ICaptureParameterWhiteBalance)CaptureParameter;
 
-            // The unboxing cast requires a selected item; it throws when the selection is empty.
-            captureParameter.WhiteBalanceType = ((WhiteBalanceType)comboBoxWhiteBalanceType.SelectedItem);
+            // The unboxing cast requires a selected item, so an empty selection leaves the type as it is.
+            if (comboBoxWhiteBalanceType.SelectedItem != null)
+                captureParameter.WhiteBalanceType = ((WhiteBalanceType)comboBoxWhiteBalanceType.SelectedItem);
         }
         #endregion
 
