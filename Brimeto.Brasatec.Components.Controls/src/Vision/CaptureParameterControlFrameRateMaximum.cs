@@ -35,9 +35,10 @@ namespace Brimeto.Brasatec.Components.Controls.Vision
             base.OnBeforeParameterReturned();
 
             var captureParameterFrameRate = (ICaptureParameterFrameRateMaximum) CaptureParameter;
-            // Requires a selected item, and the entries are the objects from
-            // ListSupportedFrameRates, so the cast yields one of them.
-            captureParameterFrameRate.FrameRateMaximum = (Brimeto.Brasatec.Interfaces.Vision.Video.FrameRate) (comboBoxFrameRates.SelectedItem);
+            // Written only with a selected item, and the entries are the objects from
+            // ListSupportedFrameRates, so the cast yields one of them; otherwise the rate is kept.
+            if (comboBoxFrameRates.SelectedItem != null)
+                captureParameterFrameRate.FrameRateMaximum = (Brimeto.Brasatec.Interfaces.Vision.Video.FrameRate) (comboBoxFrameRates.SelectedItem);
         }
 
         protected override void Dispose(bool disposing)

@@ -35,9 +35,10 @@ namespace Brimeto.Brasatec.Components.Controls.Vision
             base.OnBeforeParameterReturned();
 
             var captureParameterResolution = (ICaptureParameterImageResolution) CaptureParameter;
-            // Requires a selection, and the entries are the objects from ListSupportedResolutions,
-            // so the cast yields one of them.
-            captureParameterResolution.Resolution = (Brimeto.Brasatec.Interfaces.Vision.Image.Resolution) (comboBoxResolutions.SelectedItem);
+            // Written only with a selection, and the entries are the objects from
+            // ListSupportedResolutions, so the cast yields one of them; otherwise it is kept.
+            if (comboBoxResolutions.SelectedItem != null)
+                captureParameterResolution.Resolution = (Brimeto.Brasatec.Interfaces.Vision.Image.Resolution) (comboBoxResolutions.SelectedItem);
         }
 
         protected override void Dispose(bool disposing)

@@ -45,8 +45,9 @@ namespace Brimeto.Brasatec.Components.Controls.Vision
         {
             base.OnBeforeParameterReturned();
             ICaptureParameterTransferType parameter = (ICaptureParameterTransferType)CaptureParameter;
-            // Writes back whatever the user picked. With nothing selected, SelectedItem is null.
-            parameter.ImageTransferType = (ImageTransferType)comboBoxTransferType.SelectedItem;
+            // Writes back whatever the user picked. With nothing selected, the type is kept.
+            if (comboBoxTransferType.SelectedItem != null)
+                parameter.ImageTransferType = (ImageTransferType)comboBoxTransferType.SelectedItem;
         }
     }
 }

@@ -32,7 +32,8 @@ namespace Brimeto.Brasatec.Components.Controls.Vision
 
             var parameter = (Interfaces.Vision.CaptureParameter.ICaptureParameterVideoResolution)CaptureParameter;
 
-            parameter.Resolution = (Resolution)comboBoxResolutions.SelectedItem;
+            if (comboBoxResolutions.SelectedItem != null)
+                parameter.Resolution = (Resolution)comboBoxResolutions.SelectedItem;
         }
     }
 
