@@ -14,7 +14,6 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.Positioning
 		// Names the driver uses; an alias names the member above with the same value.
 		LocalDatumPosition,
 		OmnistarXPOrHpPosition,
-		RtkFloatPosition,
 		OmnistarVbsPosition,
 		AutonomousPosition = Autonomous,
 		SBASPosition = SBAS

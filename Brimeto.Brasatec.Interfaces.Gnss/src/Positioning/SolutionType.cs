@@ -17,7 +17,6 @@ namespace Brimeto.Brasatec.Interfaces.Gnss.Positioning
         RTXCode,
         // Names the driver uses; an alias names the member above with the same value.
         LocalDatumPosition,
-        RtkPosition,
         OmnistarVBSPosition,
         AutonomousPosition = Autonomous,
         SBASPosition = SBAS,
