@@ -29,5 +29,14 @@ namespace Brimeto.Tests.Formats
             Assert.Equal("2.5000 m/s", velocity.Format(2.5));
             Assert.Equal(2.5, velocity.Parse("2.5000 m/s"));
         }
+
+        [Fact]
+        public void BitsAreEightPerByte()
+        {
+            var bits = new UnitsByte(ByteTypes.Bit);
+
+            Assert.Equal("16bit", bits.Format(2));
+            Assert.Equal(2, bits.Parse("16bit"));
+        }
     }
 }

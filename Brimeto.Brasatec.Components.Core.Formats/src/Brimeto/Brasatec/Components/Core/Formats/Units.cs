@@ -747,12 +747,12 @@ return "bit";
 
 internal override double ToBase(double value)
 {
-return value * 8;
+return value / 8;
 }
 
 internal override double FromBase(double value)
 {
-return value / 8;
+return value * 8;
 }
 }
 
