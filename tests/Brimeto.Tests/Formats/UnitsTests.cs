@@ -38,5 +38,14 @@ namespace Brimeto.Tests.Formats
             Assert.Equal("16bit", bits.Format(2));
             Assert.Equal(2, bits.Parse("16bit"));
         }
+
+        [Fact]
+        public void InchesPerSecondUse39InchesPerMetre()
+        {
+            var speed = new UnitsSpeed(SpeedTypes.InchesPerSecond, 2);
+
+            Assert.Equal("39.37in/s", speed.Format(1));
+            Assert.Equal(1, speed.Parse("39.3701in/s"));
+        }
     }
 }

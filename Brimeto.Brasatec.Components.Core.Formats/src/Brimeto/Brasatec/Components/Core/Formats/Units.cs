@@ -1285,12 +1285,12 @@ return "in/s";
 
 internal override double ToBase(double value)
 {
-return value / 0.393701;
+return value / 39.3701;
 }
 
 internal override double FromBase(double value)
 {
-return value * 0.393701;
+return value * 39.3701;
 }
 }
 
