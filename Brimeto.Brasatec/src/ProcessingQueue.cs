@@ -49,10 +49,10 @@ namespace Brimeto.Brasatec
         {
             if (!_finished)
             {
-                // Waking the worker makes it pass through the drain loop and set _emptyQueue
-                // again, so the wait below cannot hang while the worker is already idle.
-                _waitEvent.Set();
+                // _emptyQueue is reset before the worker is woken, so the worker's pass through the
+                // drain loop sets it again after the reset and the wait below cannot hang.
                 _emptyQueue.Reset();
+                _waitEvent.Set();
                 _emptyQueue.WaitOne();
             }
             return !_interrupted;
