@@ -437,8 +437,8 @@ namespace Brimeto.Core.Supervisor
 		}
 
 		/// <summary>
-		/// The mapping named "MyClientTargetSerial" is put on the TU16 address, not on the TU32
-		/// serial property below, so the mapped value lands in the address field.
+		/// Mapping names link these properties to the values the mapping layer fills in;
+		/// TargetDeviceActorType takes the target id and TargetDeviceSerial the target serial.
 		/// </summary>
 		[Mapping("MyClientTargetId")]
 		public TU8 TargetDeviceActorType
@@ -446,12 +446,12 @@ namespace Brimeto.Core.Supervisor
 			get { return targetDeviceActorType; }
 			set { targetDeviceActorType = value; }
 		}
-		[Mapping("MyClientTargetSerial")]
 		public TU16 TargetDeviceAddress
 		{
 			get { return targetDeviceAddress; }
 			set { targetDeviceAddress = value; }
 		}
+		[Mapping("MyClientTargetSerial")]
 		public TU32 TargetDeviceSerial
 		{
 			get { return targetDeviceSerial; }
