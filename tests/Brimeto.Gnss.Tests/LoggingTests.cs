@@ -68,6 +68,7 @@ namespace Brimeto.Gnss.Tests
                 Assert.Equal(SessionState.Inprogress, state.GetLogInfo(LoggingInfoType.SessionState).SessionState);
                 Assert.StartsWith("PT4711", state.GetLogInfo(LoggingInfoType.LogFileInfo).ReceiverFileInfo.FileName);
                 Assert.Throws<OperationNotSupportedException>(() => log.StartSurvey(settings));
+                Assert.Same(session, log.RunningSurveyLogSession);
                 System.Threading.Thread.Sleep(1100);
                 log.EndSurvey();
 

@@ -66,8 +66,10 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss
         {
             // Sensor errors are thrown before any state changes. After that, any failure clears
             // the settings and session and disables monitoring before the exception is rethrown,
-            // mapped or unchanged.
+            // mapped or unchanged, except while a survey is still running: that one keeps its
+            // session, monitoring and previous settings.
             _sensor.ThrowSensorErrors();
+            LogSettings runningLogSettings = CurrentLogSettings;
             try
             {
                 // The settings must be set before the private overload runs, since it reads them
@@ -90,6 +92,11 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss
             }
             catch (Exception)
             {
+                if (_surveyLogSession != null && (IsLoggingActive || _isWaiting))
+                {
+                    CurrentLogSettings = runningLogSettings;
+                    throw;
+                }
                 CurrentLogSettings = null;
                 _surveyLogSession = null;
                 DisableLogEvents();
