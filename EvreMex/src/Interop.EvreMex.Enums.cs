@@ -517,7 +517,7 @@ namespace EvreMex {
     /// InternetConnStage
     /// </summary>
     /// <remarks>
-    /// Reported as progress while the report type is PROGRESSREPORT_NTRIP, so each value is also a GSM_GPRSNtrip_StartStatus stage.
+    /// A stage set of its own: a value does not name the GSM_GPRSNtrip_StartStatus stage with the same number.
     /// </remarks>
     public enum InternetConnStage {
         
@@ -670,7 +670,7 @@ namespace EvreMex {
     /// NTRIP_SourceTableWorkflow
     /// </summary>
     /// <remarks>
-    /// Reported as progress while the report type is PROGRESSREPORT_NTRIP, so each value is also a GSM_GPRSNtrip_StartStatus stage.
+    /// A stage set of its own: a value does not name the GSM_GPRSNtrip_StartStatus stage with the same number.
     /// </remarks>
     public enum NTRIP_SourceTableWorkflow {
         

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Brimeto.Brasatec;
 using Brimeto.Brasatec.Interfaces.Gnss;
@@ -160,6 +161,22 @@ namespace Brimeto.Gnss.Tests
             var rtx = rtk.CreateCorrectionDataSource(CorrectionDataSourceType.RtxOverInternet);
             Assert.Throws<LicenseException>(() => rtk.StartSurvey(new SurveySettings { LinkParameter = rtk.CreateLinkParameter(LinkParameterType.ServiceRtx), CorrectionDataSource = rtx }));
             Assert.Equal(SurveyState.Registered, rtk.SurveyState);
+        }
+
+        [Fact]
+        public void NtripOverTheControllerInternetReportsItsSourceTableAndNtripStages()
+        {
+            var rtk = _receiver.Get<IBrasatecRtkSurvey>();
+            var ntrip = (ICorrectionDataSourceNTRIPSettings)rtk.CreateCorrectionDataSource(CorrectionDataSourceType.NtripViaGsmInternet);
+            ntrip.ServerAddress = "caster.example";
+            ntrip.ServerPort = 2101;
+            ntrip.DataFormat = CorrectionDataFormat.RTCM30;
+            ntrip.MountPointRequested += (s, e) => e.MountPoint = "RTCM3";
+            var stages = new List<GPRSNtripStartStatus>();
+            ntrip.ConnectionStatusChanged += (s, e) => stages.Add(e.Status);
+            rtk.StartSurvey(new SurveySettings { LinkParameter = rtk.CreateLinkParameter(LinkParameterType.ControllerInternet), CorrectionDataSource = ntrip });
+            rtk.EndSurvey();
+            Assert.Equal(new[] { GPRSNtripStartStatus.GetSourceTable, GPRSNtripStartStatus.InitNTRIP, GPRSNtripStartStatus.StartNTRIP, GPRSNtripStartStatus.NTRIPRunning }, stages.ToArray());
         }
 
         [Fact]

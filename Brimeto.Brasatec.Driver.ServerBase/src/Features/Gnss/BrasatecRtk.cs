@@ -1275,7 +1275,7 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss
                             {
                                 var ntridSettingsMountPoint = (CorrectionDataSourceNTRIPSettings)ntripSettings;
 
-                                _rtkOperation.OnProgress((int)EvreMex.NTRIP_SourceTableWorkflow.NTRIP_ST_CheckMPStat);
+                                OnRtkGprsNtripConnectionProgress(GPRSNtripStartStatus.GetSourceTable);
 
                                 ntridSettingsMountPoint.MountPoint = ntridSettingsMountPoint.RequestMountPoint(
                                     () =>
@@ -1311,19 +1311,20 @@ namespace Brimeto.Brasatec.Driver.ServerBase.Features.Gnss
                         // Start RTK rover's internal NTRIP client connectivity (via Internet)
                         _commandQueue.Enqueue(new Command(() =>
                                               {
-                                                  // These progress values are reported one after
+                                                  // These NTRIP stages are reported one after
                                                   // another before the blocking connect call. A caller
-                                                  // watching progress therefore sees the base-info
-                                                  // stage before the connection attempt starts, as the
-                                                  // existing note describes.
-                                                  _rtkOperation.OnProgress((int)EvreMex.GSM_GPRSNtrip_StartStatus.GSM_GPRS_NTRIP_Start_SettingChannelProfile);
+                                                  // watching progress therefore sees the start stage
+                                                  // before the connection attempt starts. They are the
+                                                  // driver's own stages, raised directly, not GPRS
+                                                  // start stages read by ProgressHandler.
+                                                  OnRtkGprsNtripConnectionProgress(GPRSNtripStartStatus.InitNTRIP);
 
                                                   // Retrieve reference station information before connecting to NTRIP to avoid incorrect
                                                   // error code 705 setting state to invalid environment
-                                                  _rtkOperation.OnProgress((int)EvreMex.InternetConnStage.INTDIAL_BASEINFO);                                                  
+                                                  OnRtkGprsNtripConnectionProgress(GPRSNtripStartStatus.StartNTRIP);
 
                                                   _sensor.Wrapper.ConnectViaInternetToNTRIP(ntripSettings.MountPoint, "all", address, string.Format("{0}:{1}", ntripSettings.User, ntripSettings.Password), string.Empty);
-                                                  _rtkOperation.OnProgress((int)EvreMex.InternetConnStage.INTDIAL_CONNECTED);
+                                                  OnRtkGprsNtripConnectionProgress(GPRSNtripStartStatus.NTRIPRunning);
                                               }, () => _sensor.Wrapper.DisConnectViaInternetToNTRIP()));
                     }
                     else if (rtkConnectionSettings.CorrectionDataSource.Type == CorrectionDataSourceType.RtxOverInternet)
