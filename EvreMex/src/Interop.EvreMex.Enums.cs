@@ -514,25 +514,6 @@ namespace EvreMex {
     }
     
     /// <summary>
-    /// InternetConnStage
-    /// </summary>
-    /// <remarks>
-    /// A stage set of its own: a value does not name the GSM_GPRSNtrip_StartStatus stage with the same number.
-    /// </remarks>
-    public enum InternetConnStage {
-        
-        /// <summary>
-        /// INTDIAL_BASEINFO
-        /// </summary>
-        INTDIAL_BASEINFO = 8,
-        
-        /// <summary>
-        /// INTDIAL_CONNECTED
-        /// </summary>
-        INTDIAL_CONNECTED = 11,
-    }
-    
-    /// <summary>
     /// NMEAMessages
     /// </summary>
     public enum NMEAMessages {
@@ -664,20 +645,6 @@ namespace EvreMex {
     /// NTRIPErrorCode
     /// </summary>
     public enum NTRIPErrorCode {
-    }
-    
-    /// <summary>
-    /// NTRIP_SourceTableWorkflow
-    /// </summary>
-    /// <remarks>
-    /// A stage set of its own: a value does not name the GSM_GPRSNtrip_StartStatus stage with the same number.
-    /// </remarks>
-    public enum NTRIP_SourceTableWorkflow {
-        
-        /// <summary>
-        /// NTRIP_ST_CheckMPStat
-        /// </summary>
-        NTRIP_ST_CheckMPStat = 10,
     }
     
     /// <summary>
