@@ -104,7 +104,7 @@ public class PeakThreshold : VariableType {
       }
    }
    /// <summary>
-   /// On a failed read, Parsed is BADSTATE and the exception propagates.
+   /// On a failed read, Parsed is Failed and the exception propagates.
    /// </summary>
    public override void ParseBinaryStream (BinaryReader reader, int count) {
       try { 
